@@ -1,0 +1,125 @@
+/*
+ * 基础数据对照
+ */
+
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using Sunny.UI;
+using Rectangle = System.Drawing.Rectangle;
+using DordaVik.Helper;
+
+namespace DordaVik.Forms
+{
+    public partial class BasicData : Form
+    {
+        /// <summary>
+        /// Saves the match between the selected hospital item and the selected centre item, then
+        /// marks the row's flag with the service result.
+        /// </summary>
+        private void Mapping()
+        {
+            JArray info = new JArray();
+            dynamic param = new JObject();
+            // Throws if no hospital row is selected, since CurrentRow is dereferenced before any
+            // check.
+            int num = dgvHISDirectory.CurrentRow.Index;
+            if (dgvCenterDirectory.CurrentRow == null)
+            {
+                MessageBox.Show("请查询中心目录");
+            }
+            else
+            {
+                int num2 = dgvCenterDirectory.CurrentRow.Index;
+                DataTable dataTable = dgvHISDirectory.DataSource as DataTable;
+                DataTable dataTable2 = dgvCenterDirectory.DataSource as DataTable;
+                // The insurance code and name are written into the grid before the service call
+                // and stay there even if the save fails; only the flag shows the failure.
+                dgvHISDirectory.Rows[num].Cells["insuCode"].Value = dgvCenterDirectory.Rows[num2].Cells["Code"].Value.ToString();
+                dgvHISDirectory.Rows[num].Cells["insuName"].Value = dgvCenterDirectory.Rows[num2].Cells["Name"].Value.ToString();
+                // HisType is one-based: the first radio option sends 1, the second sends 2.
+                int num3 = rbgDirecType_C.SelectedIndex + 1;
+                string value = rbgDirecType_C.Items[num3 - 1].ToString();
+                // Row indexes from the grids are used directly on the bound tables, so this
+                // assumes the grid is neither sorted nor filtered away from the table's row order.
+                param.ID = dataTable.Rows[num]["MapID"];
+                param.HospitalDr = Variables.Global.inf.hospitalDr;
+                param.updateUserID = Variables.Global.user.ID;
+                param.InterfaceDr = Variables.Global.inf.mainInterfaceDr;
+                param.HISCode = dgvHISDirectory.Rows[num].Cells["itemCode"].Value;
+                param.HISName = dgvHISDirectory.Rows[num].Cells["itemDesc"].Value;
+                param.ChargeItemDr = dataTable.Rows[num]["ID"];
+                param.DiretoryDr = dataTable2.Rows[num2]["medInsuDirectoryID"];
+                param.State = 1;
+                param.HisType = num3;
+                param.HisTypeName = value;
+                param.InsuCode = dgvCenterDirectory.Rows[dgvCenterDirectory.CurrentRow.Index].Cells["Code"].Value;
+                param.InsuName = dgvCenterDirectory.Rows[dgvCenterDirectory.CurrentRow.Index].Cells["Name"].Value;
+                param.UpdateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.Add(param);
+                dynamic methodInfo = new JObject();
+                methodInfo.Add(
+                    new JProperty(
+                        "params",
+                        info
+                    )
+                );
+                methodInfo.code = "09010040";
+                InvokeHelper invoker = new InvokeHelper();
+                // The request body is {"params":[...], "code":...}, with a single entry in params.
+                JObject result = invoker.invokeInsuService(methodInfo.ToString(), "插入对照信息");
+                // Throws if the response has no errorCode; any value other than 0 counts as
+                // failure.
+                if ((int)result["errorCode"] == 0)
+                {
+                    dgvHISDirectory.Rows[num].Cells["flag"].Value = "已对照";
+                }
+                else
+                {
+                    dgvHISDirectory.Rows[num].Cells["flag"].Value = "对照失败";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Removes the saved match by MapID and clears the row's insurance columns only after the
+        /// service reports success.
+        /// </summary>
+        private void CancleMapping()
+        {
+            JArray info = new JArray();
+            dynamic param = new JObject();
+            int num = dgvHISDirectory.CurrentRow.Index;
+            DataTable dataTable = dgvHISDirectory.DataSource as DataTable;
+            param.ID = dataTable.Rows[num]["MapID"];
+            param.HospitalDr = Variables.Global.inf.hospitalDr;
+            param.updateUserID = Variables.Global.user.ID;
+            param.InterfaceDr = Variables.Global.inf.mainInterfaceDr;
+            param.HISCode = dgvHISDirectory.Rows[num].Cells["itemCode"].Value;
+            param.UpdateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            info.Add(param);
+            dynamic methodInfo = new JObject();
+            methodInfo.Add(
+                new JProperty(
+                    "params",
+                    info
+                )
+            );
+            methodInfo.code = "09010041";
+            InvokeHelper invoker = new InvokeHelper();
+            JObject result = invoker.invokeInsuService(methodInfo.ToString(), "取消对照");
+            if ((int)result["errorCode"] == 0)
+            {
+                dgvHISDirectory.Rows[num].Cells["insuCode"].Value = "";
+                dgvHISDirectory.Rows[num].Cells["insuName"].Value = "";
+                dgvHISDirectory.Rows[num].Cells["flag"].Value = "";
+            }
+            else
+            {
+                dgvHISDirectory.Rows[num].Cells["flag"].Value = "取消失败";
+            }
+        }
+    }
+}
