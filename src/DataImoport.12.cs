@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using DordaVik.Helper;
 using System.Windows.Forms;
-using DordaVik.Interface;
 
 namespace DordaVik
 {

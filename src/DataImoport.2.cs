@@ -1,11 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DordaVik.DAO;
 using System.Net.Http;
 using System.Windows.Forms;
-using DordaVik.Control;
-using DordaVik.Core;
-using PTXmlLib.Core;
 using System.Data.Common;
 using DordaVik.Variables;
 

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using DordaVik.Bean;
-using DordaVik.Utils;
 using DordaVik.Variables;
 using System;
 

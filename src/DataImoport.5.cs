@@ -1,11 +1,7 @@
-using PT.Assistant;
 using Newtonsoft.Json.Linq;
-using SunnyUI;
 using System.IO.Compression;
-using PT.PublicClass;
 using Newtonsoft.Json;
 using DordaVik.Variables;
-using LogDocuments;
 
 namespace DordaVik
 {

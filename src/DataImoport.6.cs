@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DordaVik.Records;
-using DordaVik.Utility;
 using DordaVik.Variables;
 using System.Windows.Forms;
 

@@ -1,10 +1,7 @@
 using System.Net.Http;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using DordaVik.Models;
-using DordaVik.Tools;
 using DordaVik.Variables;
-using SunnyUI;
 
 namespace DordaVik
 {

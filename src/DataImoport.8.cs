@@ -1,9 +1,6 @@
-using FastPdfLib;
-using MyCommon;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PTControl;
-using SunnyUI;
 using System.Data.SqlClient;
 using System.Net.Http;
 using System.Windows.Forms;

@@ -1,15 +1,12 @@
 using Newtonsoft.Json.Linq;
 using PTControl;
-using DordaVik.Models;
 using DordaVik.Variables;
-using DordaVik.Ytjb;
 using System.IO.Compression;
 using System.Management;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using static SunnyUI.UIBarcode;
 
 namespace DordaVik
 {

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DordaVik.DbEntity;
-using DordaVik.Windows;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

@@ -1,8 +1,6 @@
-using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DordaVik.Entity;
-using SunnyUI;
 using System;
 using System.Security.Cryptography;
 

@@ -34,6 +34,14 @@ namespace DordaVik.Business
         {
         }
 
+        public abstract JObject parseEcCode(string inParam);
+        public abstract JObject uploadFeeDetails(string inParam);
+        public abstract JObject payOrder(string inParam);
+        public abstract JObject cancelPay(string inParam);
+        public abstract JObject orderNotify(string inParam);
+        public abstract JObject orderQuery(string inParam);
+        public abstract JObject payNotify(string inParam);
+
         /// <summary>
         /// 将 his 的结算入参转为移动支付的 6201 的入参
         /// </summary>

@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using DordaVik.Helper;
 using DordaVik.Variables;
 using Newtonsoft.Json;
-using DordaVik.Service;
 
 namespace DordaVik.Business
 {

@@ -5,7 +5,6 @@ using Org.BouncyCastle.Utilities.Encoders;
 using DordaVik.Common;
 using DordaVik.Forms;
 using DordaVik.Helper;
-using DordaVik.Ini;
 using DordaVik.Variables;
 using System;
 using System.Data;

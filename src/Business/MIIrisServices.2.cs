@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using DordaVik.Common;
 using DordaVik.Helper;
 using DordaVik.Variables;
-using DordaVik.WindowsService.DAO;
 using System;
 using System.Security.Cryptography;
 

@@ -4,7 +4,6 @@ using Newtonsoft.Json.Linq;
 using DordaVik.Business;
 using DordaVik.Variables;
 using DordaVik.Entity;
-using DordaVik.Entity.TyPack;
 namespace DordaVik.Business
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DordaVik.Model;
 using DordaVik.Helper;
 using DordaVik.Variables;
 

@@ -124,5 +124,13 @@ namespace DordaVik.Common
                 jObject.Add(key, new JValue(value));
             }
         }
+
+        /// <summary>
+        /// 按路径取值，同 JsonHelper.getDestValue
+        /// </summary>
+        public static string getDestValue(this JObject jo, string destPath)
+        {
+            return Helper.JsonHelper.getDestValue(jo, destPath);
+        }
     }
 }

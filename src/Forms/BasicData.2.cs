@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DordaVik.Helper;
-using DordaVik.Model;
 using DordaVik.Variables;
-using SunnyUI;
 
 namespace DordaVik.Forms
 {

@@ -1,9 +1,7 @@
 using Newtonsoft.Json.Linq;
-using DordaVik.Dal;
 using System;
 using System.Windows.Forms;
 using DordaVik.Common;
-using SunnyUI;
 namespace DordaVik.Forms
 {
 	public partial class BasicData : Form

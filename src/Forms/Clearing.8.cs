@@ -6,8 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using DordaVik.Core;
-using PTControl.Helpers;
 using Newtonsoft.Json.Converters;
 using System.Net.Http;
 using System.IO.Compression;

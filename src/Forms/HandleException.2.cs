@@ -6,7 +6,6 @@ using Newtonsoft.Json.Linq;
 using Sunny.UI;
 using DordaVik.Business;
 using DordaVik.Helper;
-using DordaVik.Models;
 using DordaVik.Variables;
 
 namespace DordaVik.Forms
@@ -44,7 +43,7 @@ namespace DordaVik.Forms
                 regModel.Type = 3; //记录上传平台状态存为取消挂号
                 regModel.CancleRegDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 // 写入上传记录
-                JObject writeResult = hIS.cancleRegister(regModel);
+                JObject writeResult = new InsuServices().cancleRegisterInfo(regModel);
                 if (JsonHelper.parseIrisRtnValue(writeResult, out msg) != 0)
                 {
                     MessageBox.Show(msg);

@@ -38,7 +38,7 @@ namespace DordaVik.Forms
 
             // The same code "9002" goes both into the request envelope and to the service call, so
             // the two must be changed together.
-            JObject signInOutPar = JsonHelper.setCenterInpar("9002", jsonSignOut.ToString());
+            JObject signInOutPar = JObject.Parse(JsonHelper.setCenterInpar("9002", jsonSignOut.ToString()));
             JObject signOutOutMess = invoke.invokeCenterService("9002", signInOutPar);
             // Any nonzero result counts as failure, and the centre's error text is appended to the
             // message.

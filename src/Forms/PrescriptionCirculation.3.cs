@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Sunny.UI;
-using Sunny.UI.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;

@@ -2,10 +2,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PTControl;
 using DordaVik.Business;
-using DordaVik.Dictionary;
 using DordaVik.Forms.PrescriptionCirculations;
 using DordaVik.Helper;
-using DordaVik.Models;
 using DordaVik.Variables;
 using Sunny.UI;
 using SM2Crypto.Lib;
@@ -13,7 +11,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using static DordaVik.Forms.IcCard;
 
 namespace DordaVik.Forms
 {

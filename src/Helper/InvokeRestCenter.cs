@@ -80,6 +80,14 @@ namespace DordaVik.Helper
 			return Business(inputData, ref outputData, ref pErrMsg);
 		}
 
+		/// <summary>
+		/// 9101 文件上传：文件内容在入参 JSON 中，按普通交易提交
+		/// </summary>
+		public int UploadFile(string inputData, ref string outputData, ref string pErrMsg)
+		{
+			return Business(inputData, ref outputData, ref pErrMsg);
+		}
+
 		public int DownloadFile(string inputData, ref string outputData)
 		{
 			outputData = "";

@@ -188,7 +188,7 @@ namespace DordaVik.Helper
             return strJson ;
         }
 
-        public static JObject setExceptionJson(Int32 errorCode,string eventName,string errorMessage)
+        public static JObject setExceptionJson(Int32 errorCode,string eventName,string errorMessage = "")
         {
             dynamic jo = new JObject();
             jo.errorCode = errorCode;
