@@ -1,0 +1,99 @@
+// Stand-in for the national insurance center DordaVik calls on POST /center: the envelope
+// {infno, msgid, ..., fixmedins_code, sign_no, input:{...}} in, {infcode, err_msg, refmsg_time,
+// output} out. Every call is recorded in CT_Transaction.
+using System.Text.Json.Nodes;
+
+namespace Hosts
+{
+    class Center
+    {
+        /// <summary>
+        /// Thrown by a transaction to refuse the call with infcode -1 and this message.
+        /// </summary>
+        class Refusal : Exception
+        {
+            public Refusal(string message) : base(message)
+            {
+            }
+        }
+
+        private readonly Store db;
+
+        /// <summary>
+        /// infno → handler returning the output object.
+        /// </summary>
+        private readonly Dictionary<string, Func<JsonObject, JsonObject>> services = new Dictionary<string, Func<JsonObject, JsonObject>>();
+
+        public Center(Store db)
+        {
+            this.db = db;
+            services["9001"] = SignIn;
+        }
+
+        public JsonObject Handle(JsonObject env)
+        {
+            string infno = Iris.Str(env["infno"]);
+            int infcode = 0;
+            string errMsg = "";
+            JsonObject output = null;
+            if (!services.TryGetValue(infno, out Func<JsonObject, JsonObject> service))
+            {
+                infcode = -1;
+                errMsg = "unsupported infno " + infno;
+            }
+            else
+            {
+                try
+                {
+                    output = service(env);
+                }
+                catch (Exception e)
+                {
+                    infcode = -1;
+                    errMsg = e.Message;
+                }
+            }
+            string refmsgTime = DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            JsonObject reply = new JsonObject
+            {
+                ["infcode"] = infcode,
+                ["err_msg"] = errMsg,
+                ["refmsg_time"] = refmsgTime,
+                ["output"] = output ?? new JsonObject()
+            };
+            db.Exec(
+                "INSERT INTO CT_Transaction (infno, msgid, fixmedins_code, opter, inf_time, input, infcode, reply, refmsg_time)" +
+                " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
+                infno, Iris.Str(env["msgid"]), Iris.Str(env["fixmedins_code"]), Iris.Str(env["opter"]), Iris.Str(env["inf_time"]),
+                Iris.Str(env["input"]), infcode, reply.ToJsonString(Iris.Json), refmsgTime);
+            return reply;
+        }
+
+        /// <summary>
+        /// 9001 sign-in: a known institution and a non-empty operator get a new sign number.
+        /// </summary>
+        private JsonObject SignIn(JsonObject env)
+        {
+            JsonObject signIn = (env["input"] as JsonObject)?["signIn"] as JsonObject;
+            string opterNo = Iris.Str(signIn?["opter_no"]);
+            string fixmedinsCode = Iris.Str(env["fixmedins_code"]);
+            if (opterNo == "")
+                throw new Refusal("签到失败：操作员编号opter_no不能为空");
+            if ((long)db.Scalar("SELECT count(*) FROM CT_Institution WHERE fixmedins_code = @p0", fixmedinsCode) == 0)
+                throw new Refusal("签到失败：定点医药机构[" + fixmedinsCode + "]不存在");
+
+            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'sign_no'");
+            long n = (long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'sign_no'");
+            DateTime now = DateTime.Now;
+            string signNo = now.ToString("yyyyMMdd") + n.ToString("D12");
+            string signTime = now.ToString("yyyy-MM-dd HH:mm:ss");
+            db.Exec(
+                "INSERT INTO CT_SignIn (sign_no, fixmedins_code, opter_no, mac, ip, sign_time) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                signNo, fixmedinsCode, opterNo, Iris.Str(signIn["mac"]), Iris.Str(signIn["ip"]), signTime);
+            return new JsonObject
+            {
+                ["signinoutb"] = new JsonObject { ["sign_time"] = signTime, ["sign_no"] = signNo }
+            };
+        }
+    }
+}

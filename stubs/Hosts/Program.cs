@@ -1,0 +1,116 @@
+// Stand-in for the outside servers DordaVik talks to: the insurance platform (POST /insu), the
+// HIS services (POST /his) and the national insurance center (POST /center), on 127.0.0.1 only.
+using System.Net;
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+
+namespace Hosts
+{
+    class Program
+    {
+        static Store store;
+        static Platform platform;
+        static His his;
+        static Center center;
+
+        static void Main(string[] args)
+        {
+            int port = 18080;
+            string dbPath = "hosts.db";
+            for (int i = 0; i + 1 < args.Length; i++)
+            {
+                if (args[i] == "--port")
+                    port = int.Parse(args[++i]);
+                else if (args[i] == "--db")
+                    dbPath = args[++i];
+            }
+
+            store = new Store(dbPath);
+            platform = new Platform(store);
+            his = new His(store);
+            center = new Center(store);
+
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Console.WriteLine("listening on http://127.0.0.1:" + port + "/");
+            while (true)
+            {
+                HttpListenerContext ctx = listener.GetContext();
+                Task.Run(() => Serve(ctx));
+            }
+        }
+
+        static void Serve(HttpListenerContext ctx)
+        {
+            string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
+            JsonObject reply;
+            string log;
+            try
+            {
+                string body;
+                using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                    body = reader.ReadToEnd();
+                if (path != "/insu" && path != "/his" && path != "/center")
+                {
+                    Write(ctx, 404, "text/plain; charset=utf-8", "no service at " + path);
+                    Console.WriteLine(ctx.Request.HttpMethod + " " + path + " -> 404");
+                    return;
+                }
+                JsonObject req = null;
+                try
+                {
+                    req = JsonNode.Parse(body) as JsonObject;
+                    if (req == null)
+                        throw new JsonException("body is not a JSON object");
+                    // One endpoint at a time touches the database.
+                    lock (store)
+                    {
+                        if (path == "/center")
+                            reply = center.Handle(req);
+                        else if (path == "/his")
+                            reply = his.Handle(req);
+                        else
+                            reply = platform.Handle(req);
+                    }
+                    if (path == "/center")
+                        log = Iris.Str(req["infno"]) + " infcode " + Iris.Str(reply["infcode"]);
+                    else
+                        log = Iris.Str(req["code"]) + " errorCode " + Iris.Str(reply["errorCode"]);
+                }
+                catch (Exception e)
+                {
+                    if (path == "/center")
+                        reply = new JsonObject { ["infcode"] = -1, ["err_msg"] = e.Message, ["refmsg_time"] = DateTime.Now.ToString("yyyyMMddHHmmssfff"), ["output"] = new JsonObject() };
+                    else
+                        reply = Iris.Reply(-1, e.Message, null);
+                    log = (req == null ? "bad request: " : Iris.Str(req[path == "/center" ? "infno" : "code"]) + " failed: ") + e.Message;
+                }
+                Write(ctx, 200, "application/json; charset=utf-8", reply.ToJsonString(Iris.Json));
+                Console.WriteLine("POST " + path + " " + log);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("POST " + path + " failed: " + e.Message);
+                try
+                {
+                    ctx.Response.Abort();
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        static void Write(HttpListenerContext ctx, int status, string contentType, string text)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            ctx.Response.StatusCode = status;
+            ctx.Response.ContentType = contentType;
+            ctx.Response.ContentLength64 = bytes.Length;
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            ctx.Response.OutputStream.Close();
+        }
+    }
+}
