@@ -42,8 +42,8 @@ namespace DordaVik.Forms
             lbNaty.Text = "民族：" + joBase["naty"];
             lbBrdy.Text = "出生日期：" + joBase["brdy"];
             lbAge.Text = "年龄：" + joBase["age"];
-            bindGrid(dgvInsuInfo, parse(output["insuinfo"]) as JArray);
-            bindGrid(dgvIdInfo, parse(output["idetinfo"]) as JArray);
+            dgvInsuInfo.DataSource = PreAndInProcessAnalysisForm.toTable(parse(output["insuinfo"]) as JArray ?? new JArray());
+            dgvIdInfo.DataSource = PreAndInProcessAnalysisForm.toTable(parse(output["idetinfo"]) as JArray ?? new JArray());
         }
 
         /// <summary>
@@ -72,28 +72,6 @@ namespace DordaVik.Forms
                     return JToken.Parse(s);
             }
             return t;
-        }
-
-        private static void bindGrid(DataGridView dgv, JArray ja)
-        {
-            DataTable dt = new DataTable();
-            if (ja != null)
-            {
-                foreach (JToken row in ja)
-                {
-                    JObject jo = row as JObject;
-                    if (jo == null) continue;
-                    DataRow dr = dt.NewRow();
-                    dt.Rows.Add(dr);
-                    foreach (JProperty p in jo.Properties())
-                    {
-                        if (!(p.Value is JValue)) continue;
-                        if (!dt.Columns.Contains(p.Name)) dt.Columns.Add(p.Name);
-                        dr[p.Name] = p.Value.ToString();
-                    }
-                }
-            }
-            dgv.DataSource = dt;
         }
 
         private void dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

@@ -43,9 +43,9 @@ namespace DordaVik.Forms
         }
 
         /// <summary>
-        /// 只取每行的简单字段，数组（如违规明细）不进表格
+        /// 只取每行的简单字段，数组（如违规明细）不进表格（PatientInsuInfo 也用）
         /// </summary>
-        private static DataTable toTable(JArray ja)
+        internal static DataTable toTable(JArray ja)
         {
             DataTable dt = new DataTable();
             foreach (JToken row in ja)
