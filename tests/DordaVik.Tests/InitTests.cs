@@ -56,6 +56,7 @@ namespace DordaVik.Tests
 
             Assert.Equal(-1, (int)reply["errorCode"]);
             Assert.StartsWith("签到异常", (string)reply["errorMessage"]);
+            Assert.Contains("H00000000000", (string)reply["errorMessage"]);
         }
 
         [Fact]
