@@ -5,7 +5,7 @@ using System.Text.Json.Nodes;
 
 namespace Hosts
 {
-    class Center
+    partial class Center
     {
         /// <summary>
         /// Thrown by a transaction to refuse the call with infcode -1 and this message.
@@ -27,7 +27,7 @@ namespace Hosts
         public Center(Store db)
         {
             this.db = db;
-            services["9001"] = SignIn;
+            ServiceAttribute.Register(this, services);
         }
 
         public JsonObject Handle(JsonObject env)
@@ -72,6 +72,7 @@ namespace Hosts
         /// <summary>
         /// 9001 sign-in: a known institution and a non-empty operator get a new sign number.
         /// </summary>
+        [Service("9001")]
         private JsonObject SignIn(JsonObject env)
         {
             JsonObject signIn = (env["input"] as JsonObject)?["signIn"] as JsonObject;

@@ -1,8 +1,9 @@
 // Stand-in for the HIS services DordaVik calls on POST /his (codes 0511xxxx, 01040297,
-// 0903xxxx). No service is served yet; every code gets errorCode -1.
+// 0903xxxx). Each part of the class serves its codes through [Service]; any other code gets
+// errorCode -1.
 namespace Hosts
 {
-    class His : Iris
+    partial class His : Iris
     {
         public His(Store db) : base(db)
         {

@@ -1,12 +1,38 @@
 // Stand-in for the request/reply shape shared by the insurance platform and the HIS services:
 // {"code", "params":[{...}], "session":[{...}]} in, {"errorCode", "errorMessage", "result"} out.
+using System.Reflection;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 
 namespace Hosts
 {
-    abstract class Iris
+    /// <summary>
+    /// Marks a handler method (JsonObject → JsonObject) of a service class with the codes it
+    /// serves; the class registers its marked methods, in whatever file of the class they stand.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    class ServiceAttribute : Attribute
+    {
+        public readonly string[] Codes;
+
+        public ServiceAttribute(params string[] codes)
+        {
+            Codes = codes;
+        }
+
+        /// <summary>
+        /// Adds the marked methods of target to services.
+        /// </summary>
+        public static void Register(object target, Dictionary<string, Func<JsonObject, JsonObject>> services)
+        {
+            foreach (MethodInfo m in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                foreach (string code in m.GetCustomAttribute<ServiceAttribute>()?.Codes ?? new string[0])
+                    services.Add(code, (Func<JsonObject, JsonObject>)m.CreateDelegate(typeof(Func<JsonObject, JsonObject>), target));
+        }
+    }
+
+    abstract partial class Iris
     {
         /// <summary>
         /// JSON output that keeps Chinese text readable.
@@ -23,6 +49,7 @@ namespace Hosts
         protected Iris(Store db)
         {
             this.db = db;
+            ServiceAttribute.Register(this, services);
         }
 
         public JsonObject Handle(JsonObject req)

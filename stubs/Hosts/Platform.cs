@@ -3,20 +3,17 @@ using System.Text.Json.Nodes;
 
 namespace Hosts
 {
-    class Platform : Iris
+    partial class Platform : Iris
     {
         public Platform(Store db) : base(db)
         {
-            services["09010003"] = GetInterface;
-            services["09010105"] = GetMainInterface;
-            services["09010064"] = QuerySignRecord;
-            services["09010065"] = SaveSignRecord;
         }
 
         /// <summary>
         /// 09010003: the hospital's insurance interfaces, one of them when InterfaceID (or
         /// InterfaceDr) is given. An empty HospitalDr means any hospital.
         /// </summary>
+        [Service("09010003")]
         private JsonObject GetInterface(JsonObject req)
         {
             JsonObject p = Param0(req);
@@ -39,6 +36,7 @@ namespace Hosts
         /// <summary>
         /// 09010105: the interface whose catalogue the given interface uses.
         /// </summary>
+        [Service("09010105")]
         private JsonObject GetMainInterface(JsonObject req)
         {
             JsonObject p = Param0(req);
@@ -57,6 +55,7 @@ namespace Hosts
         /// 09010064: has this operator signed in on this machine, hospital and interface on the
         /// given date? With params[0].sqlStr it runs that query on the sign records instead.
         /// </summary>
+        [Service("09010064")]
         private JsonObject QuerySignRecord(JsonObject req)
         {
             JsonObject p = Param0(req);
@@ -74,6 +73,7 @@ namespace Hosts
         /// <summary>
         /// 09010065: stores a sign-in in HB_MedInsuSignRecord.
         /// </summary>
+        [Service("09010065")]
         private JsonObject SaveSignRecord(JsonObject req)
         {
             JsonObject p = Param0(req);

@@ -1,5 +1,5 @@
-// Stand-in storage of the outside servers: one SQLite file, created from schema.sql and seed.sql
-// when it does not exist yet.
+// Stand-in storage of the outside servers: one SQLite file, created when it does not exist yet
+// from the schema*.sql files and then the seed*.sql files, each set in name order.
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -23,8 +23,9 @@ namespace Hosts
                 {
                     using (SqliteTransaction tx = conn.BeginTransaction())
                     {
-                        Exec(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")));
-                        Exec(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.sql")));
+                        foreach (string pattern in new[] { "schema*.sql", "seed*.sql" })
+                            foreach (string file in Directory.GetFiles(AppContext.BaseDirectory, pattern).OrderBy(f => f, StringComparer.Ordinal))
+                                Exec(File.ReadAllText(file));
                         tx.Commit();
                     }
                 }

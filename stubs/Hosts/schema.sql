@@ -469,3 +469,68 @@ CREATE TABLE CT_Transaction (
     reply TEXT,
     refmsg_time TEXT
 );
+
+-- A visit the center opened: 2201 (outpatient, kind 'O') or 2401 (inpatient, kind 'I').
+-- vali_flag 1 while valid, 0 once cancelled; dscg_flag 1 once discharged (2402).
+CREATE TABLE CT_Mdtrt (
+    mdtrt_id TEXT PRIMARY KEY,
+    kind TEXT,
+    psn_no TEXT,
+    fixmedins_code TEXT,
+    insutype TEXT,
+    med_type TEXT,
+    begntime TEXT,
+    endtime TEXT,
+    ipt_otp_no TEXT,
+    mdtrt_cert_type TEXT,
+    mdtrt_cert_no TEXT,
+    dept_code TEXT,
+    dept_name TEXT,
+    atddr_no TEXT,
+    dr_name TEXT,
+    dise_codg TEXT,
+    dise_name TEXT,
+    insuplc_admdvs TEXT,
+    dscg_flag INTEGER DEFAULT 0,
+    vali_flag INTEGER DEFAULT 1,
+    input TEXT
+);
+
+-- A fee line uploaded to a visit (2204 / 2301); vali_flag 0 once withdrawn (2205 / 2302).
+CREATE TABLE CT_FeeDetail (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    mdtrt_id TEXT,
+    psn_no TEXT,
+    feedetl_sn TEXT,
+    chrg_bchno TEXT,
+    med_list_codg TEXT,
+    medins_list_codg TEXT,
+    med_type TEXT,
+    cnt NUMERIC,
+    pric NUMERIC,
+    det_item_fee_sumamt NUMERIC,
+    fee_ocur_time TEXT,
+    vali_flag INTEGER DEFAULT 1,
+    input TEXT
+);
+
+-- A settlement (2207 / 2304), its amounts by Settlement.cs's rule; vali_flag 0 once cancelled
+-- (2208 / 2305).
+CREATE TABLE CT_Setl (
+    setl_id TEXT PRIMARY KEY,
+    mdtrt_id TEXT,
+    psn_no TEXT,
+    infno TEXT,
+    insutype TEXT,
+    med_type TEXT,
+    insuplc_admdvs TEXT,
+    setl_time TEXT,
+    medfee_sumamt NUMERIC,
+    hifp_pay NUMERIC,
+    fund_pay_sumamt NUMERIC,
+    acct_pay NUMERIC,
+    psn_cash_pay NUMERIC,
+    balc NUMERIC,
+    vali_flag INTEGER DEFAULT 1,
+    setlinfo TEXT
+);

@@ -58,3 +58,5 @@ INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_n
 INSERT INTO CT_IdetInfo (psn_no, psn_idet_type, psn_type_lv, memo, begntime, endtime) VALUES ('65000000000000000003', '11', '1', '离休人员', '2020-01-01 00:00:00', '2099-12-31 23:59:59');
 
 INSERT INTO CT_Counter (Name, Value) VALUES ('sign_no', 0);
+INSERT INTO CT_Counter (Name, Value) VALUES ('mdtrt_id', 0);
+INSERT INTO CT_Counter (Name, Value) VALUES ('setl_id', 0);
