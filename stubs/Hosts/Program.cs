@@ -67,6 +67,14 @@ namespace Hosts
                     // One endpoint at a time touches the database.
                     lock (store)
                     {
+                        // 9102 answers the file itself; an unknown file gets the JSON refusal.
+                        byte[] file = path == "/center" && Iris.Str(req["infno"]) == "9102" ? center.DownloadFile(req) : null;
+                        if (file != null)
+                        {
+                            Write(ctx, 200, "application/octet-stream", file);
+                            Console.WriteLine("POST " + path + " 9102 " + file.Length + " bytes");
+                            return;
+                        }
                         if (path == "/center")
                             reply = center.Handle(req);
                         else if (path == "/his")
@@ -105,7 +113,11 @@ namespace Hosts
 
         static void Write(HttpListenerContext ctx, int status, string contentType, string text)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            Write(ctx, status, contentType, Encoding.UTF8.GetBytes(text));
+        }
+
+        static void Write(HttpListenerContext ctx, int status, string contentType, byte[] bytes)
+        {
             ctx.Response.StatusCode = status;
             ctx.Response.ContentType = contentType;
             ctx.Response.ContentLength64 = bytes.Length;

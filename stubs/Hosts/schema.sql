@@ -534,3 +534,12 @@ CREATE TABLE CT_Setl (
     vali_flag INTEGER DEFAULT 1,
     setlinfo TEXT
 );
+
+-- Files the center holds for 9102: catalogue zips, check results and 9101 uploads.
+CREATE TABLE CT_File (
+    file_qury_no TEXT PRIMARY KEY,
+    filename TEXT,
+    fixmedins_code TEXT,
+    content BLOB,
+    upload_time TEXT
+);

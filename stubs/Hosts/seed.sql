@@ -60,3 +60,4 @@ INSERT INTO CT_IdetInfo (psn_no, psn_idet_type, psn_type_lv, memo, begntime, end
 INSERT INTO CT_Counter (Name, Value) VALUES ('sign_no', 0);
 INSERT INTO CT_Counter (Name, Value) VALUES ('mdtrt_id', 0);
 INSERT INTO CT_Counter (Name, Value) VALUES ('setl_id', 0);
+INSERT INTO CT_Counter (Name, Value) VALUES ('file_qury_no', 0);
