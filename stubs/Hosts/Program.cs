@@ -13,6 +13,8 @@ namespace Hosts
         static Platform platform;
         static His his;
         static Center center;
+        static MobilePay mobilePay;
+        static PresCir presCir;
 
         static void Main(string[] args)
         {
@@ -30,6 +32,8 @@ namespace Hosts
             platform = new Platform(store);
             his = new His(store);
             center = new Center(store);
+            mobilePay = new MobilePay(store);
+            presCir = new PresCir(store);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -52,7 +56,14 @@ namespace Hosts
                 string body;
                 using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                     body = reader.ReadToEnd();
-                if (path != "/insu" && path != "/his" && path != "/center")
+                // Mobile pay and prescription circulation take the trade code as the last segment.
+                string trade = "";
+                if (path.StartsWith("/mobilepay/") || path.StartsWith("/prescir/"))
+                {
+                    trade = path.Substring(path.LastIndexOf('/') + 1);
+                    path = path.Substring(0, path.LastIndexOf('/'));
+                }
+                else if (path != "/insu" && path != "/his" && path != "/center")
                 {
                     Write(ctx, 404, "text/plain; charset=utf-8", "no service at " + path);
                     Console.WriteLine(ctx.Request.HttpMethod + " " + path + " -> 404");
@@ -75,14 +86,20 @@ namespace Hosts
                             Console.WriteLine("POST " + path + " 9102 " + file.Length + " bytes");
                             return;
                         }
-                        if (path == "/center")
+                        if (path == "/mobilepay")
+                            reply = mobilePay.Handle(trade, req);
+                        else if (path == "/prescir")
+                            reply = presCir.Handle(trade, req);
+                        else if (path == "/center")
                             reply = center.Handle(req);
                         else if (path == "/his")
                             reply = his.Handle(req);
                         else
                             reply = platform.Handle(req);
                     }
-                    if (path == "/center")
+                    if (trade != "")
+                        log = trade + " code " + Iris.Str(reply["code"]);
+                    else if (path == "/center")
                         log = Iris.Str(req["infno"]) + " infcode " + Iris.Str(reply["infcode"]);
                     else
                         log = Iris.Str(req["code"]) + " errorCode " + Iris.Str(reply["errorCode"]);

@@ -543,3 +543,15 @@ CREATE TABLE CT_File (
     content BLOB,
     upload_time TEXT
 );
+
+-- ===== signed-envelope services: mobile pay (/mobilepay) and prescription circulation (/prescir) =====
+
+-- The app each service knows: its SM4 secret, the app's SM2 public key (checks the requests'
+-- signData) and the service's own SM2 private key (signs the replies). Base64 keys.
+CREATE TABLE SV_App (
+    service TEXT,
+    appId TEXT PRIMARY KEY,
+    secretKey TEXT,
+    appPublicKey TEXT,
+    servicePrivateKey TEXT
+);

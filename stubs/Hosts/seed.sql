@@ -8,9 +8,9 @@ INSERT INTO HB_Hospital (ID, Code, Descripts, HisHospitalDr, HospitalNO, Hospita
 VALUES (1, 'H01', '示例医院', 2, 'H65010200000', '3', '650000');
 
 INSERT INTO HB_MedInsuInterface (ID, Hospital_Dr, InterfaceNO, InterfaceName, HospitalNO, HospitalLevel, CenterURL, CenterURL2, DLLName, AreaCode, UseFlag, InsuRegionDr, InsuRegionFlag, InsuCurrencyCataLogue, HospitalDr_TY, InterfaceName_TY, MainInterface_Dr)
-VALUES (12, 1, 'YB01', '国家医保', 'H65010200000', '3', 'http://127.0.0.1:18080/center', 'e30=', '', '650000', 1, '', '', '', '', '', 12);
+VALUES (12, 1, 'YB01', '国家医保', 'H65010200000', '3', 'http://127.0.0.1:18080/center', 'eyJtb2JpbGVQYXlVUkwiOiJodHRwOi8vMTI3LjAuMC4xOjE4MDgwL21vYmlsZXBheSIsIm1vYmlsZVBheUFwcElkIjoiTE9DQUxNT0JJTEVQQVkwMDAwMDAwMDAxIiwibW9iaWxlUGF5U2VjcmV0S2V5IjoiRUFCQjA0RTM5NjkyMDVEQjc3NzE4OTcyREE5RjI4NzYiLCJtb2JpbGVQYXlQcml2YXRlS2V5IjoiL2M5S0dOUFFxNk15TVZtZTlLWXc4c200ZGxwQTIvaFFEQi9XZmpjejJmWT0iLCJtb2JpbGVQYXlQdWJsaWNLZXkiOiJCSmF4a2EySm0wdW5YMG1hdCtaZy9iNGNLbVN5M1Z3KytsL2xNaVhOZWZFTGdHT2JoVUNMd0Z2SkN3THdFRlZiMmxWNUcvWWFMekdCZzNjc2xWQlU4Q1E9IiwicHJlc0NpclVSTCI6Imh0dHA6Ly8xMjcuMC4wLjE6MTgwODAvcHJlc2NpciIsInByZXNDaXJBcHBJZCI6IkxPQ0FMUFJFU0NJUjAwMDAwMDAwMDAxIiwicHJlc0NpclNlY3JldEtleSI6IkYwNkYwRjg3QjdEMDYyREY0RUY1RDFBMTZCRUI1MTBBIiwicHJlc0NpclByaXZhdGVLZXkiOiI1UU4ySDdPUWR4dnFQT3UvL1NNeDVTT1h3OUJuQ0JQc3puS1J5dDI1UWpZPSIsInByZXNDaXJQdWJsaWNLZXkiOiJCSU53d3FtdWs4ZnFiWEFmYkxSdjZJZWh1eENHbjJWMWZnNWJ6WnBRYXpDYjFrMUpFWURQMGZUMmhLSHNSSEd1cWkweTlkditvc1phVGdrMlplWmY0bHc9In0=', '', '650000', 1, '', '', '', '', '', 12);
 INSERT INTO HB_MedInsuInterface (ID, Hospital_Dr, InterfaceNO, InterfaceName, HospitalNO, HospitalLevel, CenterURL, CenterURL2, DLLName, AreaCode, UseFlag, InsuRegionDr, InsuRegionFlag, InsuCurrencyCataLogue, HospitalDr_TY, InterfaceName_TY, MainInterface_Dr)
-VALUES (13, 1, 'YB02', '异地医保', 'H65010200000', '3', 'http://127.0.0.1:18080/center', 'e30=', '', '650000', 1, '', '', '', '', '', 12);
+VALUES (13, 1, 'YB02', '异地医保', 'H65010200000', '3', 'http://127.0.0.1:18080/center', 'eyJtb2JpbGVQYXlVUkwiOiJodHRwOi8vMTI3LjAuMC4xOjE4MDgwL21vYmlsZXBheSIsIm1vYmlsZVBheUFwcElkIjoiTE9DQUxNT0JJTEVQQVkwMDAwMDAwMDAxIiwibW9iaWxlUGF5U2VjcmV0S2V5IjoiRUFCQjA0RTM5NjkyMDVEQjc3NzE4OTcyREE5RjI4NzYiLCJtb2JpbGVQYXlQcml2YXRlS2V5IjoiL2M5S0dOUFFxNk15TVZtZTlLWXc4c200ZGxwQTIvaFFEQi9XZmpjejJmWT0iLCJtb2JpbGVQYXlQdWJsaWNLZXkiOiJCSmF4a2EySm0wdW5YMG1hdCtaZy9iNGNLbVN5M1Z3KytsL2xNaVhOZWZFTGdHT2JoVUNMd0Z2SkN3THdFRlZiMmxWNUcvWWFMekdCZzNjc2xWQlU4Q1E9IiwicHJlc0NpclVSTCI6Imh0dHA6Ly8xMjcuMC4wLjE6MTgwODAvcHJlc2NpciIsInByZXNDaXJBcHBJZCI6IkxPQ0FMUFJFU0NJUjAwMDAwMDAwMDAxIiwicHJlc0NpclNlY3JldEtleSI6IkYwNkYwRjg3QjdEMDYyREY0RUY1RDFBMTZCRUI1MTBBIiwicHJlc0NpclByaXZhdGVLZXkiOiI1UU4ySDdPUWR4dnFQT3UvL1NNeDVTT1h3OUJuQ0JQc3puS1J5dDI1UWpZPSIsInByZXNDaXJQdWJsaWNLZXkiOiJCSU53d3FtdWs4ZnFiWEFmYkxSdjZJZWh1eENHbjJWMWZnNWJ6WnBRYXpDYjFrMUpFWURQMGZUMmhLSHNSSEd1cWkweTlkditvc1phVGdrMlplWmY0bHc9In0=', '', '650000', 1, '', '', '', '', '', 12);
 
 -- ===== HIS =====
 
@@ -61,3 +61,9 @@ INSERT INTO CT_Counter (Name, Value) VALUES ('sign_no', 0);
 INSERT INTO CT_Counter (Name, Value) VALUES ('mdtrt_id', 0);
 INSERT INTO CT_Counter (Name, Value) VALUES ('setl_id', 0);
 INSERT INTO CT_Counter (Name, Value) VALUES ('file_qury_no', 0);
+
+-- ===== signed-envelope services =====
+-- A key set made for this machine only; the example's CenterURL2 (base64 JSON) carries the
+-- app's half of it.
+INSERT INTO SV_App (service, appId, secretKey, appPublicKey, servicePrivateKey) VALUES ('mobilepay', 'LOCALMOBILEPAY0000000001', 'EABB04E3969205DB77718972DA9F2876', 'BF8kooKZnrEZngqVVqPU2ApbWGlENHStckWA+zvtdxsFiaJCnMcrTYrZCz5+s0M1ASLHEkxpIHp8ohQy6819so4=', '5B1bs758/jqjZMROnbVp4ljyASmoBg76/sp7NDCKTAg=');
+INSERT INTO SV_App (service, appId, secretKey, appPublicKey, servicePrivateKey) VALUES ('prescir', 'LOCALPRESCIR00000000001', 'F06F0F87B7D062DF4EF5D1A16BEB510A', 'BGSQDjSgI44NkEXemawkvRnaxmtplAvAGN4V4Nt0Y3d5Yl/BHiI8iHPpmOZy7AMMeWVEabUZwNyNz9wxWLP2mzs=', 'RVhBoVu35Ms6QUBuje0wfe+qfvPfPdPqS81W8jOv/eo=');
