@@ -124,7 +124,12 @@ namespace Hosts
                 else if (p.Value.GetValueKind() == JsonValueKind.True || p.Value.GetValueKind() == JsonValueKind.False)
                     value = p.Value.GetValue<bool>() ? "True" : "False";
                 else if (p.Value.GetValueKind() == JsonValueKind.Number)
-                    value = p.Value.GetValue<decimal>().ToString(CultureInfo.InvariantCulture);
+                {
+                    // The library reads a number with a fraction as a double: 12.50 prints 12.5.
+                    value = p.Value.ToJsonString();
+                    if (value.IndexOfAny(new[] { '.', 'e', 'E' }) >= 0)
+                        value = double.Parse(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+                }
                 else
                     value = Iris.Str(p.Value);
                 if (value != "")
