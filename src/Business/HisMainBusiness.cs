@@ -543,12 +543,12 @@ namespace DordaVik.Business
 
                     if (input["selectedIdInfo"] != null)
                     {
-                        input["selectedIdInfo"] = jbPatCardInfo;
+                        input["selectedIdInfo"] = jbPatCardIDInfo;
                     }
                     else
                     {
                         ((JProperty)input.Property("output")).AddBeforeSelf(
-                            new JProperty("selectedIdInfo", jbPatCardInfo));
+                            new JProperty("selectedIdInfo", jbPatCardIDInfo));
                     }
 
                     outparam = input.ToString();

@@ -96,3 +96,62 @@ namespace DordaVik.Tests
         }
     }
 }
+
+namespace DordaVik.Tests
+{
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Answers the dialogs a call opens on this thread, in order, as a user would: each answer
+    /// acts on the next form shown whose type name it names; any other form is closed.
+    /// </summary>
+    public static class Dialogs
+    {
+        public static void AnswerSoon(params (string form, Action<Form> answer)[] answers)
+        {
+            int next = 0;
+            HashSet<Form> done = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && done.Add(f)).ToArray())
+                {
+                    if (next < answers.Length && form.GetType().Name == answers[next].form)
+                        answers[next++].answer(form);
+                    else
+                        form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public static T Get<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Form form, string name)
+        {
+            Get<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>ChooseCard: read the card the way the radio button names (rbEC voucher, rbID
+        /// typed ID number, rbCard social-security card), then PatientInsuInfo: take the first rows.</summary>
+        public static (string, Action<Form>)[] ReadCard(string way, string certNo = "", string name = "", string password = "")
+        {
+            return new (string, Action<Form>)[]
+            {
+                ("ChooseCard", f =>
+                {
+                    Get<RadioButton>(f, way).Checked = true;
+                    Get<TextBox>(f, "tbID").Text = certNo;
+                    Get<TextBox>(f, "tbName").Text = name;
+                    Get<TextBox>(f, "tbPassword").Text = password;
+                    Click(f, "btnOK");
+                }),
+                ("PatientInsuInfo", f => Click(f, "btnOK"))
+            };
+        }
+    }
+}
