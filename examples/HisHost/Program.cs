@@ -15,7 +15,7 @@ namespace HisHost
         {
             if (args.Length != 2)
             {
-                Console.Error.WriteLine("usage: HisHost.exe <Init|GetPatientInfo|Register|FeeUpload|Settlement|AgentFun|Download|PlatformDirectConnect> <input.json>");
+                Console.Error.WriteLine("usage: HisHost.exe <Init|GetPatientInfo|Register|FeeUpload|Settlement|AgentFun|Download|PlatformDirectConnect|Tester.readCard> <input.json>");
                 return 2;
             }
             string input = File.ReadAllText(args[1], Encoding.UTF8);
@@ -47,8 +47,19 @@ namespace HisHost
                 case "AgentFun": return insu.AgentFun(input);
                 case "Download": return insu.Download(input);
                 case "PlatformDirectConnect": return insu.PlatformDirectConnect(input);
+                case "Tester.readCard": return readCard(insu, input);
                 default: return null;
             }
+        }
+
+        /// <summary>
+        /// 演示类 DordaVik.Demo.Tester 读卡：先以入参 Init，再 readCard；输出 Init 的返回、readCard 的返回值和出参
+        /// </summary>
+        static string readCard(InsuBusiness insu, string input)
+        {
+            string init = insu.Init(input);
+            int ret = new DordaVik.Demo.Tester().readCard(out string outParam);
+            return init + Environment.NewLine + "readCard " + ret + Environment.NewLine + outParam;
         }
     }
 }
