@@ -18,12 +18,13 @@ namespace DordaVik.Tests
         public CardReadTests()
         {
             Global.user.ID = "";
-            Environment.SetEnvironmentVariable("DORDAVIK_VOUCHER", null);
-            Environment.SetEnvironmentVariable("DORDAVIK_CARD", null);
         }
 
         public void Dispose()
         {
+            // nothing scanned or inserted for the next test
+            Environment.SetEnvironmentVariable("DORDAVIK_VOUCHER", null);
+            Environment.SetEnvironmentVariable("DORDAVIK_CARD", null);
             File.Delete(device);
         }
 
