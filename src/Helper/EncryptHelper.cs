@@ -1,5 +1,3 @@
-using System;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SM2Crypto.Lib;
 using DordaVik.Variables;
@@ -16,19 +14,7 @@ namespace DordaVik.Helper
         /// </summary>
         public string encrypt(string data)
         {
-            BranchBusinessInfo mp = Global.inf.MobilePay;
-            JObject joData = JObject.Parse(data);
-            JObject head = new JObject();
-            head.Add("appId", mp.appid);
-            head.Add("version", "1.0.0");
-            head.Add("encType", "SM4");
-            head.Add("signType", "SM2");
-            head.Add("timestamp", ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds).ToString());
-            JObject joSign = (JObject)head.DeepClone();
-            joSign.Add("data", joData);
-            head.Add("encData", SMUtil.encrypt(JsonConvert.SerializeObject(joData, Formatting.None), mp.appid, mp.secretKey));
-            head.Add("signData", SMUtil.sign(joSign, mp.secretKey, mp.privateKey));
-            return head.ToString();
+            return JsonHelper.setSignedInpar(JObject.Parse(data), Global.inf.MobilePay, out string timestamp);
         }
 
         /// <summary>

@@ -489,18 +489,27 @@ namespace DordaVik.Helper
 
         public static string setCenterInparPresCirNew(JObject data)
         {
-
-            Global.writeLog("密钥id：" + Global.inf.PresCir.appid);
-            Global.writeLog("医保电子处方中心公钥：" + Global.inf.PresCir.publicKey);
-
-            // Milliseconds since the Unix epoch in UTC; the same value serves as the head
-            // timestamp and as the current msgid.
-            string timestamp = ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds).ToString();
-
+            // The head timestamp also serves as the current msgid.
+            string inpar = setSignedInpar(data, Global.inf.PresCir, out string timestamp);
             Global.curEvt.msgid = timestamp;
+            return inpar;
+        }
+
+        /// <summary>
+        /// 处方流转与移动支付共用的报文：{appId, version, encType, signType, timestamp, encData, signData}，
+        /// 密钥取 app（Global.inf.PresCir 或 Global.inf.MobilePay）
+        /// </summary>
+        public static string setSignedInpar(JObject data, BranchBusinessInfo app, out string timestamp)
+        {
+
+            Global.writeLog("密钥id：" + app.appid);
+            Global.writeLog("公钥：" + app.publicKey);
+
+            // Milliseconds since the Unix epoch in UTC.
+            timestamp = ((long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds).ToString();
 
             JObject head = new JObject();
-            head.Add("appId", Global.inf.PresCir.appid);
+            head.Add("appId", app.appid);
             head.Add("version", "1.0.0");
             head.Add("encType", "SM4");
             head.Add("signType", "SM2");
@@ -511,12 +520,12 @@ namespace DordaVik.Helper
 
             // data is encrypted in its compact form (Formatting.None). The signature below is
             // computed over head plus the plain data, not over the encrypted text.
-            String encData = SM2Crypto.Lib.SMUtil.encrypt(JsonConvert.SerializeObject(data,Newtonsoft.Json.Formatting.None), Global.inf.PresCir.appid, Global.inf.PresCir.secretKey);
+            String encData = SM2Crypto.Lib.SMUtil.encrypt(JsonConvert.SerializeObject(data,Newtonsoft.Json.Formatting.None), app.appid, app.secretKey);
             // Reparsing a compact copy of head gives an independent object, so adding "data" to
             // joSign leaves head itself without it.
             JObject joSign = JObject.Parse(JsonConvert.SerializeObject(head, Newtonsoft.Json.Formatting.None));
             joSign.Add("data", data);
-            String signData = SM2Crypto.Lib.SMUtil.sign(joSign, Global.inf.PresCir.secretKey, Global.inf.PresCir.privateKey);
+            String signData = SM2Crypto.Lib.SMUtil.sign(joSign, app.secretKey, app.privateKey);
 
             Global.writeLog("签名结果：\r\n" + signData);
 
@@ -527,7 +536,7 @@ namespace DordaVik.Helper
 
             // newData is only built for logging; the method returns head.
             dynamic newData = new JObject();
-            newData.appId = Global.inf.PresCir.appid;
+            newData.appId = app.appid;
             newData.timestamp = timestamp;
             newData.encType = "SM4";
             newData.signType = "SM2";
