@@ -68,7 +68,15 @@ namespace DordaVik.Business
                     return -1;
                 }
 
-                string rtn = outParam;
+                // 1.2 中心1101获取人员编号、险种
+                JObject jo1101 = invoker.invokeCenterService("1101", JsonHelper.setCenterInpar("1101", JObject.Parse(outParam)));
+                if (JsonHelper.parseCenterRtnValue(jo1101, out outParam) != 0)
+                {
+                    outPar = outParam;
+                    return -1;
+                }
+                setPatientInsuInfo(jo1101);
+
                 //2.3获取6201平台入参
                 if (Get6201Inpar(out outParam)!=0)
                 {
@@ -310,9 +318,9 @@ namespace DordaVik.Business
 
         public void setPatientInsuInfo(JObject jo)
         {
-            MPat.insuplc_admdvs = JsonHelper.getDestValue(jo, "output.baseinfo.insuplc_admdvs");
+            MPat.insuplc_admdvs = JsonHelper.getDestValue(jo, "output.insuinfo[0].insuplc_admdvs");
             MPat.psn_no = JsonHelper.getDestValue(jo, "output.baseinfo.psn_no");
-            MPat.insuType = JsonHelper.getDestValue(jo, "output.baseinfo.insutype");
+            MPat.insuType = JsonHelper.getDestValue(jo, "output.insuinfo[0].insutype");
             Global.pat.insuplc_admdvs = MPat.insuplc_admdvs;
             Global.pat.psn_no = MPat.psn_no;
             Global.pat.insuType = MPat.insuType;
@@ -439,8 +447,7 @@ namespace DordaVik.Business
                 JObject jo = new JObject();
                 jo.Add("data", joData);
 
-                // The result is wrapped as {"data": {...}}. MobilePaySettlement keeps it only in a
-                // local variable.
+                // The result is wrapped as {"data": {...}}: the 1101 input MobilePaySettlement sends.
                 outparam = jo.ToString();
                 return 0;
             }
