@@ -5,12 +5,18 @@
 # stand-ins.  Usage: examples/run.sh Init examples/init.json [Method input.json ...]
 set -euo pipefail
 cd "$(dirname "$0")/.."
+root=$PWD
 dotnet build DordaVik.sln -v q -nologo >/dev/null
 db=$(mktemp -u /tmp/hosts-XXXXXX.db)
+# M6, M6C and M6Confirm change the working directory to D:\HttpServerAPI\bin\libs, a relative
+# folder on this machine: the host runs in a temporary folder that has it.
+work=$(mktemp -d)
+mkdir -p "$work/D:\HttpServerAPI\bin\libs"
 coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --db "$db"; }
-trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"' EXIT
+trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"; rm -rf "$work"' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 while (($# >= 2)); do
-  MONO_IOMAP=all xvfb-run -a mono examples/HisHost/bin/Debug/net48/HisHost.exe "$1" "$2"
+  input=$(realpath "$2")
+  (cd "$work" && MONO_IOMAP=all xvfb-run -a mono "$root/examples/HisHost/bin/Debug/net48/HisHost.exe" "$1" "$input")
   shift 2
 done

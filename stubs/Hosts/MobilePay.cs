@@ -89,7 +89,7 @@ namespace Hosts
             string mdtrtId = Iris.Str(data["mdtrtId"]);
             if (mdtrtId == "" || (long)db.Scalar("SELECT count(*) FROM CT_Mdtrt WHERE mdtrt_id = @p0 AND psn_no = @p1 AND vali_flag = 1", mdtrtId, psnNo) == 0)
             {
-                mdtrtId = NextId("mdtrt_id", now);
+                mdtrtId = "MP" + NextId("mdtrt_id");
                 JsonObject dise = (data["diseinfoList"] as JsonArray)?.FirstOrDefault() as JsonObject ?? new JsonObject();
                 db.Exec(
                     "INSERT INTO CT_Mdtrt (mdtrt_id, kind, psn_no, fixmedins_code, insutype, med_type, begntime, ipt_otp_no, mdtrt_cert_type, mdtrt_cert_no," +
@@ -110,7 +110,7 @@ namespace Hosts
             JsonObject setlinfo = Settlement.Compute(db, mdtrtId, "1");
             if (Amount(data["medfeeSumamt"]) != (decimal)setlinfo["medfee_sumamt"])
                 throw new InvalidOperationException("费用总额[" + Iris.Str(data["medfeeSumamt"]) + "]与明细合计[" + setlinfo["medfee_sumamt"] + "]不符");
-            string payOrdId = "ORD" + NextId("pay_ord_id", now);
+            string payOrdId = "ORD" + NextId("pay_ord_id");
             string payToken = Guid.NewGuid().ToString("N");
             db.Exec(
                 "INSERT INTO MP_Order (payOrdId, payToken, orgCodg, psn_no, insutype, mdtrt_id, medOrgOrd, chrgBchno, feeType, payAuthNo, ordStas, create_time, input)" +
@@ -137,7 +137,10 @@ namespace Hosts
             db.Exec("UPDATE MP_Order SET ordStas = '6', setl_id = @p1, orgBizSer = @p2, pay_time = @p3 WHERE payOrdId = @p0",
                 Iris.Str(order["payOrdId"]), Iris.Str(setlinfo["setl_id"]), Iris.Str(data["orgBizSer"]), Iris.Str(setlinfo["setl_time"]));
             JsonObject reply = Amounts(Iris.Str(order["payOrdId"]), "6", setlinfo);
-            reply["extData"] = new JsonObject { ["preSetl"] = setlinfo.DeepClone(), ["setldetail"] = settled["setldetail"].DeepClone() };
+            // preSetl carries the amounts; the order's id, not the center's, names the settlement.
+            JsonObject preSetl = (JsonObject)setlinfo.DeepClone();
+            preSetl.Remove("setl_id");
+            reply["extData"] = new JsonObject { ["preSetl"] = preSetl, ["setldetail"] = settled["setldetail"].DeepClone() };
             return reply;
         }
 
@@ -194,12 +197,12 @@ namespace Hosts
         }
 
         /// <summary>
-        /// The next id of a CT_Counter: the date and the counter's new value.
+        /// The next value of a CT_Counter, ten digits.
         /// </summary>
-        private string NextId(string counter, DateTime now)
+        private string NextId(string counter)
         {
             db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = @p0", counter);
-            return now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = @p0", counter)).ToString("D10");
+            return ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = @p0", counter)).ToString("D10");
         }
     }
 }
