@@ -49,7 +49,6 @@ namespace Hosts
                 ["cvlserv_flag"] = Iris.Str(v["cvlserv_flag"]),
                 ["med_type"] = Iris.Str(v["med_type"]),
                 ["mdtrt_cert_type"] = Iris.Str(v["mdtrt_cert_type"]),
-                ["insuplc_admdvs"] = Iris.Str(v["insuplc_admdvs"]),
                 ["medfee_sumamt"] = sum,
                 ["fulamt_ownpay_amt"] = 0m,
                 ["overlmt_selfpay"] = 0m,
@@ -86,14 +85,16 @@ namespace Hosts
             string setlId = now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'setl_id'")).ToString("D10");
             setlinfo["setl_id"] = setlId;
             setlinfo["setl_time"] = now.ToString("yyyy-MM-dd HH:mm:ss");
-            setlinfo["clr_optins"] = Iris.Str(setlinfo["insuplc_admdvs"]);
+            // The insurance place is not a setlinfo field (the library adds its own beside it).
+            string insuplcAdmdvs = (string)db.Scalar("SELECT insuplc_admdvs FROM CT_Mdtrt WHERE mdtrt_id = @p0", mdtrtId);
+            setlinfo["clr_optins"] = insuplcAdmdvs;
             setlinfo["clr_way"] = "1";
             setlinfo["clr_type"] = Iris.Str(setlinfo["med_type"]);
             db.Exec(
                 "INSERT INTO CT_Setl (setl_id, mdtrt_id, psn_no, infno, insutype, med_type, insuplc_admdvs, setl_time, medfee_sumamt, hifp_pay, fund_pay_sumamt, acct_pay, psn_cash_pay, balc, setlinfo)" +
                 " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14)",
                 setlId, mdtrtId, Iris.Str(setlinfo["psn_no"]), infno, Iris.Str(setlinfo["insutype"]), Iris.Str(setlinfo["med_type"]),
-                Iris.Str(setlinfo["insuplc_admdvs"]), Iris.Str(setlinfo["setl_time"]), (decimal)setlinfo["medfee_sumamt"], (decimal)setlinfo["hifp_pay"],
+                insuplcAdmdvs, Iris.Str(setlinfo["setl_time"]), (decimal)setlinfo["medfee_sumamt"], (decimal)setlinfo["hifp_pay"],
                 (decimal)setlinfo["fund_pay_sumamt"], (decimal)setlinfo["acct_pay"], (decimal)setlinfo["psn_cash_pay"], (decimal)setlinfo["balc"],
                 setlinfo.ToJsonString(Iris.Json));
             db.Exec("UPDATE CT_InsuInfo SET balc = balc - @p0 WHERE psn_no = @p1 AND insutype = @p2",
