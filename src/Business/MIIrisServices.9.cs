@@ -382,7 +382,7 @@ namespace DordaVik.Business
                 joInput.Add("RxChkStasCodg", JsonHelper.getDestValue(JoRtn, "rxChkStasCodg"));
                 joInput.Add("RxChkStasName", JsonHelper.getDestValue(JoRtn, "rxChkStasName"));
                 joInput.Add("RxChkOpnn", JsonHelper.getDestValue(JoRtn, "rxChkOpnn"));
-                joInput.Add("RxChkTime", JsonHelper.getDestValue(JoRtn, "RxChkTime"));
+                joInput.Add("RxChkTime", JsonHelper.getDestValue(JoRtn, "rxChkTime"));
 
                 joInput.Add("RxStasCodg", JsonHelper.getDestValue(JoRtn, "rxStasCodg"));
                 joInput.Add("RxStasName", JsonHelper.getDestValue(JoRtn, "rxStasName"));
