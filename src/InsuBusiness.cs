@@ -282,8 +282,9 @@ namespace DordaVik
                             }
 
                             Global.writeLog("获取到病人信息:" + patInfo);
-                            JObject pat = JObject.Parse(patInfo);
-                            OutpatientReg(pat, patInfo);
+                            JObject pat = JObject.Parse(outInfo);
+                            JObject joReg = OutpatientReg(pat, patInfo);
+                            outParam = (joReg["errorCode"] != null ? joReg : JsonHelper.setIrisReturnValue(0, "挂号成功", joReg)).ToString();
                         }
                         break;
                     case "M2C":
