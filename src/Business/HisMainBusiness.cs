@@ -1672,6 +1672,7 @@ namespace DordaVik.Business
                 switch (businessType)
                 {
                     case "M2"://门诊挂号 暂时接口中没有
+                        pat.adm_Dr = int.Parse(JsonHelper.getDestValue(joInparam, "params[0].admID"));
                         break;
                     case "M2C"://门诊挂号 暂时接口中没有
                         break;
