@@ -1,7 +1,7 @@
 // Stand-in for the prescription-circulation service DordaVik calls on POST /prescir/<trade code>, in the signed envelope of
 // Envelope.cs with the keys of its app in SV_App. A request whose app is unknown, whose encData does not decrypt or whose
 // signData does not verify is refused; so is a step out of order. Replies: {code, message} on refusal, else the sealed
-// envelope with code 0 and encData of the trade's answer.
+// envelope with code 0 and encData of the trade's answer (its numbers decimal, the kind Envelope.SignText reads).
 // The prescriptions it holds (PC_Rx) go prechecked (7101) → signed (7102) → uploaded (7103) → cancelled (7104); 7105 and
 // 7106 read them, 7112 reads the drug catalogue (PC_Drug).
 // Rules: 7101 takes a prescription of a valid visit (CT_Mdtrt) of that person whose every drug is in the catalogue;
@@ -41,7 +41,7 @@ namespace Hosts
             try
             {
                 JsonObject data = app.Open(req) as JsonObject ?? throw new InvalidOperationException("encData不是JSON对象");
-                return app.Seal(service(data), new JsonObject { ["code"] = 0, ["message"] = "成功" });
+                return app.Seal(service(data), new JsonObject { ["code"] = 0m, ["message"] = "成功" });
             }
             catch (Exception e)
             {
@@ -322,7 +322,7 @@ namespace Hosts
                 d.Remove("otcFlag");
                 d.Remove("basMednFlag");
             }
-            return new JsonObject { ["pageNum"] = pageNum, ["pageSize"] = pageSize, ["total"] = total, ["list"] = list };
+            return new JsonObject { ["pageNum"] = (decimal)pageNum, ["pageSize"] = (decimal)pageSize, ["total"] = (decimal)total, ["list"] = list };
         }
     }
 }

@@ -1,6 +1,6 @@
 -- Tables of prescription circulation: the HIS's prescriptions and its doctors and pharmacists,
--- the platform's HIS→insurance drug map that 09010106 reads, and the prescription-circulation
--- service's drug catalogue (7112) and the prescriptions it holds with their states.
+-- and the prescription-circulation service's drug catalogue (7112) and the prescriptions it
+-- holds with their states.
 
 -- ===== HIS =====
 
@@ -54,16 +54,6 @@ CREATE TABLE HIS_PrescItem (
     UsedFrquName TEXT,
     MedcDays INTEGER,
     HospApprFlag TEXT
-);
-
--- ===== insurance platform =====
-
--- HIS drug code → insurance catalogue code, as 09010106 converts a prescription.
-CREATE TABLE HB_MedInsuPresDrugMap (
-    Hospital_Dr INTEGER,
-    HISCode TEXT,
-    InsuCode TEXT,
-    InsuName TEXT
 );
 
 -- ===== prescription circulation (/prescir) =====

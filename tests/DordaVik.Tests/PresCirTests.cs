@@ -363,7 +363,7 @@ namespace DordaVik.Tests
 
                 DataRow result = user.Grid("dgv_PresAuditResults").Rows[0];
                 Assert.Equal("审核不通过", result["rxChkStasName"]);
-                Assert.Contains("XC08CAN012A010010100002", (string)result["rxChkOpnn"]);
+                Assert.Contains("XC08CAN020A006010100000", (string)result["rxChkOpnn"]);
                 DataRow record = user.Uploads().Rows.Cast<DataRow>().Last();
                 Assert.Equal("2", record["RxChkStasCodg"]);
                 Assert.Equal(result["rxChkTime"], record["RxChkTime"]);
