@@ -30,19 +30,19 @@ namespace Hosts
         [Service("09010096")]
         private JsonObject SavePreCheck(JsonObject req)
         {
-            return Reply(0, "保存成功", new JsonObject { ["ID"] = InsertRow("BS_MedInsuPresCiruUploadPreCheck", Param0(req)) });
+            return Reply(0, "保存成功", new JsonObject { ["ID"] = Keep("BS_MedInsuPresCiruUploadPreCheck", Param0(req)) });
         }
 
         [Service("09010097")]
         private JsonObject SaveSignature(JsonObject req)
         {
-            return Reply(0, "保存成功", new JsonObject { ["ID"] = InsertRow("BS_MedInsuPresCiruElectronicSignature", Param0(req)) });
+            return Reply(0, "保存成功", new JsonObject { ["ID"] = Keep("BS_MedInsuPresCiruElectronicSignature", Param0(req)) });
         }
 
         [Service("09010098")]
         private JsonObject SaveUpload(JsonObject req)
         {
-            return Reply(0, "保存成功", new JsonObject { ["ID"] = InsertRow("BS_MedInsuPresCiruUploadRecord", Param0(req)) });
+            return Reply(0, "保存成功", new JsonObject { ["ID"] = Keep("BS_MedInsuPresCiruUploadRecord", Param0(req)) });
         }
 
         /// <summary>
@@ -98,15 +98,11 @@ namespace Hosts
         /// <summary>
         /// Inserts the fields of p that are columns of the table; returns the new ID.
         /// </summary>
-        private long InsertRow(string table, JsonObject p)
+        private long Keep(string table, JsonObject p)
         {
             HashSet<string> columns = new HashSet<string>(
                 db.Query("SELECT name FROM pragma_table_info(@p0)", table).Select(r => Str(r["name"])), StringComparer.OrdinalIgnoreCase);
-            List<KeyValuePair<string, JsonNode>> fields = p.Where(f => f.Key != "ID" && columns.Contains(f.Key)).ToList();
-            return db.Insert(
-                "INSERT INTO " + table + " (" + string.Join(", ", fields.Select(f => f.Key)) + ") VALUES (" +
-                string.Join(", ", fields.Select((f, i) => "@p" + i)) + ")",
-                fields.Select(f => (object)Str(f.Value)).ToArray());
+            return InsertRow(db, table, p.Where(f => f.Key != "ID" && columns.Contains(f.Key)).ToDictionary(f => f.Key, f => (object)Str(f.Value)));
         }
     }
 }

@@ -202,6 +202,24 @@ namespace DordaVik.Tests
             Assert.Equal("【7103】电子处方上传成功！", ClickForMessage("btnPresUpload"));
         }
 
+        /// <summary>The patient's pre-checks of the month (预核验查询).</summary>
+        public DataTable PreChecks(string certNo)
+        {
+            Tab("tb_PresInfo");
+            Set("tb_PresCertNo", certNo);
+            Press("tb_QueryPresPreCheck");
+            return Grid("dgv_PresPreChekInfo");
+        }
+
+        /// <summary>The patient's upload records of the month on the cancel tab (查询).</summary>
+        public DataTable UploadsToCancel(string certNo)
+        {
+            Tab("tb_CancelPres");
+            Set("tb_CertnoQuery", certNo);
+            Press("btnQuery");
+            return Grid("dgv_Master");
+        }
+
         /// <summary>The upload records of the month on the audit tab (流转查询).</summary>
         public DataTable Uploads()
         {
@@ -267,11 +285,7 @@ namespace DordaVik.Tests
             PresCirUser.Session(user =>
             {
                 Assert.Equal("电子处方上传预核验成功！", user.PreCheck(WangWu, "王五"));
-
-                user.Tab("tb_PresInfo");
-                user.Set("tb_PresCertNo", WangWu);
-                user.Press("tb_QueryPresPreCheck");
-                DataRow row = user.Grid("dgv_PresPreChekInfo").Rows.Cast<DataRow>().Last();
+                DataRow row = user.PreChecks(WangWu).Rows.Cast<DataRow>().Last();
                 Assert.Equal("CF1003", row["HospRxno"]);
                 Assert.StartsWith("650000", (string)row["HiRxno"]);
                 Assert.NotEqual("", row["MdtrtID"]);
@@ -321,10 +335,7 @@ namespace DordaVik.Tests
             PresCirUser.Session(user =>
             {
                 user.Upload(ZhangSan, "张三");
-                user.Tab("tb_CancelPres");
-                user.Set("tb_CertnoQuery", ZhangSan);
-                user.Press("btnQuery");
-                Assert.Contains(user.Grid("dgv_Master").Rows.Cast<DataRow>(), r => (string)r["HospRxno"] == "CF1001" && (string)r["Upload"] == "Y");
+                Assert.Contains(user.UploadsToCancel(ZhangSan).Rows.Cast<DataRow>(), r => (string)r["HospRxno"] == "CF1001" && (string)r["Upload"] == "Y");
             });
         }
 
@@ -334,10 +345,7 @@ namespace DordaVik.Tests
             PresCirUser.Session(user =>
             {
                 user.Upload(ZhangSan, "张三");
-                user.Tab("tb_CancelPres");
-                user.Set("tb_CertnoQuery", ZhangSan);
-                user.Press("btnQuery");
-                user.Pick("dgv_Master", user.Grid("dgv_Master").Rows.Count - 1);
+                user.Pick("dgv_Master", user.UploadsToCancel(ZhangSan).Rows.Count - 1);
                 user.Set("rtb_CancelReason", "患者要求");
                 user.PickDoctor("赵医生");
                 Assert.Equal("【7104】医保电子处方撤销成功！", user.ClickForMessage("btnCancel"));
@@ -376,10 +384,7 @@ namespace DordaVik.Tests
             PresCirUser.Session(user =>
             {
                 Assert.Equal("电子处方上传预核验成功！", user.PreCheck(ZhangSan, "张三"));
-                user.Tab("tb_PresInfo");
-                user.Set("tb_PresCertNo", ZhangSan);
-                user.Press("tb_QueryPresPreCheck");
-                user.Pick("dgv_PresPreChekInfo", user.Grid("dgv_PresPreChekInfo").Rows.Count - 1);
+                user.Pick("dgv_PresPreChekInfo", user.PreChecks(ZhangSan).Rows.Count - 1);
                 user.Press("btn_InsuQuery");
                 Assert.Equal("阿莫西林胶囊", user.Grid("dgv_DetlList_tb").Rows[0]["drugProdname"]);
                 Assert.Equal("未上传", user.Grid("dgv_Main_tb").Rows[0]["rxStasName"]);
