@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -10,6 +9,7 @@ using System.Windows.Forms;
 using DordaVik.Forms;
 using DordaVik.Variables;
 using Newtonsoft.Json.Linq;
+using PTControl;
 using Xunit;
 
 namespace DordaVik.Tests
@@ -32,7 +32,7 @@ namespace DordaVik.Tests
                 try
                 {
                     user.form = Wait(f => f is PrescriptionCirculation);
-                    user.Until(() => ((DataGridView)user.Control("cbx_DocInfo").GetType().GetProperty("DataGridView").GetValue(user.Control("cbx_DocInfo"))).ColumnCount > 0);
+                    user.Until(() => ((DBLookupCombox)user.Control("cbx_DocInfo")).DataGridView.ColumnCount > 0);
                     steps(user);
                 }
                 catch (Exception e)
@@ -159,7 +159,7 @@ namespace DordaVik.Tests
         {
             form.Invoke((MethodInvoker)(() =>
             {
-                DataGridView grid = (DataGridView)Control("cbx_DocInfo").GetType().GetProperty("DataGridView").GetValue(Control("cbx_DocInfo"));
+                DataGridView grid = ((DBLookupCombox)Control("cbx_DocInfo")).DataGridView;
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["姓名"].Value == name);
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
@@ -261,7 +261,7 @@ namespace DordaVik.Tests
         {
             PresCirUser.Session(user =>
             {
-                DataTable doctors = (DataTable)user.Control("cbx_DocInfo").GetType().GetProperty("DataSource").GetValue(user.Control("cbx_DocInfo"));
+                DataTable doctors = (DataTable)((DBLookupCombox)user.Control("cbx_DocInfo")).DataSource;
                 DataRow zhao = doctors.Rows.Cast<DataRow>().Single(r => (string)r["descripts"] == "赵医生");
                 Assert.Equal("D650102000001", zhao["insuUserCode"]);
             });
