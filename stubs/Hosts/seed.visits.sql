@@ -3,46 +3,26 @@
 -- insurance catalogue.
 
 -- ===== insurance platform =====
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'insutype', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '310', '职工基本医疗保险', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'insutype';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '320', '公务员医疗补助', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'insutype';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '330', '大额医疗费用补助', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'insutype';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '390', '城乡居民基本医疗保险', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'insutype';
+-- The dictionaries of interface 12, added to what another seed file may already hold of them.
 
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'med_type', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '11', '普通门诊', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'med_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '12', '门诊挂号', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'med_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '13', '急诊', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'med_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '14', '门诊慢特病', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'med_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '21', '普通住院', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'med_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '22', '外伤住院', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'med_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '52', '生育住院', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'med_type';
+WITH v(InsuCode) AS (VALUES ('insutype'), ('med_type'), ('psn_setlway'), ('dise_codg'), ('psn_type'), ('gend'), ('clr_type'), ('clr_way'))
+INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime)
+SELECT 1, 12, v.InsuCode, '0001', '2025-11-01', '08:00:00' FROM v
+WHERE NOT EXISTS (SELECT 1 FROM HB_Dictionary d WHERE d.Interface_Dr = 12 AND d.InsuCode = v.InsuCode);
 
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'psn_setlway', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '01', '按项目结算', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'psn_setlway';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '02', '按定额结算', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'psn_setlway';
-
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'dise_codg', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, 'I10.x00', '高血压', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'dise_codg';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, 'J06.900', '急性上呼吸道感染', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'dise_codg';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, 'K35.800', '急性阑尾炎', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'dise_codg';
-
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'psn_type', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '11', '在职', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'psn_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '14', '城乡居民', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'psn_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '21', '退休', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'psn_type';
-
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'gend', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '1', '男', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'gend';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '2', '女', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'gend';
-
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'clr_type', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '11', '普通门诊', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'clr_type';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '21', '住院', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'clr_type';
-
-INSERT INTO HB_Dictionary (Hospital_Dr, Interface_Dr, InsuCode, UpdateUserID, CreateDate, CreateTime) VALUES (1, 12, 'clr_way', '0001', '2025-11-01', '08:00:00');
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '1', '按项目', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'clr_way';
-INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime) SELECT ID, 1, 12, '2', '单病种', '', '0001', '2025-11-01', '08:00:00' FROM HB_Dictionary WHERE Interface_Dr = 12 AND InsuCode = 'clr_way';
+WITH v(InsuCode, Code, Descripts) AS (VALUES
+    ('insutype', '310', '职工基本医疗保险'), ('insutype', '320', '公务员医疗补助'), ('insutype', '330', '大额医疗费用补助'), ('insutype', '390', '城乡居民基本医疗保险'),
+    ('med_type', '11', '普通门诊'), ('med_type', '12', '门诊挂号'), ('med_type', '13', '急诊'), ('med_type', '14', '门诊慢特病'), ('med_type', '21', '普通住院'), ('med_type', '22', '外伤住院'), ('med_type', '52', '生育住院'),
+    ('psn_setlway', '01', '按项目结算'), ('psn_setlway', '02', '按定额结算'),
+    ('dise_codg', 'I10.x00', '高血压'), ('dise_codg', 'J06.900', '急性上呼吸道感染'), ('dise_codg', 'K35.800', '急性阑尾炎'),
+    ('psn_type', '11', '在职'), ('psn_type', '14', '城乡居民'), ('psn_type', '21', '退休'),
+    ('gend', '1', '男'), ('gend', '2', '女'),
+    ('clr_type', '11', '普通门诊'), ('clr_type', '21', '住院'),
+    ('clr_way', '1', '按项目'), ('clr_way', '2', '单病种'))
+INSERT INTO HB_DictionaryDataDetail (HBDictionary_Dr, Hospital_Dr, Interface_Dr, Code, Descripts, PinyinSearchCode, UpdateUserID, CreateDate, CreateTime)
+SELECT d.ID, 1, 12, v.Code, v.Descripts, '', '0001', '2025-11-01', '08:00:00'
+FROM v JOIN HB_Dictionary d ON d.Interface_Dr = 12 AND d.InsuCode = v.InsuCode
+WHERE NOT EXISTS (SELECT 1 FROM HB_DictionaryDataDetail x WHERE x.HBDictionary_Dr = d.ID AND x.Code = v.Code);
 
 INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'F0001', '普通门诊诊察费', '001102000010000-110200001', '普通门诊诊查费', '01', '01');
 INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'Y0001', '阿莫西林胶囊', 'XJ01CAA040A001010100000', '阿莫西林胶囊', '01', '09');
@@ -50,3 +30,33 @@ INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName
 INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'S0201', '阑尾切除术', '003310000090000-331003007', '阑尾切除术', '01', '07');
 INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'Y0102', '头孢呋辛钠注射液', 'XJ01DCC030B002010100000', '注射用头孢呋辛钠', '02', '09');
 INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'Y0201', '硝苯地平缓释片', 'XC08CAN020A006010100000', '硝苯地平缓释片', '01', '09');
+
+-- ===== six more inpatients (admissions 1004-1009), one for each inpatient test =====
+-- Patient n (4-9): 住院病人n, admitted 2025-12-01, discharged 2025-12-04; bill 500n; bed 3 days
+-- at 40.00 and cefuroxime 5 at 18.60; employee insurance (310) with 100.00 on the account.
+
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9))
+INSERT INTO HIS_Patient (PatientID, Name, Gender, BirthDate, CertType, CertNO, Tel, Address)
+SELECT i, '住院病人' || i, '1', '1970-06-0' || i, '01', '6501021970060' || i || '0011', '1390000001' || i, '乌鲁木齐市' FROM n;
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9))
+INSERT INTO HIS_Adm (AdmID, Patient_Dr, Hosp_Dr, AdmType, AdmDate, DischargeDate, DepCode, DepName, DocCode, DocName, Bed, AdmStatus)
+SELECT 1000 + i, i, 2, 'I', '2025-12-01 09:00:00', '2025-12-04 10:00:00', 'D11', '普外科', 'DR11', '钱医生', i || '床', 'D' FROM n;
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9))
+INSERT INTO HIS_Bill (BillID, Adm_Dr, BillDate, PayStatus) SELECT 5000 + i, 1000 + i, '2025-12-04 09:30:00', 'N' FROM n;
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9))
+INSERT INTO HIS_Diagnosis (Adm_Dr, DiagType, MainFlag, Code, Name, DiagDate)
+SELECT 1000 + i, '1', 'Y', 'K35.800', '急性阑尾炎', '2025-12-01 09:20:00' FROM n
+UNION ALL SELECT 1000 + i, '1', 'Y', 'K35.800', '急性阑尾炎', '2025-12-04 09:00:00' FROM n;
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9))
+INSERT INTO HIS_FeeDetail (Adm_Dr, Bill_Dr, ItemCode, ItemName, ItemType, Spec, Unit, Price, Qty, DeptCode, DocCode, FeeTime)
+SELECT 1000 + i, 5000 + i, 'F0101', '床位费', '1', '', '日', 40.00, 3, 'D11', 'DR11', '2025-12-04 08:00:00' FROM n
+UNION ALL SELECT 1000 + i, 5000 + i, 'Y0102', '头孢呋辛钠注射液', '2', '0.75g', '支', 18.60, 5, 'D11', 'DR11', '2025-12-02 08:00:00' FROM n;
+
+-- ===== national insurance center: the same six people =====
+
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9))
+INSERT INTO CT_Person (psn_no, psn_name, psn_cert_type, certno, gend, naty, brdy)
+SELECT '6500000000000000000' || i, '住院病人' || i, '01', '6501021970060' || i || '0011', '1', '01', '1970-06-0' || i FROM n;
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9))
+INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_name, cvlserv_flag, psn_insu_stas, psn_insu_date, paus_insu_date)
+SELECT '6500000000000000000' || i, '310', '11', '650100', 100.00, '示例科技有限公司', '0', '1', '2010-01-01', '' FROM n;
