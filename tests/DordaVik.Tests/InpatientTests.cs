@@ -155,6 +155,23 @@ namespace DordaVik.Tests
         }
 
         [Fact]
+        public void RegisterZ2C_CancelsLocally_WhenTheCashierAcceptsTheCentersRefusal()
+        {
+            string mdtrtId = Admit(12);
+            Upload(12, mdtrtId);
+            Settle(12, mdtrtId, false, readCard: false);
+
+            JObject reply = Sample.Call(insu =>
+            {
+                Dialogs.AnswerSoon(("MessageBoxForm", f => f.DialogResult = DialogResult.Yes));
+                return insu.Register(Input("Z2C", 12, mdtrtId));
+            });
+
+            Assert.Equal("取消医保登记成功", (string)reply["errorMessage"]);
+            Assert.Equal("-1", SqlFirst("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID = '" + mdtrtId + "'", "ValidFlag"));
+        }
+
+        [Fact]
         public void FeeUploadZ3_UploadsTheHisFeeLinesThroughTheDialog()
         {
             string mdtrtId = Admit(6);
