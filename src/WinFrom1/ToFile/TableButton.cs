@@ -98,6 +98,7 @@ namespace WinFrom1.ToFile
                         // The IRIS transaction code is chosen from fromType. It stays empty for an
                         // unknown label.
                         dynamic obj4 = this.SetBackDataJson(this.fromType, out code);
+                        obj4.trtDclaDetlSn = outData.trt_dcla_detl_sn;
                         data.@params = obj4;
                         data.code = code;
                         data.session = this.userMsg;
@@ -156,7 +157,7 @@ namespace WinFrom1.ToFile
                 // ToString on a JObject produces indented text, and the line breaks are removed
                 // before sending.
                 string str10 = obj2.ToString().Replace("\r\n", "");
-                string str11 = "{\"errorCode\":\"0\",\"errorMessage\":\"\",\"result\":{\"data\":[{\"TransCode\":\"\",\"TransDesc\":\"\",\"CardID\":\"000000199001010000\",\"Name\":\"测试患者\",\"PsnNo\":\"501128\",\"InsuType\":\"\",\"Tel\":\"\",\"DiseCodg\":\"\",\"DiseName\":\"\",\"DiagCode\":\"\",\"DiagName\":\"\",\"FixmedinsCode\":\"\",\"FixmedinsName\":\"示例医疗机构N\",\"ReflinMedinsNo\":\"\",\"ReflinMedinsName\":\"\",\"BegnDate\":\"\",\"EndDate\":\"\",\"CreateDate\":\"2022-09-12\",\"CreateTime\":\"\",\"CreateUserDr\":\"\",\"InsuSerNo\":\"99000022122\",\"BizTypeFlag\":\"1\",\"FixSrtNo\":\"\",}]}}";
+                string str11 = this.invoker.invokeIrisService(str10, this.fromType).ToString();
                 dynamic data = (JObject) JsonConvert.DeserializeObject(str11);
                 if (data.ToString().IndexOf("errorCode") != -1)
                 {
