@@ -94,6 +94,8 @@ namespace Hosts
                             reply = center.Handle(req);
                         else if (path == "/his")
                             reply = his.Handle(req);
+                        else if (req.ContainsKey("infno"))
+                            reply = Platform.Gateway(center.Handle(req));
                         else
                             reply = platform.Handle(req);
                     }
