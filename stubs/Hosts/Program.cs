@@ -15,6 +15,7 @@ namespace Hosts
         static Center center;
         static MobilePay mobilePay;
         static PresCir presCir;
+        static PrintService print;
 
         static void Main(string[] args)
         {
@@ -34,6 +35,9 @@ namespace Hosts
             center = new Center(store);
             mobilePay = new MobilePay(store);
             presCir = new PresCir(store);
+            // The print service takes proxied requests on the next port (PrintService.cs).
+            print = new PrintService(store);
+            print.Start(port + 1);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
