@@ -10,7 +10,8 @@ db=$(mktemp -u /tmp/hosts-XXXXXX.db)
 coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --db "$db"; }
 trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
+# The print service's fixed address is reached through its stand-in on 18081 as the proxy.
 while (($# >= 2)); do
-  MONO_IOMAP=all xvfb-run -a mono examples/HisHost/bin/Debug/net48/HisHost.exe "$1" "$2"
+  http_proxy=http://127.0.0.1:18081 no_proxy=127.0.0.1,localhost MONO_IOMAP=all xvfb-run -a mono examples/HisHost/bin/Debug/net48/HisHost.exe "$1" "$2"
   shift 2
 done

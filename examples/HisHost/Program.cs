@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using DordaVik;
 
 namespace HisHost
@@ -21,7 +23,13 @@ namespace HisHost
             string input = File.ReadAllText(args[1], Encoding.UTF8);
             string reply = null;
             // 医保DLL会弹出模态窗口，须在 STA 线程上调用
-            Thread sta = new Thread(() => reply = Call(new InsuBusiness(), args[0], input));
+            Thread sta = new Thread(() =>
+            {
+                reply = Call(new InsuBusiness(), args[0], input);
+                // 如同 HIS 自己的消息循环：调用返回后仍开着的非模态窗口（如备案、备案撤销）继续可用，直到关闭
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                    Application.Run(form);
+            });
             sta.SetApartmentState(ApartmentState.STA);
             sta.Start();
             sta.Join();
