@@ -7,7 +7,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build DordaVik.sln -v q -nologo >/dev/null
 db=$(mktemp -u /tmp/hosts-XXXXXX.db)
-coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --db "$db"; }
+coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --print-port 18081 --db "$db"; }
 trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 # The print service's fixed address is reached through its stand-in on 18081 as the proxy.

@@ -20,6 +20,7 @@ namespace Hosts
         static void Main(string[] args)
         {
             int port = 18080;
+            int printPort = 0;
             string dbPath = "hosts.db";
             for (int i = 0; i + 1 < args.Length; i++)
             {
@@ -27,6 +28,8 @@ namespace Hosts
                     port = int.Parse(args[++i]);
                 else if (args[i] == "--db")
                     dbPath = args[++i];
+                else if (args[i] == "--print-port")
+                    printPort = int.Parse(args[++i]);
             }
 
             store = new Store(dbPath);
@@ -35,9 +38,10 @@ namespace Hosts
             center = new Center(store);
             mobilePay = new MobilePay(store);
             presCir = new PresCir(store);
-            // The print service takes proxied requests on the next port (PrintService.cs).
+            // The print service takes proxied requests on a port of its own (PrintService.cs).
             print = new PrintService(store);
-            print.Start(port + 1);
+            if (printPort != 0)
+                print.Start(printPort);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");

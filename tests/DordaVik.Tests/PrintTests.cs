@@ -15,7 +15,7 @@ namespace DordaVik.Tests
         public PrintTests()
         {
             // The machine setting run.sh makes: the print service's fixed address is reached
-            // through its stand-in (the port after the stand-ins'), named as the proxy.
+            // through its stand-in (StandIns starts it on 18081), named as the proxy.
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:18081");
             Environment.SetEnvironmentVariable("no_proxy", "127.0.0.1,localhost");
             WebRequest.DefaultWebProxy = WebRequest.GetSystemWebProxy();

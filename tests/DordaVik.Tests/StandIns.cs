@@ -23,7 +23,7 @@ namespace DordaVik.Tests
             string bin = Path.Combine(Sample.Root, "stubs", "Hosts", "bin");
             string dll = Directory.GetFiles(bin, "Hosts.dll", SearchOption.AllDirectories).First(f => f.Contains("net10.0"));
             string db = Path.Combine(Path.GetTempPath(), "hosts-" + Guid.NewGuid().ToString("N") + ".db");
-            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 18080 --db \"" + db + "\"")
+            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 18080 --print-port 18081 --db \"" + db + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
