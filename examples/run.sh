@@ -17,13 +17,14 @@ db=$(mktemp -u /tmp/hosts-XXXXXX.db)
 # folder on this machine: the host runs in a temporary folder that has it.
 work=$(mktemp -d)
 mkdir -p "$work/D:\HttpServerAPI\bin\libs"
-coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --db "$db"; }
+coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --print-port 18081 --db "$db"; }
 trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"; rm -rf "$work"' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 # The dialogs open on the desktop when there is one (DISPLAY), otherwise on a virtual screen.
 x=(xvfb-run -a); [[ -n ${DISPLAY:-} ]] && x=()
+# The print service's fixed address is reached through its stand-in on 18081 as the proxy.
 while (($# >= 2)); do
   input=$(realpath "$2")
-  (cd "$work" && MONO_IOMAP=all "${x[@]}" mono "$root/examples/HisHost/bin/Debug/net48/HisHost.exe" "$1" "$input")
+  (cd "$work" && http_proxy=http://127.0.0.1:18081 no_proxy=127.0.0.1,localhost MONO_IOMAP=all "${x[@]}" mono "$root/examples/HisHost/bin/Debug/net48/HisHost.exe" "$1" "$input")
   shift 2
 done

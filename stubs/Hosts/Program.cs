@@ -15,10 +15,12 @@ namespace Hosts
         static Center center;
         static MobilePay mobilePay;
         static PresCir presCir;
+        static PrintService print;
 
         static void Main(string[] args)
         {
             int port = 18080;
+            int printPort = 0;
             string dbPath = "hosts.db";
             for (int i = 0; i + 1 < args.Length; i++)
             {
@@ -26,6 +28,8 @@ namespace Hosts
                     port = int.Parse(args[++i]);
                 else if (args[i] == "--db")
                     dbPath = args[++i];
+                else if (args[i] == "--print-port")
+                    printPort = int.Parse(args[++i]);
             }
 
             store = new Store(dbPath);
@@ -34,6 +38,10 @@ namespace Hosts
             center = new Center(store);
             mobilePay = new MobilePay(store);
             presCir = new PresCir(store);
+            // The print service takes proxied requests on a port of its own (PrintService.cs).
+            print = new PrintService(store);
+            if (printPort != 0)
+                print.Start(printPort);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -94,6 +102,8 @@ namespace Hosts
                             reply = center.Handle(req);
                         else if (path == "/his")
                             reply = his.Handle(req);
+                        else if (req.ContainsKey("infno"))
+                            reply = Platform.Gateway(center.Handle(req));
                         else
                             reply = platform.Handle(req);
                     }
