@@ -89,6 +89,7 @@ namespace DordaVik.Tests
                 open => User.On<SettlementChecklist>(open, f =>
                 {
                     User.Find<Control>(f, "dpST").Text = "2025-12-01 00:00:00";
+                    User.Find<Control>(f, "tbPatSettlID").Text = "PS2025120300001";
                     User.Click(f, "btnQuery");
                     rows = f.dgvSettlRecord.Rows.Count;
                     User.Click(f, "btnPrint");
