@@ -11,6 +11,8 @@ coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 
 trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 while (($# >= 2)); do
-  MONO_IOMAP=all xvfb-run -a mono examples/HisHost/bin/Debug/net48/HisHost.exe "$1" "$2"
+  # A window manager (openbox, when installed) lets forms that maximize themselves do so.
+  MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x900x24" sh -c \
+    'if command -v openbox >/dev/null; then openbox & fi; exec mono examples/HisHost/bin/Debug/net48/HisHost.exe "$0" "$1"' "$1" "$2"
   shift 2
 done

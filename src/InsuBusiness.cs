@@ -1252,8 +1252,7 @@ namespace DordaVik
                 switch (businessType)
                 {
                     case BusinessType.DirectoryDownload:
-                        string inpar = JsonHelper.setCenterInpar(dwType, dData.ToString());
-                        outParam = hBus.DownloadDirectory(dwType, inpar).ToString();
+                        outParam = hBus.DownloadDirectory(dwType, (string)joParam["data"]["ver"]).ToString();
                         break;
                     case BusinessType.DictionayDownload:
                         string ja = JsonHelper.setCenterInpar(dwType, dData.ToString());

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Text;
 using System.Threading;
+using System.Linq;
+using System.Windows.Forms;
 using DordaVik;
 
 namespace HisHost
@@ -21,7 +23,11 @@ namespace HisHost
             string input = File.ReadAllText(args[1], Encoding.UTF8);
             string reply = null;
             // 医保DLL会弹出模态窗口，须在 STA 线程上调用
-            Thread sta = new Thread(() => reply = Call(new InsuBusiness(), args[0], input));
+            Thread sta = new Thread(() =>
+            {
+                KeepAutoSizedFormsWhole();
+                reply = Call(new InsuBusiness(), args[0], input);
+            });
             sta.SetApartmentState(ApartmentState.STA);
             sta.Start();
             sta.Join();
@@ -33,6 +39,27 @@ namespace HisHost
             Console.OutputEncoding = new UTF8Encoding(false);
             Console.WriteLine(reply);
             return 0;
+        }
+
+        /// <summary>
+        /// Mono 自动尺寸窗体（AutoSizeMode.GrowAndShrink）只按未停靠的控件计算大小，内容全部停靠的窗体
+        /// 会缩成只剩边框、也无法保持最大化（Windows 下最大化优先）。在 Mono 下把这类窗体改为固定尺寸并最大化。
+        /// </summary>
+        static void KeepAutoSizedFormsWhole()
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    if (form.AutoSize && form.AutoSizeMode == AutoSizeMode.GrowAndShrink)
+                    {
+                        form.AutoSize = false;
+                        form.WindowState = FormWindowState.Maximized;
+                    }
+            };
+            timer.Start();
         }
 
         static string Call(InsuBusiness insu, string method, string input)
