@@ -26,9 +26,10 @@ namespace Hosts
             {
                 foreach (JsonObject m in (p["compareArr"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
                 {
-                    JsonObject item = db.Query(select + " WHERE ItemCode = @p2", Str(p["hospID"]), itemType, Str(m["HisCode"])).FirstOrDefault() as JsonObject;
-                    if (item == null)
+                    JsonArray found = db.Query(select + " WHERE ItemCode = @p2", Str(p["hospID"]), itemType, Str(m["HisCode"]));
+                    if (found.Count == 0)
                         continue;
+                    JsonObject item = (JsonObject)found[0].DeepClone();
                     foreach (KeyValuePair<string, JsonNode> kv in m)
                         item[kv.Key] = kv.Value?.DeepClone();
                     data.Add(item);

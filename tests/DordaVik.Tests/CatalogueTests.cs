@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using DordaVik.Forms;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace DordaVik.Tests
+{
+    /// <summary>
+    /// AgentFun BasicData (catalogue download and mapping), Download and PlatformDirectConnect.
+    /// </summary>
+    public class CatalogueTests : IClassFixture<StandIns>
+    {
+        /// <summary>
+        /// Opens BasicData through AgentFun and, one timer tick at a time, runs the steps on it as
+        /// a user would, closing (and recording the text of) each message box it shows; the form
+        /// is closed after the last step. Returns the messages.
+        /// </summary>
+        private static List<string> OnBasicData(params Action<BasicData>[] steps)
+        {
+            List<string> messages = new List<string>();
+            Sample.Run(insu =>
+            {
+                int next = 0;
+                bool busy = false;
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) ?? box.Text);
+                        box.Close();
+                        return;
+                    }
+                    BasicData form = forms.OfType<BasicData>().FirstOrDefault();
+                    if (form == null || busy)
+                        return;
+                    // The step runs from the message loop, not inside this tick, so the ticks
+                    // go on while it shows a message box.
+                    busy = true;
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        if (next < steps.Length)
+                            steps[next++](form);
+                        else
+                            form.Close();
+                        busy = false;
+                    }));
+                };
+                timer.Start();
+                string reply = insu.AgentFun(Sample.Input(jo => jo["businessType"] = "BasicData"));
+                timer.Stop();
+                return reply;
+            });
+            return messages;
+        }
+
+        private static T Get<T>(Form form, string name) where T : class
+        {
+            return (T)typeof(BasicData).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static List<string> Column(Form form, string grid, string column)
+        {
+            DataTable dt = (DataTable)Get<DataGridView>(form, grid).DataSource;
+            return dt == null ? new List<string>() : dt.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToList();
+        }
+
+        private static JObject Center(string infno, JObject input)
+        {
+            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
+                return JObject.Parse(web.UploadString("http://127.0.0.1:18080/center", new JObject { ["infno"] = infno, ["input"] = input }.ToString()));
+        }
+
+        [Fact]
+        public void BasicData_DownloadsACatalogueAndImportsItThroughThePlatform()
+        {
+            List<string> codes = null;
+            List<string> messages = OnBasicData(
+                f =>
+                {
+                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 1;
+                    Get<TextBox>(f, "tbVer").Text = "";
+                    Get<Button>(f, "btnDownload").PerformClick();
+                },
+                f => codes = Column(f, "dgvDirectoy", "Code"));
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "001101000010000", "001102000010000", "331003010000000" }, codes);
+        }
+
+        [Fact]
+        public void BasicData_DownloadsADictionary()
+        {
+            List<string> labels = null;
+            List<string> messages = OnBasicData(
+                f =>
+                {
+                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 8;
+                    Get<TextBox>(f, "tbDicType").Text = "insutype";
+                    Get<Button>(f, "btnDownload").PerformClick();
+                },
+                f => labels = Column(f, "dgvDirectoy", "descripts"));
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "职工基本医疗保险", "城乡居民基本医疗保险" }, labels);
+        }
+
+        [Fact]
+        public void BasicData_RefusesTheImport_WhenARowIsTooShortForItsCatalogue()
+        {
+            List<string> messages = OnBasicData(
+                f =>
+                {
+                    // 医疗机构制剂 (1303): the center's second row ends before the instructions field.
+                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 10;
+                    Get<Button>(f, "btnDownload").PerformClick();
+                },
+                f => Get<Button>(f, "btnQuery").PerformClick());
+
+            Assert.Equal(new[] { "医保目录下载失败：导入数据出现错误，请查看日志！", "未查询到数据" }, messages);
+        }
+
+        [Fact]
+        public void BasicData_MapsAHisItemAndUploadsTheMapping()
+        {
+            List<string> flags = null;
+            List<string> messages = OnBasicData(
+                f => Get<TabControl>(f, "tabControl1").SelectedIndex = 1,
+                f => Get<Button>(f, "btnQueryHISDirectory").PerformClick(),
+                f =>
+                {
+                    // Choosing the HIS item puts its name into the center filter.
+                    DataGridView his = Get<DataGridView>(f, "dgvHISDirectory");
+                    his.CurrentCell = his.Rows[Column(f, "dgvHISDirectory", "itemCode").IndexOf("Y0001")].Cells["itemDesc"];
+                    Get<Button>(f, "btnQueryCenterDirectory").PerformClick();
+                },
+                f =>
+                {
+                    DataGridView center = Get<DataGridView>(f, "dgvCenterDirectory");
+                    center.CurrentCell = center.Rows[0].Cells["Code"];
+                    Get<DataGridView>(f, "dgvHISDirectory").ContextMenuStrip.Items["tsmiMapping"].PerformClick();
+                    flags = Column(f, "dgvHISDirectory", "flag");
+                },
+                f =>
+                {
+                    Get<RadioButton>(f, "rbMaped").Checked = true;
+                    Get<Button>(f, "btnQueryHISDirectory").PerformClick();
+                },
+                f =>
+                {
+                    DataGridView his = Get<DataGridView>(f, "dgvHISDirectory");
+                    his.CurrentCell = his.Rows[0].Cells["itemDesc"];
+                    his.ContextMenuStrip.Items["ToolStripMenuItem_Upload"].PerformClick();
+                });
+
+            Assert.Equal(new[] { "已对照", "未对照", "未对照" }, flags);
+            Assert.Equal(new[] { "上传成功" }, messages);
+            JObject held = Center("1317", new JObject { ["data"] = new JObject { ["medins_list_codg"] = "Y0001", ["vali_flag"] = "1" } });
+            JToken mapping = held["output"]["data"].Single();
+            Assert.Equal("XJ01CAA040A001010100001", (string)mapping["med_list_codg"]);
+            Assert.Equal("101", (string)mapping["list_type"]);
+        }
+
+        [Fact]
+        public void Download_DirectoryDownload_UnzipsTheRowsNewerThanTheVersionGiven()
+        {
+            JObject reply = Sample.Call(insu => insu.Download(Sample.Input(jo =>
+            {
+                jo["businessType"] = "DirectoryDownload";
+                jo["params"] = new JArray(new JObject { ["funNO"] = "1301", ["data"] = new JObject { ["ver"] = "20240101" } });
+            })));
+
+            Assert.Equal(0, (int)reply["errorCode"]);
+            string[] rows = File.ReadAllLines(((string)reply["filePath"]).Replace('\\', '/'));
+            Assert.Equal("XC08CAN071A010010100003", rows.Single().Split('\t')[0]);
+        }
+
+        [Fact]
+        public void PlatformDirectConnect_PassesTheFunNOAndInputToTheCenter()
+        {
+            JObject reply = Sample.Call(insu => insu.PlatformDirectConnect(Sample.Input(jo =>
+            {
+                jo["businessType"] = "PlatformDirectConnect";
+                jo["funNO"] = "1201";
+                jo["params"] = new JArray(new JObject { ["medinsinfo"] = new JObject { ["fixmedins_name"] = "示例" } });
+            })));
+
+            Assert.Equal(0, (int)reply["errorCode"]);
+            Assert.Equal("H65010200000", (string)reply["result"]["output"]["medinsinfo"][0]["fixmedins_code"]);
+        }
+    }
+}
