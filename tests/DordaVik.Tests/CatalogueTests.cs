@@ -80,18 +80,29 @@ namespace DordaVik.Tests
                 return JObject.Parse(web.UploadString("http://127.0.0.1:18080/center", new JObject { ["infno"] = infno, ["input"] = input }.ToString()));
         }
 
+        /// <summary>
+        /// Downloads catalogue type (rbgDirecType index) on the 数据下载 tab, dictionary dicType
+        /// for type 8, and lists the given column of the grid the download refreshes.
+        /// </summary>
+        private static List<string> Download(int type, string dicType, string column, out List<string> messages)
+        {
+            List<string> listed = null;
+            messages = OnBasicData(
+                f =>
+                {
+                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = type;
+                    Get<TextBox>(f, "tbVer").Text = "";
+                    Get<TextBox>(f, "tbDicType").Text = dicType;
+                    Get<Button>(f, "btnDownload").PerformClick();
+                },
+                f => listed = Column(f, "dgvDirectoy", column));
+            return listed;
+        }
+
         [Fact]
         public void BasicData_DownloadsACatalogueAndImportsItThroughThePlatform()
         {
-            List<string> codes = null;
-            List<string> messages = OnBasicData(
-                f =>
-                {
-                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 1;
-                    Get<TextBox>(f, "tbVer").Text = "";
-                    Get<Button>(f, "btnDownload").PerformClick();
-                },
-                f => codes = Column(f, "dgvDirectoy", "Code"));
+            List<string> codes = Download(1, "", "Code", out List<string> messages);
 
             Assert.Empty(messages);
             Assert.Equal(new[] { "001101000010000", "001102000010000", "331003010000000" }, codes);
@@ -100,15 +111,7 @@ namespace DordaVik.Tests
         [Fact]
         public void BasicData_DownloadsADictionary()
         {
-            List<string> labels = null;
-            List<string> messages = OnBasicData(
-                f =>
-                {
-                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 8;
-                    Get<TextBox>(f, "tbDicType").Text = "insutype";
-                    Get<Button>(f, "btnDownload").PerformClick();
-                },
-                f => labels = Column(f, "dgvDirectoy", "descripts"));
+            List<string> labels = Download(8, "insutype", "descripts", out List<string> messages);
 
             Assert.Empty(messages);
             Assert.Equal(new[] { "职工基本医疗保险", "城乡居民基本医疗保险" }, labels);
