@@ -13,6 +13,6 @@ while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 while (($# >= 2)); do
   # A window manager (openbox, when installed) lets forms that maximize themselves do so.
   MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x900x24" sh -c \
-    'if command -v openbox >/dev/null; then openbox & fi; exec mono examples/HisHost/bin/Debug/net48/HisHost.exe "$0" "$1"' "$1" "$2"
+    'if command -v openbox >/dev/null; then openbox >/dev/null 2>&1 & fi; exec mono examples/HisHost/bin/Debug/net48/HisHost.exe "$0" "$1"' "$1" "$2"
   shift 2
 done

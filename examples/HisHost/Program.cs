@@ -25,7 +25,8 @@ namespace HisHost
             // 医保DLL会弹出模态窗口，须在 STA 线程上调用
             Thread sta = new Thread(() =>
             {
-                KeepAutoSizedFormsWhole();
+                if (args[0] == "AgentFun")
+                    KeepAutoSizedFormsWhole();
                 reply = Call(new InsuBusiness(), args[0], input);
             });
             sta.SetApartmentState(ApartmentState.STA);
