@@ -21,10 +21,13 @@ coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 
 trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"; rm -rf "$work"' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 # The dialogs open on the desktop when there is one (DISPLAY), otherwise on a virtual screen.
-x=(xvfb-run -a); [[ -n ${DISPLAY:-} ]] && x=()
+# A window manager (openbox, when installed) lets forms that maximize themselves do so there.
+x=(xvfb-run -a -s "-screen 0 1600x900x24"); wm='command -v openbox >/dev/null && { openbox >/dev/null 2>&1 & };'
+[[ -n ${DISPLAY:-} ]] && x=() && wm=
 # The print service's fixed address is reached through its stand-in on 18081 as the proxy.
 while (($# >= 2)); do
   input=$(realpath "$2")
-  (cd "$work" && http_proxy=http://127.0.0.1:18081 no_proxy=127.0.0.1,localhost MONO_IOMAP=all "${x[@]}" mono "$root/examples/HisHost/bin/Debug/net48/HisHost.exe" "$1" "$input")
+  (cd "$work" && http_proxy=http://127.0.0.1:18081 no_proxy=127.0.0.1,localhost MONO_IOMAP=all "${x[@]}" \
+    sh -c "$wm"' exec mono "$0" "$1" "$2"' "$root/examples/HisHost/bin/Debug/net48/HisHost.exe" "$1" "$input")
   shift 2
 done
