@@ -1,5 +1,5 @@
 -- Stand-in seed data for the catalogues: a few entries of each center catalogue in two versions,
--- three 1901 dictionaries, and the platform's copy of the first drug version (imported earlier).
+-- four 1901 dictionaries, and the platform's copy of the first drug version (imported earlier).
 
 -- ===== national insurance center =====
 
@@ -61,6 +61,8 @@ INSERT INTO CT_Dict (type, value, label, parent_value, admdvs, vali_flag, sort) 
 INSERT INTO CT_Dict (type, value, label, parent_value, admdvs, vali_flag, sort) VALUES ('insutype', '390', '城乡居民基本医疗保险', '', '650000', '1', 2);
 INSERT INTO CT_Dict (type, value, label, parent_value, admdvs, vali_flag, sort) VALUES ('psn_type', '11', '在职', '', '650000', '1', 1);
 INSERT INTO CT_Dict (type, value, label, parent_value, admdvs, vali_flag, sort) VALUES ('psn_type', '21', '退休', '', '650000', '1', 2);
+INSERT INTO CT_Dict (type, value, label, parent_value, admdvs, vali_flag, sort) VALUES ('dscg_way', '1', '医嘱离院', '', '650000', '1', 1);
+INSERT INTO CT_Dict (type, value, label, parent_value, admdvs, vali_flag, sort) VALUES ('dscg_way', '2', '医嘱转院', '', '650000', '1', 2);
 
 -- ===== insurance platform: the first drug version, imported earlier =====
 

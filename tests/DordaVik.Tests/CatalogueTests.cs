@@ -111,10 +111,12 @@ namespace DordaVik.Tests
         [Fact]
         public void BasicData_DownloadsADictionary()
         {
-            List<string> labels = Download(8, "insutype", "descripts", out List<string> messages);
+            // 离院方式 is a dictionary the platform does not hold before the download.
+            List<string> labels = Download(8, "dscg_way", "descripts", out List<string> messages);
 
             Assert.Empty(messages);
-            Assert.Equal(new[] { "职工基本医疗保险", "城乡居民基本医疗保险" }, labels);
+            Assert.Contains("医嘱离院", labels);
+            Assert.Contains("医嘱转院", labels);
         }
 
         [Fact]
