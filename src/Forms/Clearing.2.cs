@@ -58,7 +58,6 @@ namespace DordaVik.Forms
             //赋值经办机构医保区划 
             Global.pat.insuplc_admdvs = rateType;
             InvokeHelper invokeHelper = new InvokeHelper();
-            // 3201 is wrapped by setCenterInpar, unlike S3501 below, which is sent as raw JSON.
             JObject result = invokeHelper.invokeCenterService("3201", JsonHelper.setCenterInpar("3201", data.ToString()));
             if (JsonHelper.parseCenterReturnJson(result, out error) != 0)
             {
@@ -114,7 +113,7 @@ namespace DordaVik.Forms
             centerBusiness.signIn(out output);
 
             InvokeHelper invokeHelper = new InvokeHelper();
-            JObject result = invokeHelper.invokeCenterService("S3501", inputData.ToString());
+            JObject result = invokeHelper.invokeCenterService("S3501", JsonHelper.setCenterInpar("S3501", inputData.ToString()));
             if (JsonHelper.parseCenterReturnJson(result, out error) != 0)
             {
                 return -1;

@@ -48,7 +48,7 @@ namespace DordaVik.Forms
             JObject rtn = new JObject();
             ctClr.signIn(out rtn);
             InvokeHelper invokeH = new InvokeHelper();
-            JObject result = invokeH.invokeCenterService("S3203", json.ToString());
+            JObject result = invokeH.invokeCenterService("S3203", JsonHelper.setCenterInpar("S3203", json.ToString()));
             // On a centre failure the method returns before anything is written locally. If the
             // local insert at 86 fails instead, the centre has already accepted the application.
             if (JsonHelper.parseCenterReturnJson(result, out error) != 0)
@@ -118,7 +118,7 @@ namespace DordaVik.Forms
             InvokeHelper invokeH = new InvokeHelper();
             // Local clearings cancel through "3204" with only the application id. The out-of-area
             // variant below uses "S3204" and also sends data_ym.
-            JObject result = invokeH.invokeCenterService("3204", json.ToString());
+            JObject result = invokeH.invokeCenterService("3204", JsonHelper.setCenterInpar("3204", json.ToString()));
             if (JsonHelper.parseCenterReturnJson(result, out error) != 0)
             {
                 return -1;
@@ -169,7 +169,7 @@ namespace DordaVik.Forms
             JObject rtn = new JObject();
             ctClr.signIn(out rtn);
             InvokeHelper invokeH = new InvokeHelper();
-            JObject result = invokeH.invokeCenterService("S3204", json.ToString());
+            JObject result = invokeH.invokeCenterService("S3204", JsonHelper.setCenterInpar("S3204", json.ToString()));
             if (JsonHelper.parseCenterReturnJson(result, out error) != 0)
             {
                 return -1;

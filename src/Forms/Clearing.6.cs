@@ -535,6 +535,30 @@ namespace DordaVik.Forms
 
         private void btnCancleClearing_Click(object sender, EventArgs e)
         {
+            string outParam = "";
+            DataTable dt = (DataTable)dgvClearingData.DataSource;
+            if (dt.Rows[dgvClearingData.CurrentRow.Index]["OthPlcFlag"].ToString() == "1")
+            {
+                if (CancleOthPlcClearing_Single(out outParam) != 0)
+                {
+                    MessageBox.Show("异地清算撤销失败：" + outParam);
+                }
+                else
+                {
+                    MessageBox.Show("异地清算撤销成功");
+                }
+            }
+            else
+            {
+                if (CancleClearing_Single(out outParam) != 0)
+                {
+                    MessageBox.Show("清算撤销失败：" + outParam);
+                }
+                else
+                {
+                    MessageBox.Show("清算撤销成功");
+                }
+            }
         }
 
         #endregion

@@ -83,7 +83,7 @@ namespace DordaVik.Forms
                 billRecord.updateUserID = Global.user.ID;
                 // 写记录
                 JObject writeResult = invokeInterface.invokeInsuService(billRecord.ToString(), "删除门诊明细");
-                if (JsonHelper.parseCenterRtnValue(writeResult, out msg) != 0)
+                if (JsonHelper.parseIrisRtnValue(writeResult, out msg) != 0)
                 {
                     MessageBox.Show("取消门诊费用失败"+msg);
                     return;

@@ -230,7 +230,7 @@ namespace DordaVik.Forms
             MessageBox.Show(csmq.ToString());
 
             JObject Inpar = invoker.invokeCenterService("2601", JsonHelper.setCenterInpar("2601", csmq.ToString()));
-            if (JsonHelper.parseIrisRtnValue(Inpar, out errMsg) != 0)
+            if (JsonHelper.parseCenterRtnValue(Inpar, out errMsg) != 0)
             {
                 MessageBox.Show("冲正失败:" + errMsg);
                 return;
@@ -275,7 +275,7 @@ namespace DordaVik.Forms
                 return;
             }
 
-            if (cBus.cancleSettlement("2305", out errMsg) != 0)
+            if (mIS.cancleSettlement(JsonHelper.getDestValue(JObject.Parse(errMsg), "output.setlinfo.setl_id"), out errMsg) != 0)
             {
                 MessageBox.Show("中心结算取消成功，医保平台结算信息取消失败！" + errMsg);
                 return;

@@ -1,6 +1,6 @@
 // Stand-in for the national insurance center DordaVik calls on POST /center: the envelope
 // {infno, msgid, ..., fixmedins_code, sign_no, input:{...}} in, {infcode, err_msg, refmsg_time,
-// output} out. Every call is recorded in CT_Transaction.
+// output} out. Every call is recorded in CT_Transaction (and in the platform's log, CenterClearing.cs).
 using System.Text.Json.Nodes;
 
 namespace Hosts
@@ -66,6 +66,7 @@ namespace Hosts
                 " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
                 infno, Iris.Str(env["msgid"]), Iris.Str(env["fixmedins_code"]), Iris.Str(env["opter"]), Iris.Str(env["inf_time"]),
                 Iris.Str(env["input"]), infcode, reply.ToJsonString(Iris.Json), refmsgTime);
+            LogOnPlatform(env, infcode, reply);
             return reply;
         }
 

@@ -220,7 +220,8 @@ CREATE TABLE BS_MedInsuClearingRecord (
     ValidFlag INTEGER,
     Operator TEXT,
     OccurTime TEXT,
-    UpdateUserID TEXT
+    UpdateUserID TEXT,
+    SeriousIllnessPay NUMERIC
 );
 
 CREATE TABLE BS_MedInsuPresCiruUploadPreCheck (

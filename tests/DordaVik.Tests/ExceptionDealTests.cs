@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace DordaVik.Tests
+{
+    /// <summary>
+    /// AgentFun ExceptionDeal: the HandleException form's tabs against the seeded past visits
+    /// (stubs/Hosts/seed.clearing.sql).
+    /// </summary>
+    public class ExceptionDealTests : IClassFixture<StandIns>
+    {
+        private static readonly DateTime November = new DateTime(2026, 11, 1);
+
+        private static List<string> Run(params Action<Form>[] steps)
+        {
+            return Dialog.Drive("HandleException", insu => insu.AgentFun(Sample.Input(jo => jo["businessType"] = "ExceptionDeal")), steps);
+        }
+
+        private static Action<Form> QuerySettlements(string name, int admType = 0)
+        {
+            return f =>
+            {
+                Dialog.Tab(f, "tcReverse", "tpSettlReverse");
+                Dialog.Field<DateTimePicker>(f, "dpST_Settl").Value = November;
+                Dialog.Field<DateTimePicker>(f, "dpED_Settl").Value = November.AddMonths(1);
+                Dialog.Field<Control>(f, "tbName").Text = name;
+                Dialog.Field<Sunny.UI.UIRadioButtonGroup>(f, "rbgAdmType").SelectedIndex = admType;
+                Dialog.Click(f, "btnQuerySettleRec");
+            };
+        }
+
+        [Fact]
+        public void LogReversal_ReversesTheLoggedSettlementAtTheCenter()
+        {
+            List<string> boxes = Run(
+                f =>
+                {
+                    Dialog.Field<DateTimePicker>(f, "dpST_Log").Value = November;
+                    Dialog.Field<DateTimePicker>(f, "dpED_Log").Value = November.AddDays(29);
+                    Dialog.Field<Control>(f, "tbPsnNO").Text = "65000000000000000001";
+                    Dialog.Field<Control>(f, "tbTransNO").Text = "2207";
+                    Dialog.Click(f, "btnQueryLog");
+                },
+                f => Dialog.Select(f, "dgvLog", "msgid", "H65010200000202611051020000000"),
+                f => Dialog.Click(f, "btnReverseByLog"));
+
+            Assert.Equal(new[] { "冲正成功" }, boxes);
+            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1001'"));
+        }
+
+        [Fact]
+        public void SettlementReversal_SendsTheSettlementsMessageTo2601()
+        {
+            List<string> boxes = Run(
+                QuerySettlements("王五"),
+                f => Dialog.Select(f, "dgvSettlRecord", "SettlementID", "C1002"),
+                f => Dialog.Click(f, "btnReverseBySettl"));
+
+            Assert.Equal("C1002", boxes[0]);
+            Assert.DoesNotContain(boxes, b => b.StartsWith("冲正失败"));
+            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1002'"));
+        }
+
+        [Fact]
+        public void CancelInpatientSettlement_CancelsAtTheCenterThenOnThePlatform()
+        {
+            List<string> boxes = Run(
+                QuerySettlements("李四", 2),
+                f => Dialog.Select(f, "dgvSettlRecord", "SettlementID", "C1004"),
+                f => Dialog.Click(f, "btCancleSettl"));
+
+            Assert.DoesNotContain(boxes, b => b.Contains("失败"));
+            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1004'"));
+            Assert.Equal("1", Dialog.Scalar("SELECT count(*) FROM BS_MedInsuSettlement WHERE SettlementID = 'C1004' AND BillType = -1"));
+        }
+
+        [Fact]
+        public void ManualTransaction_Sends2601_AndTheCenterRefusesItTwice()
+        {
+            Action<Form> send = f =>
+            {
+                Dialog.Field<Control>(f, "rtbInparam").Text =
+                    "{\"data\":{\"omsgid\":\"H65010200000202611201000000000\",\"psn_no\":\"53010000000000000001\",\"oinfno\":\"2207\"}}";
+                Dialog.Click(f, "btnPatInfoShow");
+            };
+            List<string> boxes = Run(f => Dialog.Tab(f, "tcReverse", "tpHandReverse"), send, send);
+
+            Assert.Equal("调用成功！：", boxes[0]);
+            Assert.StartsWith("调用失败：冲正失败：原交易[H65010200000202611201000000000]已冲正", boxes[1]);
+            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1005'"));
+        }
+
+        [Fact]
+        public void CancelOutpatientRegistration_WithdrawsTheFeesThenTheVisit()
+        {
+            List<string> boxes = Run(
+                f =>
+                {
+                    Dialog.Tab(f, "tcReverse", "tpCancleOutPatReg");
+                    Dialog.Field<DateTimePicker>(f, "dpST_OutPatReg").Value = November;
+                    Dialog.Field<DateTimePicker>(f, "dpED_OutPatReg").Value = November.AddMonths(1);
+                    Dialog.Field<Control>(f, "tbOutPatName").Text = "张三";
+                    Dialog.Click(f, "btnQueryOutPatReg");
+                },
+                f => Dialog.Select(f, "dgvOutPatReg", "InsuRegID", "C0006"),
+                f => Dialog.Click(f, "btnCancleOutPatFee"),
+                f => Dialog.Click(f, "btnCancleOutPatReg"));
+
+            Assert.Equal(new[] { "取消门诊费用成功", "取消挂号成功" }, boxes);
+            Assert.Equal("0", Dialog.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = 'C0006' AND vali_flag = 1"));
+            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = 'C0006'"));
+            Assert.Equal("-1", Dialog.Scalar("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID = 'C0006'"));
+        }
+
+        [Fact]
+        public void SignQuery_ListsTodaysSignIn_AndSignsItOut()
+        {
+            string signNo = null;
+            List<string> boxes = Run(
+                f =>
+                {
+                    Dialog.Tab(f, "tcReverse", "tpSignQuery");
+                    Dialog.Click(f, "btnSignQuery");
+                },
+                f =>
+                {
+                    DataGridView grid = Dialog.Field<DataGridView>(f, "dgvSignQuery");
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    signNo = ((DataTable)grid.DataSource).Rows[0]["SignNo"].ToString();
+                    Dialog.Click(f, "btnCancelSign");
+                });
+
+            Assert.Equal(new[] { "医保签退成功" }, boxes);
+            Assert.NotEqual("", Dialog.Scalar("SELECT ifnull(signout_time, '') FROM CT_SignIn WHERE sign_no = '" + signNo + "'"));
+        }
+    }
+
+    /// <summary>
+    /// Drives the dialog a call opens, as a user would: one step per timer tick on the
+    /// dialog's thread, every message box answered with its default button and its text kept,
+    /// the dialog closed after the last step.
+    /// </summary>
+    public static class Dialog
+    {
+        public static List<string> Drive(string formName, Func<InsuBusiness, string> call, params Action<Form>[] steps)
+        {
+            List<string> boxes = new List<string>();
+            Sample.Run(insu =>
+            {
+                // Under Mono a timer does not tick again while its own handler runs, so the
+                // boxes a step opens are answered by a second timer.
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+                    {
+                        boxes.Add(Text(box));
+                        box.Close();
+                    }
+                };
+                answer.Start();
+                int next = 0;
+                Timer step = new Timer { Interval = 300 };
+                step.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formName);
+                    if (form == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("MessageBox")))
+                        return;
+                    try
+                    {
+                        if (next < steps.Length)
+                            steps[next++](form);
+                        else
+                        {
+                            step.Stop();
+                            answer.Stop();
+                            form.Close();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        boxes.Add("exception: " + ex);
+                        next = steps.Length;
+                    }
+                };
+                step.Start();
+                return call(insu);
+            });
+            return boxes;
+        }
+
+        private static string Text(Form box)
+        {
+            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? box.Text : (string)text.GetValue(box);
+        }
+
+        public static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Shows a tab page, as a user picks it (its grids bind only once shown).</summary>
+        public static void Tab(Form form, string tabControl, string page)
+        {
+            Field<TabControl>(form, tabControl).SelectedTab = Field<TabPage>(form, page);
+        }
+
+        public static void Click(Form form, string name)
+        {
+            object item = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            if (item is ToolStripItem menu)
+                menu.PerformClick();
+            else
+                ((Button)item).PerformClick();
+        }
+
+        /// <summary>Makes the grid row whose column holds value the current row.</summary>
+        public static void Select(Form form, string grid, string column, string value)
+        {
+            DataGridView dgv = Field<DataGridView>(form, grid);
+            DataTable dt = (DataTable)dgv.DataSource;
+            int row = dt.Rows.Cast<DataRow>().ToList().FindIndex(r => r[column].ToString() == value);
+            dgv.CurrentCell = dgv.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        /// <summary>The first value of a SELECT on the stand-ins' database, through the platform's query service.</summary>
+        public static string Scalar(string sql)
+        {
+            JObject request = new JObject { ["code"] = "09010059", ["params"] = new JArray(new JObject { ["sqlStr"] = sql }) };
+            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                JObject reply = JObject.Parse(client.UploadString("http://127.0.0.1:18080/insu", request.ToString()));
+                return ((JObject)reply["result"]["data"][0]).Properties().First().Value.ToString();
+            }
+        }
+    }
+}
