@@ -226,9 +226,14 @@ namespace DordaVik.Tests
         /// <summary>Makes the grid row whose column holds value the current row.</summary>
         public static void Select(Form form, string grid, string column, string value)
         {
+            Select(form, grid, r => r[column].ToString() == value);
+        }
+
+        /// <summary>Makes the first grid row that matches the current row.</summary>
+        public static void Select(Form form, string grid, Func<DataRow, bool> match)
+        {
             DataGridView dgv = Field<DataGridView>(form, grid);
-            DataTable dt = (DataTable)dgv.DataSource;
-            int row = dt.Rows.Cast<DataRow>().ToList().FindIndex(r => r[column].ToString() == value);
+            int row = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => match(r));
             dgv.CurrentCell = dgv.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DordaVik.Tests
+{
+    /// <summary>
+    /// AgentFun Clearing: reconciliation and clearing of the seeded November settlements
+    /// (stubs/Hosts/seed.clearing.sql); the platform and the center agree up to 2026-11-24.
+    /// </summary>
+    public class ClearingTests : IClassFixture<StandIns>
+    {
+        private static readonly DateTime November = new DateTime(2026, 11, 1);
+
+        private static List<string> Run(params Action<Form>[] steps)
+        {
+            return Dialog.Drive("Clearing", insu => insu.AgentFun(Sample.Input(jo => jo["businessType"] = "Clearing")), steps);
+        }
+
+        /// <summary>
+        /// Queries the local summary up to the day given and picks the outpatient row of 650100
+        /// (of employees, 310, unless the summary is not grouped by insurance type).
+        /// </summary>
+        private static Action<Form>[] Summary(int lastDay, bool byInsutype = true)
+        {
+            return new Action<Form>[]
+            {
+                f =>
+                {
+                    Dialog.Field<DateTimePicker>(f, "dpST").Value = November;
+                    Dialog.Field<DateTimePicker>(f, "dpED").Value = November.AddDays(lastDay).AddSeconds(-1);
+                    Dialog.Field<Sunny.UI.UICheckBoxGroup>(f, "cbgGroupSet").SetItemCheckState(1, byInsutype);
+                    Dialog.Click(f, "Btn_Query");
+                },
+                f => Dialog.Select(f, "dgvSettlSummary", r => (!byInsutype || r["insutype"].ToString() == "310") && r["clr_type"].ToString() == "11" && r["setl_optins"].ToString() == "650100")
+            };
+        }
+
+        [Fact]
+        public void SummaryCheck_AgreesWithTheCenter()
+        {
+            List<string> boxes = Run(Summary(24).Append(f => Dialog.Click(f, "tsmCheck_Single")).ToArray());
+
+            Assert.Equal(new[] { "对总账成功" }, boxes);
+        }
+
+        [Fact]
+        public void SummaryCheck_ReportsTheCentersFigures_WhenThePlatformCancelledASettlementAlone()
+        {
+            List<string> boxes = Run(Summary(30).Append(f => Dialog.Click(f, "tsmCheck_Single")).ToArray());
+
+            Assert.Single(boxes);
+            Assert.StartsWith("对总账失败：对账不平：结算笔数：医药机构4，中心3；医疗费总额：医药机构180.71，中心230.91", boxes[0]);
+        }
+
+        [Fact]
+        public void DetailCheck_ShowsTheSettlementsThatDiffer_AndTheComparisonMarksTheRest()
+        {
+            Form form = null;
+            List<string> boxes = Run(Summary(30, false).Concat(new Action<Form>[]
+            {
+                f => Dialog.Click(f, "tsmCheckDetail_Single"),
+                f => Dialog.Tab(f, "uiTabControl3", "tabPage7"),
+                f => Dialog.Tab(f, "uiTabControl3", "tabPage8"),
+                f => Dialog.Tab(f, "uiTabControl3", "tabPage6"),
+                f =>
+                {
+                    Dialog.Click(f, "tsmAICheck");
+                    form = f;
+                }
+            }).ToArray());
+
+            Assert.Empty(boxes);
+            DataTable center = (DataTable)Dialog.Field<DataGridView>(form, "dgvCenterSettlRec").DataSource;
+            Assert.Equal(new[] { "C1007\t医药机构已退费，中心未退费" }, center.Rows.Cast<DataRow>().Select(r => r["setl_id"] + "\t" + r["memo"]));
+            string log = Dialog.Field<Control>(form, "rtbCheckDetailLog").Text;
+            Assert.Contains("HIS结算ID:C1001在中心明细中未找到数据！", log);
+            Assert.DoesNotContain("中心结算ID:C1007", log);
+        }
+
+        [Fact]
+        public void AttachedSteps_ExportCompressAndUploadTheHisRecords()
+        {
+            List<string> boxes = Run(Summary(24).Concat(new Action<Form>[]
+            {
+                f => Dialog.Click(f, "tsmHisRecord"),
+                f => Dialog.Click(f, "tsmExport"),
+                f => Dialog.Click(f, "tsmCompress"),
+                f => Dialog.Click(f, "tsmZIPToSDec"),
+                f => Dialog.Click(f, "tsmUploadZIP")
+            }).ToArray());
+
+            Assert.Equal(new[] { "导出TXT成功！", "将TXT压缩为ZIP成功！", "ZIP转为有符号整数成功！", "【9101】文件上传成功" }, boxes);
+        }
+
+        [Fact]
+        public void OtherRegionCheck_OneAndAll()
+        {
+            Form form = null;
+            List<string> boxes = Run(
+                f =>
+                {
+                    Dialog.Tab(f, "uiTabControl1", "tabPage10");
+                    Dialog.Field<DateTimePicker>(f, "dpST_O").Value = November;
+                    Dialog.Field<DateTimePicker>(f, "dpED_O").Value = November.AddMonths(1);
+                    Dialog.Field<ComboBox>(f, "cbxValid_O").SelectedIndex = 0;
+                    Dialog.Click(f, "uiButton3");
+                },
+                f => Dialog.Select(f, "dgvOthCheck", "SettlementID", "C1005"),
+                f => Dialog.Click(f, "tsmOthPlcCheck"),
+                f =>
+                {
+                    Dialog.Click(f, "uiButton2");
+                    form = f;
+                });
+
+            Assert.Equal(new[] { "对账成功" }, boxes);
+            string[] failed = Dialog.Field<Control>(form, "rtbOthCheckResultRecord").Text.Split(new[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.True(failed.Length == 1, string.Join("\n", failed));
+            Assert.Contains("结算编号：C1007", failed[0]);
+            Assert.EndsWith("对账失败：中心未退费", failed[0]);
+        }
+
+        [Fact]
+        public void Clearing_AppliesAtTheCenter_AndTheCancelTakesItBack()
+        {
+            List<string> boxes = Run(
+                f =>
+                {
+                    Dialog.Tab(f, "uiTabControl1", "tabPage2");
+                    Dialog.Field<DateTimePicker>(f, "dpST_2").Value = November;
+                    Dialog.Field<DateTimePicker>(f, "dpED_2").Value = November.AddDays(24).AddSeconds(-1);
+                    Dialog.Field<ComboBox>(f, "cbValid_2").SelectedIndex = 0;
+                    Dialog.Click(f, "btnQueryClrSum");
+                },
+                f => Dialog.Select(f, "dgvClearingSum", r => r["clr_type"].ToString() == "11" && r["clr_optins"].ToString() == "650100"),
+                f => Dialog.Click(f, "tmsClearing_2"),
+                f =>
+                {
+                    Dialog.Tab(f, "uiTabControl1", "tabPage3");
+                    Dialog.Field<DateTimePicker>(f, "dpST_3").Value = DateTime.Today;
+                    Dialog.Click(f, "btnQueryClearing");
+                },
+                f => Dialog.Select(f, "dgvClearingData", "ClrType", "11"),
+                f => Dialog.Click(f, "btnCancleClearing"));
+
+            Assert.Equal(new[] { "清算成功", "清算撤销成功" }, boxes);
+            Assert.Equal("4|180.71|0", Dialog.Scalar("SELECT psntime || '|' || medfee_sumamt || '|' || vali_flag FROM CT_Clearing"));
+            Assert.Equal("-1", Dialog.Scalar("SELECT ValidFlag FROM BS_MedInsuClearingRecord"));
+        }
+    }
+}
