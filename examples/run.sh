@@ -2,15 +2,25 @@
 # Starts the stand-in servers (stubs/Hosts) on 127.0.0.1:18080 with a fresh database, calls
 # DordaVik.InsuBusiness.<Method> through the example host under Mono and Xvfb, prints the
 # reply and stops the stand-ins. Several method/input pairs run in order against the same
-# stand-ins.  Usage: examples/run.sh Init examples/init.json [Method input.json ...]
+# stand-ins.  Usage: examples/run.sh [--analysis] Init examples/init.json [Method input.json ...]
+# --analysis runs the host from a copy whose INSUConfigure.ini has [PreAndInProcessAnalysis]
+# isOpenAnalysis=1.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build DordaVik.sln -v q -nologo >/dev/null
 db=$(mktemp -u /tmp/hosts-XXXXXX.db)
 coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --db "$db"; }
-trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"' EXIT
+host=examples/HisHost/bin/Debug/net48 copy=
+if [[ ${1:-} == --analysis ]]; then
+  shift
+  copy=$(mktemp -d /tmp/hishost-XXXXXX)
+  cp -r "$host"/. "$copy"
+  sed -i 's/^isOpenAnalysis=.*/isOpenAnalysis=1/' "$copy/INSUConfigure.ini"
+  host=$copy
+fi
+trap 'kill $HOSTS_PID 2>/dev/null; rm -rf "$db" $copy' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 while (($# >= 2)); do
-  MONO_IOMAP=all xvfb-run -a mono examples/HisHost/bin/Debug/net48/HisHost.exe "$1" "$2"
+  MONO_IOMAP=all xvfb-run -a mono "$host/HisHost.exe" "$1" "$2"
   shift 2
 done
