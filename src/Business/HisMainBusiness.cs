@@ -1671,7 +1671,7 @@ namespace DordaVik.Business
             {
                 switch (businessType)
                 {
-                    case "M2"://门诊挂号 暂时接口中没有
+                    case "M2"://门诊挂号
                         pat.adm_Dr = int.Parse(JsonHelper.getDestValue(joInparam, "params[0].admID"));
                         break;
                     case "M2C"://门诊挂号 暂时接口中没有
