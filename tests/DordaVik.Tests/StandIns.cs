@@ -112,9 +112,18 @@ namespace DordaVik.Tests
         {
             int next = 0;
             HashSet<Form> done = new HashSet<Form>();
+            Thread caller = Thread.CurrentThread;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
+                // The timer outlives the call that started it (under Mono it ticks during later
+                // calls too): it answers only that call's dialogs, and ends with its thread.
+                if (!caller.IsAlive || Thread.CurrentThread != caller)
+                {
+                    if (!caller.IsAlive)
+                        timer.Dispose();
+                    return;
+                }
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && done.Add(f)).ToArray())
                 {
                     if (next < answers.Length && form.GetType().Name == answers[next].form)
