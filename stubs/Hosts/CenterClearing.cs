@@ -59,17 +59,6 @@ namespace Hosts
             return "";
         }
 
-        private static JsonObject Data(JsonObject env)
-        {
-            return ((env["input"] as JsonObject)?["data"] as JsonObject) ?? throw new Refusal("入参data不能为空");
-        }
-
-        private static decimal Amount(JsonNode node)
-        {
-            string s = Iris.Str(node);
-            return s == "" ? 0 : Math.Round(decimal.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture), 2);
-        }
-
         /// <summary>
         /// 2601: reverses an earlier successful transaction of this institution (omsgid, oinfno)
         /// of the same person. A settlement (2207 / 2304) is cancelled, a registration (2201 /
@@ -160,7 +149,7 @@ namespace Hosts
         /// </summary>
         private static List<string> Differences(params (string name, decimal sent, decimal held)[] pairs)
         {
-            return pairs.Where(p => p.sent != p.held).Select(p => p.name + "：医药机构" + p.sent.ToString(CultureInfo.InvariantCulture) + "，中心" + p.held.ToString(CultureInfo.InvariantCulture)).ToList();
+            return pairs.Where(p => Math.Round(p.sent, 2) != Math.Round(p.held, 2)).Select(p => p.name + "：医药机构" + p.sent.ToString(CultureInfo.InvariantCulture) + "，中心" + p.held.ToString(CultureInfo.InvariantCulture)).ToList();
         }
 
         /// <summary>
