@@ -82,6 +82,36 @@ namespace DordaVik.Tests
         }
 
         [Fact]
+        public void ExportToExcel_SavesTheHisRecordsWhereTheUserChooses()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "his-" + Guid.NewGuid().ToString("N") + ".xls");
+            List<string> boxes = Run(Summary(24).Concat(new Action<Form>[]
+            {
+                f => Dialog.Click(f, "tsmHisRecord"),
+                f =>
+                {
+                    Timer save = new Timer { Interval = 300 };
+                    save.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.GetType().Name == "DialogForm");
+                        if (dialog == null)
+                            return;
+                        save.Stop();
+                        List<Control> all = Dialog.Controls(dialog);
+                        all.OfType<ComboBox>().First(c => c.Text.EndsWith(".xls")).Text = file;
+                        all.OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("保存")).PerformClick();
+                    };
+                    save.Start();
+                    Dialog.Click(f, "exportToExcel");
+                }
+            }).ToArray());
+
+            Assert.Empty(boxes);
+            Assert.True(System.IO.File.Exists(file));
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void AttachedSteps_ExportCompressAndUploadTheHisRecords()
         {
             List<string> boxes = Run(Summary(24).Concat(new Action<Form>[]

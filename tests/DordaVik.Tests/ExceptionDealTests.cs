@@ -203,6 +203,15 @@ namespace DordaVik.Tests
             return text == null ? box.Text : (string)text.GetValue(box);
         }
 
+        /// <summary>The control and all controls inside it.</summary>
+        public static List<Control> Controls(Control control)
+        {
+            List<Control> all = new List<Control> { control };
+            foreach (Control child in control.Controls)
+                all.AddRange(Controls(child));
+            return all;
+        }
+
         public static T Field<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
