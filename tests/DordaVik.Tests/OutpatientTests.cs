@@ -171,7 +171,7 @@ namespace DordaVik.Tests
             Assert.Equal("0", (string)Query("SELECT vali_flag FROM CT_Setl WHERE setl_id = '202512010000000901'").Single()["vali_flag"]);
             Assert.Equal("0", (string)Query("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = '202512010000000901'").Single()["vali_flag"]);
             Assert.Equal(new[] { "1 0", "-1 0" }, Query("SELECT BillType || ' ' || ValidFlag AS s FROM BS_MedInsuSettlement WHERE SettlementID = '202512010000000901' ORDER BY ID").Select(r => (string)r["s"]));
-            Assert.Equal("N", (string)Query("SELECT PayStatus FROM HIS_Bill WHERE BillID = 5004").Single()["PayStatus"]);
+            Assert.Equal("N", (string)Query("SELECT PayStatus FROM HIS_Bill WHERE BillID = 5901").Single()["PayStatus"]);
         }
 
         [Fact]
