@@ -2,7 +2,9 @@
 # Starts the stand-in servers (stubs/Hosts) on 127.0.0.1:18080 with a fresh database, calls
 # DordaVik.InsuBusiness.<Method> through the example host under Mono and Xvfb, prints the
 # reply and stops the stand-ins. Several method/input pairs run in order against the same
-# stand-ins.  Usage: examples/run.sh Init examples/init.json [Method input.json ...]
+# stand-ins.  Usage: examples/run.sh [--analysis] Init examples/init.json [Method input.json ...]
+# --analysis runs the host from a copy whose INSUConfigure.ini has [PreAndInProcessAnalysis]
+# isOpenAnalysis=1.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 root=$PWD
@@ -18,7 +20,15 @@ db=$(mktemp -u /tmp/hosts-XXXXXX.db)
 work=$(mktemp -d)
 mkdir -p "$work/D:\HttpServerAPI\bin\libs"
 coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --print-port 18081 --db "$db"; }
-trap 'kill $HOSTS_PID 2>/dev/null; rm -f "$db"; rm -rf "$work"' EXIT
+host=$root/examples/HisHost/bin/Debug/net48 copy=
+if [[ ${1:-} == --analysis ]]; then
+  shift
+  copy=$(mktemp -d /tmp/hishost-XXXXXX)
+  cp -r "$host"/. "$copy"
+  sed -i 's/^isOpenAnalysis=.*/isOpenAnalysis=1/' "$copy/INSUConfigure.ini"
+  host=$copy
+fi
+trap 'kill $HOSTS_PID 2>/dev/null; rm -rf "$db" "$work" $copy' EXIT
 while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
 # The dialogs open on the desktop when there is one (DISPLAY), otherwise on a virtual screen.
 # A window manager (openbox, when installed) lets forms that maximize themselves do so there.
@@ -28,6 +38,6 @@ x=(xvfb-run -a -s "-screen 0 1600x900x24"); wm='command -v openbox >/dev/null &&
 while (($# >= 2)); do
   input=$(realpath "$2")
   (cd "$work" && http_proxy=http://127.0.0.1:18081 no_proxy=127.0.0.1,localhost MONO_IOMAP=all "${x[@]}" \
-    sh -c "$wm"' exec mono "$0" "$1" "$2"' "$root/examples/HisHost/bin/Debug/net48/HisHost.exe" "$1" "$input")
+    sh -c "$wm"' exec mono "$0" "$1" "$2"' "$host/HisHost.exe" "$1" "$input")
   shift 2
 done
