@@ -1,5 +1,5 @@
 // Stand-in for the platform service that names the analysis orders in the insurance catalogue
-// (09010077), through the hospital's item mapping (HB_FeeItemMapping).
+// (09010077), through the hospital's item mapping (HB_MedInsuMapping).
 using System.Text.Json.Nodes;
 
 namespace Hosts
@@ -19,7 +19,7 @@ namespace Hosts
             List<string> unmapped = new List<string>();
             foreach (JsonObject order in (req["params"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
             {
-                JsonArray map = db.Query("SELECT InsuCode, InsuName, ChrgitmLv, MedChrgitmType FROM HB_FeeItemMapping WHERE Hospital_Dr = @p0 AND HISCode = @p1",
+                JsonArray map = db.Query("SELECT InsuCode, InsuName, ChrgitmLv, MedChrgitmType FROM HB_MedInsuMapping WHERE HospitalDr = @p0 AND HisCode = @p1",
                     Str(req["HospitalDr"]), Str(order["hosp_list_code"]));
                 if (map.Count == 0)
                 {

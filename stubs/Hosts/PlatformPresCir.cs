@@ -19,7 +19,7 @@ namespace Hosts
             foreach (JsonObject line in rx["rxdrugdetail"] as JsonArray ?? new JsonArray())
             {
                 string hisCode = Str(line["fixmedinsHilistId"]);
-                object insuCode = db.Scalar("SELECT InsuCode FROM HB_FeeItemMapping WHERE HISCode = @p0", hisCode);
+                object insuCode = db.Scalar("SELECT InsuCode FROM HB_MedInsuMapping WHERE HisCode = @p0", hisCode);
                 if (insuCode == null)
                     return Reply(-1, "HIS项目[" + hisCode + "]" + Str(line["fixmedinsHilistName"]) + "未对照医保目录", null);
                 line["medListCodg"] = (string)insuCode;

@@ -135,7 +135,7 @@ namespace Hosts
             List<string> unmapped = new List<string>();
             foreach (JsonObject fee in (req["params"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
             {
-                JsonArray map = db.Query("SELECT InsuCode, InsuName FROM HB_FeeItemMapping WHERE Hospital_Dr = @p0 AND HISCode = @p1",
+                JsonArray map = db.Query("SELECT InsuCode, InsuName FROM HB_MedInsuMapping WHERE HospitalDr = @p0 AND HisCode = @p1",
                     Str(req["HospitalDr"]), Str(fee["ItemCode"]));
                 if (map.Count == 0)
                 {

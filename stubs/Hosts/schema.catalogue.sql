@@ -139,7 +139,9 @@ CREATE TABLE HB_MedInsuDirectory (
 );
 
 -- A HIS item mapped to a catalogue entry of an interface. State: 1 mapped, 3 uploaded to the
--- center, 2 upload withdrawn.
+-- center, 2 upload withdrawn. The fee upload (09010045), the prescription (09010106) and the
+-- analysis orders (09010077) read their insurance codes here; the last also the charge level
+-- and type.
 CREATE TABLE HB_MedInsuMapping (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     HospitalDr INTEGER,
@@ -154,5 +156,7 @@ CREATE TABLE HB_MedInsuMapping (
     InsuName TEXT,
     State INTEGER,
     UpdateUserID TEXT,
-    UpdateDate TEXT
+    UpdateDate TEXT,
+    ChrgitmLv TEXT,
+    MedChrgitmType TEXT
 );

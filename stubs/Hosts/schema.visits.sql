@@ -1,8 +1,7 @@
 -- Stand-in tables for the visits the platform and the HIS keep beside schema.sql's: the
--- platform's copy of each visit's insurance data (09010070), its HIS-to-insurance item mapping
--- (09010045), the fee lines uploaded to the center (09010046-09010049) and settlement details
--- (09010056); the HIS's record of the registrations and settlements returned to it (05110002,
--- 05110004, 05110017-05110020, 05110008).
+-- platform's copy of each visit's insurance data (09010070), the fee lines uploaded to the
+-- center (09010046-09010049) and settlement details (09010056); the HIS's record of the
+-- registrations and settlements returned to it (05110002, 05110004, 05110017-05110020, 05110008).
 
 -- ===== insurance platform =====
 
@@ -35,18 +34,6 @@ CREATE TABLE BS_MedInsuPatInsuInfo (
     IdetEndtime TEXT,
     UpdateUserID TEXT,
     OccurTime TEXT
-);
-
--- A HIS charge item mapped to its insurance catalogue entry.
-CREATE TABLE HB_FeeItemMapping (
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    Hospital_Dr INTEGER,
-    HISCode TEXT,
-    HISName TEXT,
-    InsuCode TEXT,
-    InsuName TEXT,
-    ChrgitmLv TEXT,
-    MedChrgitmType TEXT
 );
 
 -- A fee line as sent to the center (09010046), with the center's answer for it (09010047).

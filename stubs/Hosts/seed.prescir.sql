@@ -1,6 +1,6 @@
 -- Prescription circulation seed: the HIS's doctors and a pharmacist, one prescription for each
 -- outpatient visit (written today, so the form's default day finds them) and the service's drug
--- catalogue, which holds the insurance codes the platform maps their drugs to (HB_FeeItemMapping).
+-- catalogue, which holds the insurance codes the platform maps their drugs to (HB_MedInsuMapping).
 
 INSERT INTO HIS_CareProv (Code, Name, Kind, InsuCode, CredNo, ProfttlCodg, ProfttlName, DeptCode, DeptName, Hosp_Dr) VALUES ('DR01', '赵医生', 'D', 'D650102000001', '650102197501010011', '233', '主治医师', 'D01', '内科门诊', 2);
 INSERT INTO HIS_CareProv (Code, Name, Kind, InsuCode, CredNo, ProfttlCodg, ProfttlName, DeptCode, DeptName, Hosp_Dr) VALUES ('DR02', '孙医生', 'D', 'D650102000002', '650102197803030022', '232', '副主任医师', 'D02', '心内科门诊', 2);

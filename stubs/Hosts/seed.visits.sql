@@ -24,12 +24,13 @@ SELECT d.ID, 1, 12, v.Code, v.Descripts, '', '0001', '2025-11-01', '08:00:00'
 FROM v JOIN HB_Dictionary d ON d.Interface_Dr = 12 AND d.InsuCode = v.InsuCode
 WHERE NOT EXISTS (SELECT 1 FROM HB_DictionaryDataDetail x WHERE x.HBDictionary_Dr = d.ID AND x.Code = v.Code);
 
-INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'F0001', '普通门诊诊察费', '001102000010000-110200001', '普通门诊诊查费', '01', '01');
-INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'Y0001', '阿莫西林胶囊', 'XJ01CAA040A001010100000', '阿莫西林胶囊', '01', '09');
-INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'F0101', '床位费', '001101000010000-110100001', '普通病房床位费', '01', '02');
-INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'S0201', '阑尾切除术', '003310000090000-331003007', '阑尾切除术', '01', '07');
-INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'Y0102', '头孢呋辛钠注射液', 'XJ01DCC030B002010100000', '注射用头孢呋辛钠', '02', '09');
-INSERT INTO HB_FeeItemMapping (Hospital_Dr, HISCode, HISName, InsuCode, InsuName, ChrgitmLv, MedChrgitmType) VALUES (1, 'Y0201', '硝苯地平缓释片', 'XC08CAN020A006010100000', '硝苯地平缓释片', '01', '09');
+-- The HIS charge items mapped for interface 12 (State 1), drugs as HisType 1, services as 2.
+INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'F0001', '普通门诊诊察费', '2', '诊疗', '001102000010000-110200001', '普通门诊诊查费', 1, '01', '01');
+INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'Y0001', '阿莫西林胶囊', '1', '药品', 'XJ01CAA040A001010100000', '阿莫西林胶囊', 1, '01', '09');
+INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'F0101', '床位费', '2', '诊疗', '001101000010000-110100001', '普通病房床位费', 1, '01', '02');
+INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'S0201', '阑尾切除术', '2', '诊疗', '003310000090000-331003007', '阑尾切除术', 1, '01', '07');
+INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'Y0102', '头孢呋辛钠注射液', '1', '药品', 'XJ01DCC030B002010100000', '注射用头孢呋辛钠', 1, '02', '09');
+INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'Y0201', '硝苯地平缓释片', '1', '药品', 'XC08CAN020A006010100000', '硝苯地平缓释片', 1, '01', '09');
 
 -- ===== nine more inpatients (admissions 1004-1012), one for each inpatient test =====
 -- Patient n (4-12): 住院病人n, admitted 2025-12-01, discharged 2025-12-04; bill 500n; bed 3 days
@@ -60,3 +61,12 @@ SELECT '650000000000000000' || printf('%02d', i), '住院病人' || i, '01', '65
 WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
 INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_name, cvlserv_flag, psn_insu_stas, psn_insu_date, paus_insu_date)
 SELECT '650000000000000000' || printf('%02d', i), '310', '11', '650100', 100.00, '示例科技有限公司', '0', '1', '2010-01-01', '' FROM n;
+
+-- ===== three HIS drugs no mapping covers yet, for the mapping tab =====
+-- Billed on an outpatient visit (admission 1013) that no job settles.
+
+INSERT INTO HIS_Adm (AdmID, Patient_Dr, Hosp_Dr, AdmType, AdmDate, DischargeDate, DepCode, DepName, DocCode, DocName, Bed, AdmStatus) VALUES (1013, 1, 2, 'O', '2025-12-05 09:10:00', '', 'D01', '内科门诊', 'DR01', '赵医生', '', 'A');
+INSERT INTO HIS_FeeDetail (Adm_Dr, Bill_Dr, ItemCode, ItemName, ItemType, Spec, Unit, Price, Qty, DeptCode, DocCode, FeeTime) VALUES
+    (1013, NULL, 'Y0301', '阿莫西林胶囊', '2', '0.5g*24粒', '盒', 21.00, 1, 'D01', 'DR01', '2025-12-05 09:20:00'),
+    (1013, NULL, 'Y0302', '头孢克肟分散片', '2', '0.1g*6片', '盒', 15.80, 1, 'D01', 'DR01', '2025-12-05 09:20:00'),
+    (1013, NULL, 'Y0303', '布洛芬缓释胶囊', '2', '0.3g*20粒', '盒', 9.60, 1, 'D01', 'DR01', '2025-12-05 09:20:00');

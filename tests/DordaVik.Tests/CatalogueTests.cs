@@ -140,12 +140,17 @@ namespace DordaVik.Tests
             List<string> flags = null;
             List<string> messages = OnBasicData(
                 f => Get<TabControl>(f, "tabControl1").SelectedIndex = 1,
-                f => Get<Button>(f, "btnQueryHISDirectory").PerformClick(),
+                f =>
+                {
+                    // The seeded visits' drugs are mapped already; Y0301-Y0303 are not.
+                    Get<TextBox>(f, "tbHISDirectoryFilter").Text = "Y030";
+                    Get<Button>(f, "btnQueryHISDirectory").PerformClick();
+                },
                 f =>
                 {
                     // Choosing the HIS item puts its name into the center filter.
                     DataGridView his = Get<DataGridView>(f, "dgvHISDirectory");
-                    his.CurrentCell = his.Rows[Column(f, "dgvHISDirectory", "itemCode").IndexOf("Y0001")].Cells["itemDesc"];
+                    his.CurrentCell = his.Rows[Column(f, "dgvHISDirectory", "itemCode").IndexOf("Y0301")].Cells["itemDesc"];
                     Get<Button>(f, "btnQueryCenterDirectory").PerformClick();
                 },
                 f =>
@@ -158,18 +163,19 @@ namespace DordaVik.Tests
                 f =>
                 {
                     Get<RadioButton>(f, "rbMaped").Checked = true;
+                    Get<TextBox>(f, "tbHISDirectoryFilter").Text = "";
                     Get<Button>(f, "btnQueryHISDirectory").PerformClick();
                 },
                 f =>
                 {
                     DataGridView his = Get<DataGridView>(f, "dgvHISDirectory");
-                    his.CurrentCell = his.Rows[0].Cells["itemDesc"];
+                    his.CurrentCell = his.Rows[Column(f, "dgvHISDirectory", "itemCode").IndexOf("Y0301")].Cells["itemDesc"];
                     his.ContextMenuStrip.Items["ToolStripMenuItem_Upload"].PerformClick();
                 });
 
             Assert.Equal(new[] { "已对照", "未对照", "未对照" }, flags);
             Assert.Equal(new[] { "上传成功" }, messages);
-            JObject held = Center("1317", new JObject { ["data"] = new JObject { ["medins_list_codg"] = "Y0001", ["vali_flag"] = "1" } });
+            JObject held = Center("1317", new JObject { ["data"] = new JObject { ["medins_list_codg"] = "Y0301", ["vali_flag"] = "1" } });
             JToken mapping = held["output"]["data"].Single();
             Assert.Equal("XJ01CAA040A001010100001", (string)mapping["med_list_codg"]);
             Assert.Equal("101", (string)mapping["list_type"]);
