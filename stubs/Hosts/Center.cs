@@ -84,8 +84,7 @@ namespace Hosts
             if ((long)db.Scalar("SELECT count(*) FROM CT_Institution WHERE fixmedins_code = @p0", fixmedinsCode) == 0)
                 throw new Refusal("签到失败：定点医药机构[" + fixmedinsCode + "]不存在");
 
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'sign_no'");
-            long n = (long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'sign_no'");
+            long n = db.Next("sign_no");
             DateTime now = DateTime.Now;
             string signNo = now.ToString("yyyyMMdd") + n.ToString("D12");
             string signTime = now.ToString("yyyy-MM-dd HH:mm:ss");

@@ -291,8 +291,7 @@ namespace Hosts
             if ((long)db.Scalar("SELECT count(*) FROM CT_Clearing WHERE fixmedins_code = @p0 AND clr_optins = @p1 AND clr_type = @p2 AND oth_plc_flag = @p3" +
                 " AND vali_flag = 1 AND begndate <= @p5 AND enddate >= @p4", Iris.Str(env["fixmedins_code"]), optins, clrType, otherProvince ? 1 : 0, begin, end) > 0)
                 throw new Refusal("清算申请失败：该期间已有有效的清算申请");
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'clr_appy_evt_id'");
-            string id = (otherProvince ? "YD" : "QS") + DateTime.Now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'clr_appy_evt_id'")).ToString("D8");
+            string id = (otherProvince ? "YD" : "QS") + DateTime.Now.ToString("yyyyMMdd") + db.Next("clr_appy_evt_id").ToString("D8");
             string setlym = otherProvince ? begin.Substring(0, 7).Replace("-", "") : Iris.Str(d["setlym"]);
             db.Exec("INSERT INTO CT_Clearing (clr_appy_evt_id, fixmedins_code, clr_optins, clr_type, clr_way, setlym, psntime, medfee_sumamt, fund_appy_sum, acct_pay," +
                 " cash_payamt, begndate, enddate, oth_plc_flag, appy_time) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14)",

@@ -12,8 +12,7 @@ namespace Hosts
         /// </summary>
         public string AddFile(string filename, string fixmedinsCode, byte[] content)
         {
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'file_qury_no'");
-            string no = "F" + DateTime.Now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'file_qury_no'")).ToString("D8");
+            string no = "F" + DateTime.Now.ToString("yyyyMMdd") + db.Next("file_qury_no").ToString("D8");
             db.Exec("INSERT INTO CT_File (file_qury_no, filename, fixmedins_code, content, upload_time) VALUES (@p0, @p1, @p2, @p3, @p4)",
                 no, filename, fixmedinsCode, content, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return no;

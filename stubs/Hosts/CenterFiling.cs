@@ -27,9 +27,8 @@ namespace Hosts
             if (Iris.Str(data[required]) == "" || Iris.Str(data["begndate"]) == "")
                 throw new Refusal("备案失败：" + required + "与begndate不能为空");
 
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'trt_dcla_detl_sn'");
             DateTime now = DateTime.Now;
-            string sn = "B" + now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'trt_dcla_detl_sn'")).ToString("D8");
+            string sn = "B" + now.ToString("yyyyMMdd") + db.Next("trt_dcla_detl_sn").ToString("D8");
             string fixmedinsCode = Iris.Str(env["fixmedins_code"]);
             db.Exec(
                 "INSERT INTO CT_Filing (trt_dcla_detl_sn, infno, psn_no, fixmedins_code, begndate, enddate, dcla_time, input) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",

@@ -45,9 +45,8 @@ namespace Hosts
             if ((long)db.Scalar("SELECT count(*) FROM CT_Mdtrt WHERE psn_no = @p0 AND fixmedins_code = @p1 AND kind = 'I' AND vali_flag = 1 AND dscg_flag = 0",
                 psnNo, fixmedins) > 0)
                 throw new Refusal("人员[" + psnNo + "]在本机构已有未出院的住院登记");
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'mdtrt_id'");
             string mdtrtId = (string)db.Scalar("SELECT admdvs FROM CT_Institution WHERE fixmedins_code = @p0", fixmedins)
-                + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'mdtrt_id'")).ToString("D12");
+                + db.Next("mdtrt_id").ToString("D12");
             db.Exec(
                 "INSERT INTO CT_Mdtrt (mdtrt_id, kind, psn_no, fixmedins_code, insutype, med_type, begntime, ipt_otp_no, mdtrt_cert_type, mdtrt_cert_no," +
                 " dept_code, dept_name, atddr_no, dr_name, dise_codg, dise_name, insuplc_admdvs, input)" +

@@ -63,8 +63,7 @@ namespace Hosts
             if (insu.Count == 0)
                 throw new Refusal("人员[" + psnNo + "]无有效的险种[" + insutype + "]参保信息");
 
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'mdtrt_id'");
-            string mdtrtId = DateTime.Now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'mdtrt_id'")).ToString("D10");
+            string mdtrtId = DateTime.Now.ToString("yyyyMMdd") + db.Next("mdtrt_id").ToString("D10");
             string begntime = Iris.Str(d["begntime"]);
             db.Exec(
                 "INSERT INTO CT_Mdtrt (mdtrt_id, kind, psn_no, fixmedins_code, insutype, med_type, begntime, ipt_otp_no, mdtrt_cert_type, mdtrt_cert_no," +

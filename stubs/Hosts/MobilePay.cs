@@ -201,8 +201,7 @@ namespace Hosts
         /// </summary>
         private string NextId(string counter)
         {
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = @p0", counter);
-            return ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = @p0", counter)).ToString("D10");
+            return db.Next(counter).ToString("D10");
         }
     }
 }

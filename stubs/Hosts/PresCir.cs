@@ -136,8 +136,7 @@ namespace Hosts
             if ((long)db.Scalar("SELECT count(*) FROM PC_Rx WHERE hospRxno = @p0 AND fixmedinsCode = @p1 AND state = 'uploaded'", hospRxno, fixmedinsCode) > 0)
                 throw new InvalidOperationException("处方" + hospRxno + "已上传，请先撤销");
 
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'hi_rxno'");
-            string hiRxno = (string)admdvs + DateTime.Now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'hi_rxno'")).ToString("D8");
+            string hiRxno = (string)admdvs + DateTime.Now.ToString("yyyyMMdd") + db.Next("hi_rxno").ToString("D8");
             string traceCode = Sm3(hiRxno + fixmedinsCode + hospRxno).Substring(0, 16);
             db.Exec(
                 "INSERT INTO PC_Rx (hiRxno, rxTraceCode, fixmedinsCode, hospRxno, mdtrtId, psnNo, patnName, certno, state, input, prscTime, updtTime)" +

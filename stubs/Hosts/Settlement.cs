@@ -80,9 +80,8 @@ namespace Hosts
         public static JsonObject Settle(Store db, string mdtrtId, string acctUsedFlag, string infno)
         {
             JsonObject setlinfo = Compute(db, mdtrtId, acctUsedFlag);
-            db.Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = 'setl_id'");
             DateTime now = DateTime.Now;
-            string setlId = now.ToString("yyyyMMdd") + ((long)db.Scalar("SELECT Value FROM CT_Counter WHERE Name = 'setl_id'")).ToString("D10");
+            string setlId = now.ToString("yyyyMMdd") + db.Next("setl_id").ToString("D10");
             setlinfo["setl_id"] = setlId;
             setlinfo["setl_time"] = now.ToString("yyyy-MM-dd HH:mm:ss");
             // The insurance place is not a setlinfo field (the library adds its own beside it).

@@ -66,6 +66,15 @@ namespace Hosts
             return (long)Scalar("SELECT last_insert_rowid()");
         }
 
+        /// <summary>
+        /// Adds one to the named counter of CT_Counter and returns its new value.
+        /// </summary>
+        public long Next(string counter)
+        {
+            Exec("UPDATE CT_Counter SET Value = Value + 1 WHERE Name = @p0", counter);
+            return (long)Scalar("SELECT Value FROM CT_Counter WHERE Name = @p0", counter);
+        }
+
         public object Scalar(string sql, params object[] args)
         {
             using (SqliteCommand cmd = Command(sql, args))
