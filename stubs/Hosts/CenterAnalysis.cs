@@ -36,9 +36,9 @@ namespace Hosts
                     foreach (JsonObject order in orders.OfType<JsonObject>())
                     {
                         string type = Iris.Str(order["hilist_type"]);
-                        if ((type != "101" && type != "102") || Amount(order["cnt"]) <= MaxDrugUnits)
+                        if ((type != "101" && type != "102") || Iris.Dec(order["cnt"]) <= MaxDrugUnits)
                             continue;
-                        decimal sum = Iris.Str(order["sumamt"]) == "" ? Amount(order["cnt"]) * Amount(order["pric"]) : Amount(order["sumamt"]);
+                        decimal sum = Iris.Str(order["sumamt"]) == "" ? Iris.Dec(order["cnt"]) * Iris.Dec(order["pric"]) : Iris.Dec(order["sumamt"]);
                         amount += sum;
                         names.Add(Iris.Str(order["hilist_name"]) + " " + Iris.Str(order["cnt"]));
                         details.Add(new JsonObject

@@ -139,7 +139,7 @@ namespace Hosts
                 bool valid = Iris.Str(s["vali_flag"]) == "1";
                 t.cnt += valid ? 1 : 2;
                 if (valid)
-                    t = (t.cnt, t.medfee + Amount(s["medfee_sumamt"]), t.fund + Amount(s["fund_pay_sumamt"]), t.acct + Amount(s["acct_pay"]), t.cash + Amount(s["psn_cash_pay"]));
+                    t = (t.cnt, t.medfee + Iris.Dec(s["medfee_sumamt"]), t.fund + Iris.Dec(s["fund_pay_sumamt"]), t.acct + Iris.Dec(s["acct_pay"]), t.cash + Iris.Dec(s["psn_cash_pay"]));
             }
             return t;
         }
@@ -162,8 +162,8 @@ namespace Hosts
         {
             JsonObject d = Data(env);
             var t = Totals(Settlements(env, Iris.Str(d["stmt_begndate"]), Iris.Str(d["stmt_enddate"]), Iris.Str(d["insutype"]), Iris.Str(d["clr_type"]), Iris.Str(d["setl_optins"])));
-            List<string> diff = Differences(("结算笔数", Amount(d["fixmedins_setl_cnt"]), t.cnt), ("医疗费总额", Amount(d["medfee_sumamt"]), t.medfee),
-                ("基金支付总额", Amount(d["fund_pay_sumamt"]), t.fund), ("个人账户支付金额", Amount(d["acct_pay"]), t.acct));
+            List<string> diff = Differences(("结算笔数", Iris.Dec(d["fixmedins_setl_cnt"]), t.cnt), ("医疗费总额", Iris.Dec(d["medfee_sumamt"]), t.medfee),
+                ("基金支付总额", Iris.Dec(d["fund_pay_sumamt"]), t.fund), ("个人账户支付金额", Iris.Dec(d["acct_pay"]), t.acct));
             return new JsonObject
             {
                 ["stmtinfo"] = new JsonObject
@@ -215,13 +215,13 @@ namespace Hosts
                     memo = "医药机构无此结算";
                 else if (refunded != (lines.Count > 1 || lines.Any(l => l[6] == "1")))
                     memo = refunded ? "中心已退费，医药机构未退费" : "医药机构已退费，中心未退费";
-                else if (Differences(("", Amount(lines[0][3]), Amount(s["medfee_sumamt"])), ("", Amount(lines[0][4]), Amount(s["fund_pay_sumamt"])), ("", Amount(lines[0][5]), Amount(s["acct_pay"]))).Count > 0)
+                else if (Differences(("", Iris.Dec(lines[0][3]), Iris.Dec(s["medfee_sumamt"])), ("", Iris.Dec(lines[0][4]), Iris.Dec(s["fund_pay_sumamt"])), ("", Iris.Dec(lines[0][5]), Iris.Dec(s["acct_pay"]))).Count > 0)
                     memo = "金额不符";
                 sent.Remove(setlId);
                 if (memo != "")
                     result.Append(string.Join("\t", Iris.Str(s["psn_no"]), Iris.Str(s["mdtrt_id"]), setlId, Iris.Str(s["msgid"]), "1", refunded ? "1" : "0", memo,
-                        Amount(s["medfee_sumamt"]).ToString(CultureInfo.InvariantCulture), Amount(s["fund_pay_sumamt"]).ToString(CultureInfo.InvariantCulture),
-                        Amount(s["acct_pay"]).ToString(CultureInfo.InvariantCulture)) + "\r\n");
+                        Iris.Dec(s["medfee_sumamt"]).ToString(CultureInfo.InvariantCulture), Iris.Dec(s["fund_pay_sumamt"]).ToString(CultureInfo.InvariantCulture),
+                        Iris.Dec(s["acct_pay"]).ToString(CultureInfo.InvariantCulture)) + "\r\n");
             }
             foreach (string[] f in sent.Values.Select(l => l[0]))
                 result.Append(string.Join("\t", f[2], f[1], f[0], "", "1", f[6], "中心无此结算", f[3], f[4], f[5]) + "\r\n");
@@ -261,8 +261,8 @@ namespace Hosts
                     if (sign < 0 && Iris.Str(s["vali_flag"]) == "1")
                         msg = "中心未退费";
                     else
-                        msg = string.Join("；", Differences(("医疗费总额", Amount(d["medfee_sumamt"]), sign * Amount(s["medfee_sumamt"])),
-                            ("经办机构支付总额", Amount(d["optins_pay_sumamt"]), sign * (Amount(s["fund_pay_sumamt"]) + Amount(s["acct_pay"])))));
+                        msg = string.Join("；", Differences(("医疗费总额", Iris.Dec(d["medfee_sumamt"]), sign * Iris.Dec(s["medfee_sumamt"])),
+                            ("经办机构支付总额", Iris.Dec(d["optins_pay_sumamt"]), sign * (Iris.Dec(s["fund_pay_sumamt"]) + Iris.Dec(s["acct_pay"])))));
                 }
                 result.Add(new JsonObject { ["setl_id"] = setlId, ["succ_flag"] = msg == "" ? "0" : "1", ["prmmsg"] = msg == "" ? "对账一致" : msg });
             }
@@ -283,9 +283,9 @@ namespace Hosts
                 throw new Refusal("清算申请失败：起止日期不能为空");
             var t = Totals(Settlements(env, begin.Substring(0, 10) + " 00:00:00", end.Substring(0, 10) + " 23:59:59", "", clrType, optins, otherProvince));
             List<string> diff = otherProvince
-                ? Differences(("结算笔数", Amount(d["mon_setl_cnt"]), t.cnt), ("医疗费总额", Amount(d["medfee_sumamt"]), t.medfee), ("经办机构支付总额", Amount(d["optins_pay_sumamt"]), t.fund + t.acct))
-                : Differences(("人次", Amount(d["psntime"]), t.cnt), ("医疗费总额", Amount(d["medfee_sumamt"]), t.medfee), ("申请基金总额", Amount(d["fund_appy_sum"]), t.fund + t.acct),
-                    ("个人账户支付", Amount(d["acct_pay"]), t.acct), ("现金支付", Amount(d["cash_payamt"]), t.cash));
+                ? Differences(("结算笔数", Iris.Dec(d["mon_setl_cnt"]), t.cnt), ("医疗费总额", Iris.Dec(d["medfee_sumamt"]), t.medfee), ("经办机构支付总额", Iris.Dec(d["optins_pay_sumamt"]), t.fund + t.acct))
+                : Differences(("人次", Iris.Dec(d["psntime"]), t.cnt), ("医疗费总额", Iris.Dec(d["medfee_sumamt"]), t.medfee), ("申请基金总额", Iris.Dec(d["fund_appy_sum"]), t.fund + t.acct),
+                    ("个人账户支付", Iris.Dec(d["acct_pay"]), t.acct), ("现金支付", Iris.Dec(d["cash_payamt"]), t.cash));
             if (diff.Count > 0)
                 throw new Refusal("清算申请失败，与中心结算数据不符：" + string.Join("；", diff));
             if ((long)db.Scalar("SELECT count(*) FROM CT_Clearing WHERE fixmedins_code = @p0 AND clr_optins = @p1 AND clr_type = @p2 AND oth_plc_flag = @p3" +

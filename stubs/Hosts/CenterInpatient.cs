@@ -122,7 +122,7 @@ namespace Hosts
                     throw new Refusal("就诊[" + mdtrtId + "]已结算，不能上传费用");
                 if ((long)db.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = @p0 AND feedetl_sn = @p1 AND vali_flag = 1", mdtrtId, sn) > 0)
                     throw new Refusal("费用明细流水号[" + sn + "]已上传");
-                decimal cnt = Platform.Dec(f["cnt"]), pric = Platform.Dec(f["pric"]);
+                decimal cnt = Iris.Dec(f["cnt"]), pric = Iris.Dec(f["pric"]);
                 decimal amount = Math.Round(cnt * pric, 2, MidpointRounding.AwayFromZero);
                 db.Exec(
                     "INSERT INTO CT_FeeDetail (mdtrt_id, psn_no, feedetl_sn, chrg_bchno, med_list_codg, medins_list_codg, med_type, cnt, pric, det_item_fee_sumamt, fee_ocur_time, input)" +
@@ -167,7 +167,7 @@ namespace Hosts
         private JsonObject CheckSettlementInput(JsonObject data, JsonObject visit)
         {
             JsonObject setlinfo = Settlement.Compute(db, Iris.Str(data["mdtrt_id"]), Iris.Str(data["acct_used_flag"]));
-            if (Platform.Dec(data["medfee_sumamt"]) != (decimal)setlinfo["medfee_sumamt"])
+            if (Iris.Dec(data["medfee_sumamt"]) != (decimal)setlinfo["medfee_sumamt"])
                 throw new Refusal("医疗费总额[" + Iris.Str(data["medfee_sumamt"]) + "]与中心费用明细合计[" + Iris.Str(setlinfo["medfee_sumamt"]) + "]不符");
             if (Settled(Iris.Str(visit["mdtrt_id"])))
                 throw new Refusal("就诊[" + Iris.Str(visit["mdtrt_id"]) + "]已结算");

@@ -2,7 +2,6 @@
 // cancel (2202), the visit upload (2203/2203A), fee lines (2204) and their withdrawal (2205),
 // pre-settlement (2206), settlement (2207) and its cancel (2208). Visits live in CT_Mdtrt
 // (kind 'O'), fee lines in CT_FeeDetail, settlements in CT_Setl by Settlement.cs's rule.
-using System.Globalization;
 using System.Text.Json.Nodes;
 
 namespace Hosts
@@ -12,12 +11,6 @@ namespace Hosts
         private static JsonObject Data(JsonObject env)
         {
             return (env["input"] as JsonObject)?["data"] as JsonObject ?? new JsonObject();
-        }
-
-        private static decimal Amount(JsonNode node)
-        {
-            string s = Iris.Str(node);
-            return s == "" ? 0 : decimal.Parse(s, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -130,9 +123,9 @@ namespace Hosts
                 string sn = Iris.Str(line["feedetl_sn"]);
                 if ((long)db.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = @p0 AND feedetl_sn = @p1 AND vali_flag = 1", mdtrtId, sn) > 0)
                     throw new Refusal("费用明细流水号[" + sn + "]已上传");
-                decimal cnt = Amount(line["cnt"]);
-                decimal pric = Amount(line["pric"]);
-                decimal sum = Iris.Str(line["det_item_fee_sumamt"]) == "" ? Math.Round(cnt * pric, 2, MidpointRounding.AwayFromZero) : Amount(line["det_item_fee_sumamt"]);
+                decimal cnt = Iris.Dec(line["cnt"]);
+                decimal pric = Iris.Dec(line["pric"]);
+                decimal sum = Iris.Str(line["det_item_fee_sumamt"]) == "" ? Math.Round(cnt * pric, 2, MidpointRounding.AwayFromZero) : Iris.Dec(line["det_item_fee_sumamt"]);
                 db.Exec(
                     "INSERT INTO CT_FeeDetail (mdtrt_id, psn_no, feedetl_sn, chrg_bchno, med_list_codg, medins_list_codg, med_type, cnt, pric, det_item_fee_sumamt, fee_ocur_time, input)" +
                     " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
@@ -189,7 +182,7 @@ namespace Hosts
             decimal held = Convert.ToDecimal(db.Scalar("SELECT ifnull(sum(det_item_fee_sumamt), 0) FROM CT_FeeDetail WHERE mdtrt_id = @p0 AND vali_flag = 1", mdtrtId));
             if (held == 0)
                 throw new Refusal("就诊[" + mdtrtId + "]没有上传费用明细");
-            if (Amount(d["medfee_sumamt"]) != held)
+            if (Iris.Dec(d["medfee_sumamt"]) != held)
                 throw new Refusal("医疗费总额[" + Iris.Str(d["medfee_sumamt"]) + "]与上传的费用明细总额[" + held + "]不符");
             if (Iris.Str(d["med_type"]) != "")
                 db.Exec("UPDATE CT_Mdtrt SET med_type = @p1 WHERE mdtrt_id = @p0", mdtrtId, Iris.Str(d["med_type"]));

@@ -42,13 +42,13 @@ namespace Hosts
             decimal sum = 0;
             foreach (JsonObject f in db.Query("SELECT * FROM HIS_FeeDetail WHERE Bill_Dr = @p0 ORDER BY ID", billID).OfType<JsonObject>())
             {
-                decimal amount = Math.Round(Platform.Dec(f["Price"]) * Platform.Dec(f["Qty"]), 2);
+                decimal amount = Math.Round(Iris.Dec(f["Price"]) * Iris.Dec(f["Qty"]), 2);
                 sum += amount;
                 orders.Add(new JsonObject
                 {
                     ["rx_id"] = Str(f["ID"]), ["rxno"] = billID, ["long_drord_flag"] = "0", ["hosp_list_code"] = Str(f["ItemCode"]),
                     ["hosp_list_name"] = Str(f["ItemName"]), ["spec"] = Str(f["Spec"]), ["spec_unt"] = Str(f["Unit"]),
-                    ["cnt"] = Platform.Dec(f["Qty"]), ["pric"] = Platform.Dec(f["Price"]), ["sumamt"] = amount,
+                    ["cnt"] = Iris.Dec(f["Qty"]), ["pric"] = Iris.Dec(f["Price"]), ["sumamt"] = amount,
                     ["drord_begn_date"] = Str(f["FeeTime"]), ["drord_dept_codg"] = Str(f["DeptCode"]), ["drord_dept_name"] = Str(a["DepName"]),
                     ["drord_dr_codg"] = Str(f["DocCode"]), ["drord_dr_name"] = Str(f["DocCode"]) == Str(a["DocCode"]) ? Str(a["DocName"]) : ""
                 });

@@ -9,11 +9,6 @@ namespace Hosts
 {
     partial class His
     {
-        private static string Now()
-        {
-            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-        }
-
         private JsonObject Adm(string admID)
         {
             JsonArray rows = db.Query(
@@ -162,18 +157,18 @@ namespace Hosts
                 return Reply(-1, "HIS中不存在就诊记录" + admID, null);
             JsonObject setl = p["insuPayInfo"] as JsonObject ?? p["settleInfo"] as JsonObject ?? new JsonObject();
             JsonObject sum = p["sumFeeObj"] as JsonObject ?? new JsonObject();
-            decimal fund = Platform.Dec(sum["ybAmt"]), acct = Platform.Dec(sum["psnAcctAmt"]), cash = Platform.Dec(sum["psnCashAmt"]), hosp = Platform.Dec(sum["hospAmt"]);
+            decimal fund = Iris.Dec(sum["ybAmt"]), acct = Iris.Dec(sum["psnAcctAmt"]), cash = Iris.Dec(sum["psnCashAmt"]), hosp = Iris.Dec(sum["hospAmt"]);
             long id = db.Insert(
                 "INSERT INTO HIS_InsuSettle (Adm_Dr, Bill_Dr, Kind, SetlID, MdtrtID, Sumamt, FundPay, AcctPay, CashPay, HospPay, Content, UpdateUserID, UpdateTime)" +
                 " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)",
-                admID, billID, kind, Str(setl["setl_id"]), Str(setl["mdtrt_id"]), Platform.Dec(setl["medfee_sumamt"]), fund, acct, cash, hosp,
+                admID, billID, kind, Str(setl["setl_id"]), Str(setl["mdtrt_id"]), Iris.Dec(setl["medfee_sumamt"]), fund, acct, cash, hosp,
                 p.ToJsonString(Json), Str(p["updateUserID"]), Now());
             bool final = kind == "2304" || kind == "2207";
             if (final)
                 db.Exec("UPDATE HIS_Bill SET PayStatus = 'Y' WHERE BillID = @p0", billID);
             return Reply(0, "成功", new JsonObject
             {
-                ["hisSetlID"] = id, ["admID"] = admID, ["billID"] = billID, ["medfee_sumamt"] = Platform.Dec(setl["medfee_sumamt"]),
+                ["hisSetlID"] = id, ["admID"] = admID, ["billID"] = billID, ["medfee_sumamt"] = Iris.Dec(setl["medfee_sumamt"]),
                 ["insuPay"] = fund + acct + hosp, ["cashPay"] = cash, ["payStatus"] = final ? "Y" : "N"
             });
         }

@@ -1,5 +1,6 @@
 // Stand-in for the request/reply shape shared by the insurance platform and the HIS services:
 // {"code", "params":[{...}], "session":[{...}]} in, {"errorCode", "errorMessage", "result"} out.
+using System.Globalization;
 using System.Reflection;
 using System.Text.Encodings.Web;
 using System.Text.Json;
@@ -85,6 +86,23 @@ namespace Hosts
             if (ja != null && ja.Count > 0 && ja[0] is JsonObject jo)
                 return jo;
             return new JsonObject();
+        }
+
+        /// <summary>
+        /// The value as a decimal; empty is 0.
+        /// </summary>
+        public static decimal Dec(JsonNode node)
+        {
+            string s = Str(node);
+            return s == "" ? 0 : decimal.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The local time as the stand-ins store it.
+        /// </summary>
+        public static string Now()
+        {
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         /// <summary>

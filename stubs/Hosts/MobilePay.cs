@@ -4,7 +4,6 @@
 // 6202 pays the order, settling the visit at the center; 6301 answers the paid order's settlement.
 // Amounts follow Settlement.cs, the personal account paying what the fund leaves. A refusal is
 // {code:-1, success:false, message}; an answer is the sealed envelope with code 0 and success true.
-using System.Globalization;
 using System.Text.Json.Nodes;
 
 namespace Hosts
@@ -105,10 +104,10 @@ namespace Hosts
                     "INSERT INTO CT_FeeDetail (mdtrt_id, psn_no, feedetl_sn, chrg_bchno, med_list_codg, medins_list_codg, med_type, cnt, pric, det_item_fee_sumamt, input)" +
                     " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
                     mdtrtId, psnNo, Iris.Str(fee["feedetlSn"]), Iris.Str(data["chrgBchno"]), Iris.Str(fee["medListCodg"]), Iris.Str(fee["medinsListCodg"]),
-                    Iris.Str(fee["medType"]), Amount(fee["cnt"]), Amount(fee["pric"]), Amount(fee["detItemFeeSumamt"]), fee.ToJsonString(Iris.Json));
+                    Iris.Str(fee["medType"]), Iris.Dec(fee["cnt"]), Iris.Dec(fee["pric"]), Iris.Dec(fee["detItemFeeSumamt"]), fee.ToJsonString(Iris.Json));
 
             JsonObject setlinfo = Settlement.Compute(db, mdtrtId, "1");
-            if (Amount(data["medfeeSumamt"]) != (decimal)setlinfo["medfee_sumamt"])
+            if (Iris.Dec(data["medfeeSumamt"]) != (decimal)setlinfo["medfee_sumamt"])
                 throw new InvalidOperationException("费用总额[" + Iris.Str(data["medfeeSumamt"]) + "]与明细合计[" + setlinfo["medfee_sumamt"] + "]不符");
             string payOrdId = "ORD" + NextId("pay_ord_id");
             string payToken = Guid.NewGuid().ToString("N");
@@ -188,12 +187,6 @@ namespace Hosts
                 ["fundPay"] = setlinfo["fund_pay_sumamt"].DeepClone(),
                 ["deposit"] = 0m
             };
-        }
-
-        private static decimal Amount(JsonNode node)
-        {
-            string s = Iris.Str(node);
-            return s == "" ? 0 : decimal.Parse(s, CultureInfo.InvariantCulture);
         }
 
         /// <summary>

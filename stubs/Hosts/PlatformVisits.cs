@@ -4,22 +4,12 @@
 // stored, updated, deleted and summed (09010045-09010049), settlements stored, cancelled and
 // detailed (09010051, 09010052, 09010056) and the settlement's codes named (09010055). They keep
 // what they are sent in the BS_MedInsu* tables, which the client's own sqlStr queries read.
-using System.Globalization;
 using System.Text.Json.Nodes;
 
 namespace Hosts
 {
     partial class Platform
     {
-        /// <summary>
-        /// The value as a decimal; empty is 0.
-        /// </summary>
-        internal static decimal Dec(JsonNode node)
-        {
-            string s = Str(node);
-            return s == "" ? 0 : decimal.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture);
-        }
-
         /// <summary>
         /// The first non-empty value among the given keys of o.
         /// </summary>
@@ -39,11 +29,6 @@ namespace Hosts
             string names = string.Join(", ", cols.Keys);
             string values = string.Join(", ", cols.Keys.Select((k, i) => "@p" + i));
             return db.Insert("INSERT INTO " + table + " (" + names + ") VALUES (" + values + ")", cols.Values.ToArray());
-        }
-
-        private static string Now()
-        {
-            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         /// <summary>

@@ -49,11 +49,6 @@ namespace Hosts
             }
         }
 
-        private static string Now()
-        {
-            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-        }
-
         private static string Sm3(string text)
         {
             SM3Digest sm3 = new SM3Digest();
@@ -105,7 +100,7 @@ namespace Hosts
 
         private void SetState(string hiRxno, string state)
         {
-            db.Exec("UPDATE PC_Rx SET state = @p1, updtTime = @p2 WHERE hiRxno = @p0", hiRxno, state, Now());
+            db.Exec("UPDATE PC_Rx SET state = @p1, updtTime = @p2 WHERE hiRxno = @p0", hiRxno, state, Iris.Now());
         }
 
         /// <summary>
@@ -142,7 +137,7 @@ namespace Hosts
                 "INSERT INTO PC_Rx (hiRxno, rxTraceCode, fixmedinsCode, hospRxno, mdtrtId, psnNo, patnName, certno, state, input, prscTime, updtTime)" +
                 " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, 'prechecked', @p8, @p9, @p10)",
                 hiRxno, traceCode, fixmedinsCode, hospRxno, mdtrtId, psnNo, Iris.Str(mdtrt["patnName"]), Iris.Str(mdtrt["certno"]),
-                data.ToJsonString(Iris.Json), Iris.Str(data["prscTime"]), Now());
+                data.ToJsonString(Iris.Json), Iris.Str(data["prscTime"]), Iris.Now());
             return new JsonObject { ["rxTraceCode"] = traceCode, ["hiRxno"] = hiRxno };
         }
 
@@ -172,7 +167,7 @@ namespace Hosts
             if (Iris.Str(original["rxTraceCode"]) != Iris.Str(rx["rxTraceCode"]))
                 throw new InvalidOperationException("处方追溯码与医保处方" + hiRxno + "不符");
             string digest = Sm3(Iris.Str(data["originalValue"]) + Iris.Str(data["originalRxFile"]));
-            db.Exec("UPDATE PC_Rx SET state = 'signed', signDigest = @p1, updtTime = @p2 WHERE hiRxno = @p0", hiRxno, digest, Now());
+            db.Exec("UPDATE PC_Rx SET state = 'signed', signDigest = @p1, updtTime = @p2 WHERE hiRxno = @p0", hiRxno, digest, Iris.Now());
             string institution = (string)db.Scalar("SELECT fixmedins_name FROM CT_Institution WHERE fixmedins_code = @p0", fixmedinsCode) ?? "";
             return new JsonObject
             {
@@ -211,7 +206,7 @@ namespace Hosts
             if (Iris.Str(data["drCode"]) == "" || Iris.Str(data["undoRea"]) == "")
                 throw new InvalidOperationException("撤销医师drCode和撤销原因undoRea不能为空");
             db.Exec("UPDATE PC_Rx SET state = 'cancelled', undoDrCode = @p1, undoRea = @p2, undoTime = @p3, updtTime = @p3 WHERE hiRxno = @p0",
-                hiRxno, Iris.Str(data["drCode"]), Iris.Str(data["undoRea"]), Now());
+                hiRxno, Iris.Str(data["drCode"]), Iris.Str(data["undoRea"]), Iris.Now());
             rx["state"] = "cancelled";
             return Status(rx, new JsonObject { ["hiRxno"] = hiRxno });
         }
@@ -284,7 +279,7 @@ namespace Hosts
                     .Select(l => Iris.Str(l["medListCodg"])).ToList();
                 string opinion = tooLong.Count == 0 ? "处方合理" : "药品[" + string.Join(",", tooLong) + "]用药天数超过" + MaxMedcDays + "天";
                 db.Exec("UPDATE PC_Rx SET chkStasCodg = @p1, chkOpnn = @p2, chkTime = @p3 WHERE hiRxno = @p0",
-                    hiRxno, tooLong.Count == 0 ? "1" : "2", opinion, Now());
+                    hiRxno, tooLong.Count == 0 ? "1" : "2", opinion, Iris.Now());
                 rx = Rx(hiRxno, Iris.Str(rx["fixmedinsCode"]), "uploaded");
             }
             bool passed = Iris.Str(rx["chkStasCodg"]) == "1";
