@@ -20,6 +20,14 @@ namespace Hosts
         private readonly Store db;
 
         /// <summary>
+        /// input.data of the envelope, or an empty object.
+        /// </summary>
+        private static JsonObject Data(JsonObject env)
+        {
+            return (env["input"] as JsonObject)?["data"] as JsonObject ?? new JsonObject();
+        }
+
+        /// <summary>
         /// infno → handler returning the output object.
         /// </summary>
         private readonly Dictionary<string, Func<JsonObject, JsonObject>> services = new Dictionary<string, Func<JsonObject, JsonObject>>();

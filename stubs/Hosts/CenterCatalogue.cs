@@ -38,7 +38,7 @@ namespace Hosts
         private JsonObject DownloadCatalogue(JsonObject env)
         {
             string infno = Iris.Str(env["infno"]);
-            string ver = Iris.Str((env["input"] as JsonObject)?["data"]?["ver"]);
+            string ver = Field(env, "ver");
             JsonArray entries = db.Query("SELECT * FROM CT_Catalogue WHERE infno = @p0 AND ver > @p1 ORDER BY ver, ID", infno, ver);
             if (entries.Count == 0)
                 throw new Refusal("目录" + infno + "在版本号[" + ver + "]之后无新的数据");
@@ -71,7 +71,7 @@ namespace Hosts
         /// </summary>
         private JsonObject Page(JsonObject env, string select, string where, params object[] args)
         {
-            JsonObject data = (env["input"] as JsonObject)?["data"] as JsonObject ?? new JsonObject();
+            JsonObject data = Data(env);
             int pageNum = int.TryParse(Iris.Str(data["page_num"]), out int n) && n > 0 ? n : 1;
             int pageSize = int.TryParse(Iris.Str(data["page_size"]), out int s) && s > 0 ? s : 100;
             long count = (long)db.Scalar("SELECT count(*) FROM " + where, args);
@@ -89,7 +89,7 @@ namespace Hosts
 
         private static string Field(JsonObject env, string name)
         {
-            return Iris.Str((env["input"] as JsonObject)?["data"]?[name]);
+            return Iris.Str(Data(env)[name]);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Hosts
         private JsonObject AddFiling(JsonObject env)
         {
             string infno = Iris.Str(env["infno"]);
-            JsonObject data = (env["input"] as JsonObject)?["data"] as JsonObject ?? new JsonObject();
+            JsonObject data = Data(env);
             string psnNo = Iris.Str(data["psn_no"]);
             JsonArray people = db.Query("SELECT psn_name, certno FROM CT_Person WHERE psn_no = @p0", psnNo);
             if (people.Count == 0)

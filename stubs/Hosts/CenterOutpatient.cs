@@ -8,11 +8,6 @@ namespace Hosts
 {
     partial class Center
     {
-        private static JsonObject Data(JsonObject env)
-        {
-            return (env["input"] as JsonObject)?["data"] as JsonObject ?? new JsonObject();
-        }
-
         /// <summary>
         /// The valid outpatient visit of this person; refused when there is none.
         /// </summary>

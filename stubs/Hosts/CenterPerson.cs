@@ -15,7 +15,7 @@ namespace Hosts
         [Service("1101")]
         private JsonObject PersonInfo(JsonObject env)
         {
-            JsonObject data = (env["input"] as JsonObject)?["data"] as JsonObject ?? new JsonObject();
+            JsonObject data = Data(env);
             string psnNo = Iris.Str(data["psn_no"]);
             string certType = Iris.Str(data["psn_cert_type"]);
             string certNo = Iris.Str(data["certno"]);
