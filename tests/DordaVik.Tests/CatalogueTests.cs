@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Windows.Forms;
 using DordaVik.Forms;
 using Newtonsoft.Json.Linq;
@@ -36,7 +34,7 @@ namespace DordaVik.Tests
                     Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                     if (box != null)
                     {
-                        messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) ?? box.Text);
+                        messages.Add(Dialogs.Text(box));
                         box.Close();
                         return;
                     }
@@ -63,21 +61,10 @@ namespace DordaVik.Tests
             return messages;
         }
 
-        private static T Get<T>(Form form, string name) where T : class
-        {
-            return (T)typeof(BasicData).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-        }
-
         private static List<string> Column(Form form, string grid, string column)
         {
-            DataTable dt = (DataTable)Get<DataGridView>(form, grid).DataSource;
+            DataTable dt = (DataTable)Dialogs.Field<DataGridView>(form, grid).DataSource;
             return dt == null ? new List<string>() : dt.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToList();
-        }
-
-        private static JObject Center(string infno, JObject input)
-        {
-            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
-                return JObject.Parse(web.UploadString("http://127.0.0.1:18080/center", new JObject { ["infno"] = infno, ["input"] = input }.ToString()));
         }
 
         /// <summary>
@@ -90,10 +77,10 @@ namespace DordaVik.Tests
             messages = OnBasicData(
                 f =>
                 {
-                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = type;
-                    Get<TextBox>(f, "tbVer").Text = "";
-                    Get<TextBox>(f, "tbDicType").Text = dicType;
-                    Get<Button>(f, "btnDownload").PerformClick();
+                    Dialogs.Field<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = type;
+                    Dialogs.Field<TextBox>(f, "tbVer").Text = "";
+                    Dialogs.Field<TextBox>(f, "tbDicType").Text = dicType;
+                    Dialogs.Field<Button>(f, "btnDownload").PerformClick();
                 },
                 f => listed = Column(f, "dgvDirectoy", column));
             return listed;
@@ -126,10 +113,10 @@ namespace DordaVik.Tests
                 f =>
                 {
                     // 医疗机构制剂 (1303): the center's second row ends before the instructions field.
-                    Get<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 10;
-                    Get<Button>(f, "btnDownload").PerformClick();
+                    Dialogs.Field<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 10;
+                    Dialogs.Field<Button>(f, "btnDownload").PerformClick();
                 },
-                f => Get<Button>(f, "btnQuery").PerformClick());
+                f => Dialogs.Field<Button>(f, "btnQuery").PerformClick());
 
             Assert.Equal(new[] { "医保目录下载失败：导入数据出现错误，请查看日志！", "未查询到数据" }, messages);
         }
@@ -139,43 +126,43 @@ namespace DordaVik.Tests
         {
             List<string> flags = null;
             List<string> messages = OnBasicData(
-                f => Get<TabControl>(f, "tabControl1").SelectedIndex = 1,
+                f => Dialogs.Field<TabControl>(f, "tabControl1").SelectedIndex = 1,
                 f =>
                 {
                     // The seeded visits' drugs are mapped already; Y0301-Y0303 are not.
-                    Get<TextBox>(f, "tbHISDirectoryFilter").Text = "Y030";
-                    Get<Button>(f, "btnQueryHISDirectory").PerformClick();
+                    Dialogs.Field<TextBox>(f, "tbHISDirectoryFilter").Text = "Y030";
+                    Dialogs.Field<Button>(f, "btnQueryHISDirectory").PerformClick();
                 },
                 f =>
                 {
                     // Choosing the HIS item puts its name into the center filter.
-                    DataGridView his = Get<DataGridView>(f, "dgvHISDirectory");
+                    DataGridView his = Dialogs.Field<DataGridView>(f, "dgvHISDirectory");
                     his.CurrentCell = his.Rows[Column(f, "dgvHISDirectory", "itemCode").IndexOf("Y0301")].Cells["itemDesc"];
-                    Get<Button>(f, "btnQueryCenterDirectory").PerformClick();
+                    Dialogs.Field<Button>(f, "btnQueryCenterDirectory").PerformClick();
                 },
                 f =>
                 {
-                    DataGridView center = Get<DataGridView>(f, "dgvCenterDirectory");
+                    DataGridView center = Dialogs.Field<DataGridView>(f, "dgvCenterDirectory");
                     center.CurrentCell = center.Rows[0].Cells["Code"];
-                    Get<DataGridView>(f, "dgvHISDirectory").ContextMenuStrip.Items["tsmiMapping"].PerformClick();
+                    Dialogs.Field<DataGridView>(f, "dgvHISDirectory").ContextMenuStrip.Items["tsmiMapping"].PerformClick();
                     flags = Column(f, "dgvHISDirectory", "flag");
                 },
                 f =>
                 {
-                    Get<RadioButton>(f, "rbMaped").Checked = true;
-                    Get<TextBox>(f, "tbHISDirectoryFilter").Text = "";
-                    Get<Button>(f, "btnQueryHISDirectory").PerformClick();
+                    Dialogs.Field<RadioButton>(f, "rbMaped").Checked = true;
+                    Dialogs.Field<TextBox>(f, "tbHISDirectoryFilter").Text = "";
+                    Dialogs.Field<Button>(f, "btnQueryHISDirectory").PerformClick();
                 },
                 f =>
                 {
-                    DataGridView his = Get<DataGridView>(f, "dgvHISDirectory");
+                    DataGridView his = Dialogs.Field<DataGridView>(f, "dgvHISDirectory");
                     his.CurrentCell = his.Rows[Column(f, "dgvHISDirectory", "itemCode").IndexOf("Y0301")].Cells["itemDesc"];
                     his.ContextMenuStrip.Items["ToolStripMenuItem_Upload"].PerformClick();
                 });
 
             Assert.Equal(new[] { "已对照", "未对照", "未对照" }, flags);
             Assert.Equal(new[] { "上传成功" }, messages);
-            JObject held = Center("1317", new JObject { ["data"] = new JObject { ["medins_list_codg"] = "Y0301", ["vali_flag"] = "1" } });
+            JObject held = Sample.Center("1317", new JObject { ["data"] = new JObject { ["medins_list_codg"] = "Y0301", ["vali_flag"] = "1" } });
             JToken mapping = held["output"]["data"].Single();
             Assert.Equal("XJ01CAA040A001010100001", (string)mapping["med_list_codg"]);
             Assert.Equal("101", (string)mapping["list_type"]);

@@ -30,9 +30,9 @@ namespace DordaVik.Tests
             {
                 f =>
                 {
-                    Dialog.Field<DateTimePicker>(f, "dpST").Value = November;
-                    Dialog.Field<DateTimePicker>(f, "dpED").Value = November.AddDays(lastDay).AddSeconds(-1);
-                    Dialog.Field<Sunny.UI.UICheckBoxGroup>(f, "cbgGroupSet").SetItemCheckState(1, byInsutype);
+                    Dialogs.Field<DateTimePicker>(f, "dpST").Value = November;
+                    Dialogs.Field<DateTimePicker>(f, "dpED").Value = November.AddDays(lastDay).AddSeconds(-1);
+                    Dialogs.Field<Sunny.UI.UICheckBoxGroup>(f, "cbgGroupSet").SetItemCheckState(1, byInsutype);
                     Dialog.Click(f, "Btn_Query");
                 },
                 f => Dialog.Select(f, "dgvSettlSummary", r => (!byInsutype || r["insutype"].ToString() == "310") && r["clr_type"].ToString() == "11" && r["setl_optins"].ToString() == "650100")
@@ -74,9 +74,9 @@ namespace DordaVik.Tests
             }).ToArray());
 
             Assert.Empty(boxes);
-            DataTable center = (DataTable)Dialog.Field<DataGridView>(form, "dgvCenterSettlRec").DataSource;
+            DataTable center = (DataTable)Dialogs.Field<DataGridView>(form, "dgvCenterSettlRec").DataSource;
             Assert.Equal(new[] { "C1007\t医药机构已退费，中心未退费" }, center.Rows.Cast<DataRow>().Select(r => r["setl_id"] + "\t" + r["memo"]));
-            string log = Dialog.Field<Control>(form, "rtbCheckDetailLog").Text;
+            string log = Dialogs.Field<Control>(form, "rtbCheckDetailLog").Text;
             Assert.Contains("HIS结算ID:C1001在中心明细中未找到数据！", log);
             Assert.DoesNotContain("中心结算ID:C1007", log);
         }
@@ -134,9 +134,9 @@ namespace DordaVik.Tests
                 f =>
                 {
                     Dialog.Tab(f, "uiTabControl1", "tabPage10");
-                    Dialog.Field<DateTimePicker>(f, "dpST_O").Value = November;
-                    Dialog.Field<DateTimePicker>(f, "dpED_O").Value = November.AddMonths(1);
-                    Dialog.Field<ComboBox>(f, "cbxValid_O").SelectedIndex = 0;
+                    Dialogs.Field<DateTimePicker>(f, "dpST_O").Value = November;
+                    Dialogs.Field<DateTimePicker>(f, "dpED_O").Value = November.AddMonths(1);
+                    Dialogs.Field<ComboBox>(f, "cbxValid_O").SelectedIndex = 0;
                     Dialog.Click(f, "uiButton3");
                 },
                 f => Dialog.Select(f, "dgvOthCheck", "SettlementID", "C1005"),
@@ -148,7 +148,7 @@ namespace DordaVik.Tests
                 });
 
             Assert.Equal(new[] { "对账成功" }, boxes);
-            string[] failed = Dialog.Field<Control>(form, "rtbOthCheckResultRecord").Text.Split(new[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] failed = Dialogs.Field<Control>(form, "rtbOthCheckResultRecord").Text.Split(new[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
             Assert.True(failed.Length == 1, string.Join("\n", failed));
             Assert.Contains("结算编号：C1007", failed[0]);
             Assert.EndsWith("对账失败：中心未退费", failed[0]);
@@ -161,9 +161,9 @@ namespace DordaVik.Tests
                 f =>
                 {
                     Dialog.Tab(f, "uiTabControl1", "tabPage2");
-                    Dialog.Field<DateTimePicker>(f, "dpST_2").Value = November;
-                    Dialog.Field<DateTimePicker>(f, "dpED_2").Value = November.AddDays(24).AddSeconds(-1);
-                    Dialog.Field<ComboBox>(f, "cbValid_2").SelectedIndex = 0;
+                    Dialogs.Field<DateTimePicker>(f, "dpST_2").Value = November;
+                    Dialogs.Field<DateTimePicker>(f, "dpED_2").Value = November.AddDays(24).AddSeconds(-1);
+                    Dialogs.Field<ComboBox>(f, "cbValid_2").SelectedIndex = 0;
                     Dialog.Click(f, "btnQueryClrSum");
                 },
                 f => Dialog.Select(f, "dgvClearingSum", r => r["clr_type"].ToString() == "11" && r["clr_optins"].ToString() == "650100"),
@@ -171,15 +171,15 @@ namespace DordaVik.Tests
                 f =>
                 {
                     Dialog.Tab(f, "uiTabControl1", "tabPage3");
-                    Dialog.Field<DateTimePicker>(f, "dpST_3").Value = DateTime.Today;
+                    Dialogs.Field<DateTimePicker>(f, "dpST_3").Value = DateTime.Today;
                     Dialog.Click(f, "btnQueryClearing");
                 },
                 f => Dialog.Select(f, "dgvClearingData", "ClrType", "11"),
                 f => Dialog.Click(f, "btnCancleClearing"));
 
             Assert.Equal(new[] { "清算成功", "清算撤销成功" }, boxes);
-            Assert.Equal("4|180.71|0", Dialog.Scalar("SELECT psntime || '|' || medfee_sumamt || '|' || vali_flag FROM CT_Clearing"));
-            Assert.Equal("-1", Dialog.Scalar("SELECT ValidFlag FROM BS_MedInsuClearingRecord"));
+            Assert.Equal("4|180.71|0", Sample.Scalar("SELECT psntime || '|' || medfee_sumamt || '|' || vali_flag FROM CT_Clearing"));
+            Assert.Equal("-1", Sample.Scalar("SELECT ValidFlag FROM BS_MedInsuClearingRecord"));
         }
     }
 }

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Net;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -29,10 +26,10 @@ namespace DordaVik.Tests
             return f =>
             {
                 Dialog.Tab(f, "tcReverse", "tpSettlReverse");
-                Dialog.Field<DateTimePicker>(f, "dpST_Settl").Value = November;
-                Dialog.Field<DateTimePicker>(f, "dpED_Settl").Value = November.AddMonths(1);
-                Dialog.Field<Control>(f, "tbName").Text = name;
-                Dialog.Field<Sunny.UI.UIRadioButtonGroup>(f, "rbgAdmType").SelectedIndex = admType;
+                Dialogs.Field<DateTimePicker>(f, "dpST_Settl").Value = November;
+                Dialogs.Field<DateTimePicker>(f, "dpED_Settl").Value = November.AddMonths(1);
+                Dialogs.Field<Control>(f, "tbName").Text = name;
+                Dialogs.Field<Sunny.UI.UIRadioButtonGroup>(f, "rbgAdmType").SelectedIndex = admType;
                 Dialog.Click(f, "btnQuerySettleRec");
             };
         }
@@ -43,17 +40,17 @@ namespace DordaVik.Tests
             List<string> boxes = Run(
                 f =>
                 {
-                    Dialog.Field<DateTimePicker>(f, "dpST_Log").Value = November;
-                    Dialog.Field<DateTimePicker>(f, "dpED_Log").Value = November.AddDays(29);
-                    Dialog.Field<Control>(f, "tbPsnNO").Text = "65000000000000000001";
-                    Dialog.Field<Control>(f, "tbTransNO").Text = "2207";
+                    Dialogs.Field<DateTimePicker>(f, "dpST_Log").Value = November;
+                    Dialogs.Field<DateTimePicker>(f, "dpED_Log").Value = November.AddDays(29);
+                    Dialogs.Field<Control>(f, "tbPsnNO").Text = "65000000000000000001";
+                    Dialogs.Field<Control>(f, "tbTransNO").Text = "2207";
                     Dialog.Click(f, "btnQueryLog");
                 },
                 f => Dialog.Select(f, "dgvLog", "msgid", "H65010200000202611051020000000"),
                 f => Dialog.Click(f, "btnReverseByLog"));
 
             Assert.Equal(new[] { "冲正成功" }, boxes);
-            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1001'"));
+            Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1001'"));
         }
 
         [Fact]
@@ -66,7 +63,7 @@ namespace DordaVik.Tests
 
             Assert.Equal("C1002", boxes[0]);
             Assert.DoesNotContain(boxes, b => b.StartsWith("冲正失败"));
-            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1002'"));
+            Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1002'"));
         }
 
         [Fact]
@@ -78,8 +75,8 @@ namespace DordaVik.Tests
                 f => Dialog.Click(f, "btCancleSettl"));
 
             Assert.DoesNotContain(boxes, b => b.Contains("失败"));
-            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1004'"));
-            Assert.Equal("1", Dialog.Scalar("SELECT count(*) FROM BS_MedInsuSettlement WHERE SettlementID = 'C1004' AND BillType = -1"));
+            Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1004'"));
+            Assert.Equal("1", Sample.Scalar("SELECT count(*) FROM BS_MedInsuSettlement WHERE SettlementID = 'C1004' AND BillType = -1"));
         }
 
         [Fact]
@@ -87,7 +84,7 @@ namespace DordaVik.Tests
         {
             Action<Form> send = f =>
             {
-                Dialog.Field<Control>(f, "rtbInparam").Text =
+                Dialogs.Field<Control>(f, "rtbInparam").Text =
                     "{\"data\":{\"omsgid\":\"H65010200000202611201000000000\",\"psn_no\":\"53010000000000000001\",\"oinfno\":\"2207\"}}";
                 Dialog.Click(f, "btnPatInfoShow");
             };
@@ -95,7 +92,7 @@ namespace DordaVik.Tests
 
             Assert.Equal("调用成功！：", boxes[0]);
             Assert.StartsWith("调用失败：冲正失败：原交易[H65010200000202611201000000000]已冲正", boxes[1]);
-            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1005'"));
+            Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1005'"));
         }
 
         [Fact]
@@ -105,9 +102,9 @@ namespace DordaVik.Tests
                 f =>
                 {
                     Dialog.Tab(f, "tcReverse", "tpCancleOutPatReg");
-                    Dialog.Field<DateTimePicker>(f, "dpST_OutPatReg").Value = November;
-                    Dialog.Field<DateTimePicker>(f, "dpED_OutPatReg").Value = November.AddMonths(1);
-                    Dialog.Field<Control>(f, "tbOutPatName").Text = "张三";
+                    Dialogs.Field<DateTimePicker>(f, "dpST_OutPatReg").Value = November;
+                    Dialogs.Field<DateTimePicker>(f, "dpED_OutPatReg").Value = November.AddMonths(1);
+                    Dialogs.Field<Control>(f, "tbOutPatName").Text = "张三";
                     Dialog.Click(f, "btnQueryOutPatReg");
                 },
                 f => Dialog.Select(f, "dgvOutPatReg", "InsuRegID", "C0006"),
@@ -115,9 +112,9 @@ namespace DordaVik.Tests
                 f => Dialog.Click(f, "btnCancleOutPatReg"));
 
             Assert.Equal(new[] { "取消门诊费用成功", "取消挂号成功" }, boxes);
-            Assert.Equal("0", Dialog.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = 'C0006' AND vali_flag = 1"));
-            Assert.Equal("0", Dialog.Scalar("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = 'C0006'"));
-            Assert.Equal("-1", Dialog.Scalar("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID = 'C0006'"));
+            Assert.Equal("0", Sample.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = 'C0006' AND vali_flag = 1"));
+            Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = 'C0006'"));
+            Assert.Equal("-1", Sample.Scalar("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID = 'C0006'"));
         }
 
         [Fact]
@@ -132,14 +129,14 @@ namespace DordaVik.Tests
                 },
                 f =>
                 {
-                    DataGridView grid = Dialog.Field<DataGridView>(f, "dgvSignQuery");
+                    DataGridView grid = Dialogs.Field<DataGridView>(f, "dgvSignQuery");
                     grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     signNo = ((DataTable)grid.DataSource).Rows[0]["SignNo"].ToString();
                     Dialog.Click(f, "btnCancelSign");
                 });
 
             Assert.Equal(new[] { "医保签退成功" }, boxes);
-            Assert.NotEqual("", Dialog.Scalar("SELECT ifnull(signout_time, '') FROM CT_SignIn WHERE sign_no = '" + signNo + "'"));
+            Assert.NotEqual("", Sample.Scalar("SELECT ifnull(signout_time, '') FROM CT_SignIn WHERE sign_no = '" + signNo + "'"));
         }
     }
 
@@ -162,7 +159,7 @@ namespace DordaVik.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
                     {
-                        boxes.Add(Text(box));
+                        boxes.Add(Dialogs.Text(box));
                         box.Close();
                     }
                 };
@@ -197,12 +194,6 @@ namespace DordaVik.Tests
             return boxes;
         }
 
-        private static string Text(Form box)
-        {
-            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return text == null ? box.Text : (string)text.GetValue(box);
-        }
-
         /// <summary>The control and all controls inside it.</summary>
         public static List<Control> Controls(Control control)
         {
@@ -212,20 +203,15 @@ namespace DordaVik.Tests
             return all;
         }
 
-        public static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>Shows a tab page, as a user picks it (its grids bind only once shown).</summary>
         public static void Tab(Form form, string tabControl, string page)
         {
-            Field<TabControl>(form, tabControl).SelectedTab = Field<TabPage>(form, page);
+            Dialogs.Field<TabControl>(form, tabControl).SelectedTab = Dialogs.Field<TabPage>(form, page);
         }
 
         public static void Click(Form form, string name)
         {
-            object item = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            object item = Dialogs.Field<object>(form, name);
             if (item is ToolStripItem menu)
                 menu.PerformClick();
             else
@@ -241,20 +227,9 @@ namespace DordaVik.Tests
         /// <summary>Makes the first grid row that matches the current row.</summary>
         public static void Select(Form form, string grid, Func<DataRow, bool> match)
         {
-            DataGridView dgv = Field<DataGridView>(form, grid);
+            DataGridView dgv = Dialogs.Field<DataGridView>(form, grid);
             int row = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => match(r));
             dgv.CurrentCell = dgv.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        /// <summary>The first value of a SELECT on the stand-ins' database, through the platform's query service.</summary>
-        public static string Scalar(string sql)
-        {
-            JObject request = new JObject { ["code"] = "09010059", ["params"] = new JArray(new JObject { ["sqlStr"] = sql }) };
-            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                JObject reply = JObject.Parse(client.UploadString("http://127.0.0.1:18080/insu", request.ToString()));
-                return ((JObject)reply["result"]["data"][0]).Properties().First().Value.ToString();
-            }
         }
     }
 }

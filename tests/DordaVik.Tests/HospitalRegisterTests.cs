@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -53,19 +52,9 @@ namespace DordaVik.Tests
             Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
             return box == null ? null : (Action)(() =>
             {
-                read((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                read(Dialogs.Text(box));
                 box.Close();
             });
-        }
-
-        public static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        public static void Click(Form form, string button)
-        {
-            Find<Button>(form, button).PerformClick();
         }
 
         /// <summary>
@@ -87,13 +76,6 @@ namespace DordaVik.Tests
                 return reply;
             });
         }
-
-        /// <summary>A platform service of the stand-in, asked directly.</summary>
-        public static JObject Platform(string code, JObject param)
-        {
-            using (WebClient client = new WebClient())
-                return JObject.Parse(client.UploadString("http://127.0.0.1:18080/insu", new JObject { ["code"] = code, ["params"] = param }.ToString()));
-        }
     }
 
     public class HospitalRegisterTests : IClassFixture<StandIns>
@@ -102,7 +84,7 @@ namespace DordaVik.Tests
 
         private static string[] Listed(string code)
         {
-            return User.Platform(code, new JObject()).SelectTokens("result.data[*].InsuSerNo").Select(t => (string)t).ToArray();
+            return Sample.Post("insu", code, new JObject()).SelectTokens("result.data[*].InsuSerNo").Select(t => (string)t).ToArray();
         }
 
         /// <summary>Clicks 撤销 in the list row of the filing and returns the cell text after it.</summary>
@@ -110,7 +92,7 @@ namespace DordaVik.Tests
         {
             return User.On<TableButton>(open, f =>
             {
-                DataGridView grid = User.Find<DataGridView>(f, "dataGridView1");
+                DataGridView grid = Dialogs.Get<DataGridView>(f, "dataGridView1");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[3].Value.ToString() == sn);
                 int col = grid.Columns.Count - 1;
                 typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid,
@@ -127,15 +109,15 @@ namespace DordaVik.Tests
         {
             return new Func<Form[], Action>[]
             {
-                open => User.On<ToRecordChoose>(open, f => User.Click(f, menuButton)),
+                open => User.On<ToRecordChoose>(open, f => Dialogs.Click(f, menuButton)),
                 open => User.On<T>(open, f =>
                 {
                     for (int i = 0; i < fields.Length; i += 2)
-                        User.Find<Control>(f, fields[i]).Text = fields[i + 1];
-                    User.Click(f, "btRecord");
+                        Dialogs.Get<Control>(f, fields[i]).Text = fields[i + 1];
+                    Dialogs.Click(f, "btRecord");
                 }),
                 open => User.Message(open, reply),
-                open => User.On<T>(open, f => User.Click(f, "btExit")),
+                open => User.On<T>(open, f => Dialogs.Click(f, "btExit")),
             };
         }
 
@@ -161,7 +143,7 @@ namespace DordaVik.Tests
             Assert.Contains(sn, Listed("02030006"));
 
             User.AgentFun(Input,
-                open => User.On<ToRecordChoose>(open, f => User.Click(f, "btn_SlowBack")),
+                open => User.On<ToRecordChoose>(open, f => Dialogs.Click(f, "btn_SlowBack")),
                 open => Cancel(open, sn, text => cell = text),
                 open => User.On<TableButton>(open, f => f.Close()));
 
@@ -175,7 +157,7 @@ namespace DordaVik.Tests
             // seed.filing.sql: the platform still lists it; the center cancelled it already.
             string message = null, cell = null;
             User.AgentFun(Input,
-                open => User.On<ToRecordChoose>(open, f => User.Click(f, "btn_SlowBack")),
+                open => User.On<ToRecordChoose>(open, f => Dialogs.Click(f, "btn_SlowBack")),
                 open => Cancel(open, "B2025110100000001", text => cell = text),
                 open => User.Message(open, text => message = text),
                 open => User.On<TableButton>(open, f => f.Close()));

@@ -31,19 +31,9 @@ namespace DordaVik.Tests
             return "650102197006" + n.ToString("D2") + "0011";
         }
 
-        /// <summary>A service of the stand-ins (POST /his or /insu), for what they stored.</summary>
-        private static JObject Post(string path, string code, JObject param)
-        {
-            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                web.Headers[HttpRequestHeader.ContentType] = "application/json";
-                return JObject.Parse(web.UploadString("http://127.0.0.1:18080/" + path, new JObject { ["code"] = code, ["params"] = new JArray(param) }.ToString()));
-            }
-        }
-
         private static string SqlFirst(string sql, string column)
         {
-            return (string)Post("insu", "09010059", new JObject { ["sqlStr"] = sql })["result"]["data"][0]?[column];
+            return (string)Sample.Query(sql)[0]?[column];
         }
 
         /// <summary>The input of a business call for inpatient n, with insuAdmObj for visit mdtrtId.</summary>
@@ -90,7 +80,7 @@ namespace DordaVik.Tests
                 return insu.Register(Input("Z2", n, "", jo => jo["params"][0]["patientInfo"] = PatientInfo(n)));
             });
             Assert.Equal("登记成功", (string)reply["errorMessage"]);
-            return (string)Post("his", "05110014", new JObject { ["admID"] = 1000 + n })["mdtrtinfo"]["mdtrtId"];
+            return (string)Sample.Post("his", "05110014", new JObject { ["admID"] = 1000 + n })["mdtrtinfo"]["mdtrtId"];
         }
 
         private static JObject Upload(int n, string mdtrtId)
@@ -151,7 +141,7 @@ namespace DordaVik.Tests
 
             Assert.Equal("取消医保登记成功", (string)reply["errorMessage"]);
             Assert.Equal("-1", SqlFirst("SELECT ValidFlag FROM BS_MedInsuRegisterInfo WHERE InsuRegID = '" + mdtrtId + "'", "ValidFlag"));
-            Assert.Equal("", (string)Post("his", "05110014", new JObject { ["admID"] = 1005 })["mdtrtinfo"]["mdtrtId"]);
+            Assert.Equal("", (string)Sample.Post("his", "05110014", new JObject { ["admID"] = 1005 })["mdtrtinfo"]["mdtrtId"]);
         }
 
         [Fact]

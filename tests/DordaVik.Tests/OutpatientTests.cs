@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Windows.Forms;
 using DordaVik.Variables;
 using Newtonsoft.Json.Linq;
@@ -66,18 +64,6 @@ namespace DordaVik.Tests
             });
         }
 
-        private static JObject Post(string path, JObject body)
-        {
-            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
-                return JObject.Parse(web.UploadString("http://127.0.0.1:18080/" + path, body.ToString()));
-        }
-
-        /// <summary>Rows of the stand-in's tables through the platform's sqlStr query (09010059).</summary>
-        private static JArray Query(string sql)
-        {
-            return (JArray)Post("insu", new JObject { ["code"] = "09010059", ["params"] = new JArray { new JObject { ["sqlStr"] = sql } } })["result"]["data"];
-        }
-
         /// <summary>Turns [PreAndInProcessAnalysis] isOpenAnalysis on in the INSUConfigure.ini
         /// next to DordaVik.dll until disposed.</summary>
         private sealed class AnalysisOn : IDisposable
@@ -108,8 +94,8 @@ namespace DordaVik.Tests
 
             Assert.Equal(0, (int)reply["errorCode"]);
             string mdtrtId = (string)reply["result"]["output"]["data"]["mdtrt_id"];
-            Assert.Equal("65000000000000000001", (string)Query("SELECT PersonalNO FROM BS_MedInsuPatInsuInfo WHERE MdtrtID = '" + mdtrtId + "'").Single()["PersonalNO"]);
-            Assert.Equal("1", (string)Query("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = '" + mdtrtId + "'").Single()["vali_flag"]);
+            Assert.Equal("65000000000000000001", (string)Sample.Query("SELECT PersonalNO FROM BS_MedInsuPatInsuInfo WHERE MdtrtID = '" + mdtrtId + "'").Single()["PersonalNO"]);
+            Assert.Equal("1", (string)Sample.Query("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = '" + mdtrtId + "'").Single()["vali_flag"]);
         }
 
         [Fact]
@@ -133,7 +119,7 @@ namespace DordaVik.Tests
             Assert.Equal(27.12m, (decimal)setl["acct_pay"]);
             Assert.Equal("12", (string)setl["med_type"]);
             Assert.Equal((string)setl["setl_id"], (string)reply["result"]["hisInsuInfo"]["setl_id"]);
-            JToken saved = Query("SELECT Sumamt, ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID = '" + setl["setl_id"] + "'").Single();
+            JToken saved = Sample.Query("SELECT Sumamt, ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID = '" + setl["setl_id"] + "'").Single();
             Assert.Equal(90.40m, (decimal)saved["Sumamt"]);
             Assert.Equal(1, (int)saved["ValidFlag"]);
         }
@@ -146,7 +132,7 @@ namespace DordaVik.Tests
                 Dialogs.AnswerSoon(Register(ZhangSan, FeeUpload, ("SettlementInfo", f =>
                 {
                     // meanwhile another window cancels the visit at the center
-                    Post("center", new JObject { ["infno"] = "2202", ["input"] = new JObject { ["data"] = new JObject { ["mdtrt_id"] = Global.pat.mdtrtID } } });
+                    Sample.Center("2202", new JObject { ["data"] = new JObject { ["mdtrt_id"] = Global.pat.mdtrtID } });
                     Dialogs.Click(f, "btnOK");
                 })));
                 return insu.Settlement(Input("settlement-m5.json", "0903"));
@@ -155,7 +141,7 @@ namespace DordaVik.Tests
             Assert.Equal(-1, (int)reply["errorCode"]);
             Assert.StartsWith("结算失败", (string)reply["errorMessage"]);
             Assert.Contains("不存在有效的就诊登记信息", (string)reply["errorMessage"]);
-            Assert.Empty(Query("SELECT ID FROM BS_MedInsuSettlement WHERE MdtrtID = '" + Global.pat.mdtrtID + "'"));
+            Assert.Empty(Sample.Query("SELECT ID FROM BS_MedInsuSettlement WHERE MdtrtID = '" + Global.pat.mdtrtID + "'"));
         }
 
         [Fact]
@@ -168,10 +154,10 @@ namespace DordaVik.Tests
             });
 
             Assert.Equal(0, (int)reply["errorCode"]);
-            Assert.Equal("0", (string)Query("SELECT vali_flag FROM CT_Setl WHERE setl_id = '202512010000000901'").Single()["vali_flag"]);
-            Assert.Equal("0", (string)Query("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = '202512010000000901'").Single()["vali_flag"]);
-            Assert.Equal(new[] { "1 0", "-1 0" }, Query("SELECT BillType || ' ' || ValidFlag AS s FROM BS_MedInsuSettlement WHERE SettlementID = '202512010000000901' ORDER BY ID").Select(r => (string)r["s"]));
-            Assert.Equal("N", (string)Query("SELECT PayStatus FROM HIS_Bill WHERE BillID = 5901").Single()["PayStatus"]);
+            Assert.Equal("0", (string)Sample.Query("SELECT vali_flag FROM CT_Setl WHERE setl_id = '202512010000000901'").Single()["vali_flag"]);
+            Assert.Equal("0", (string)Sample.Query("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = '202512010000000901'").Single()["vali_flag"]);
+            Assert.Equal(new[] { "1 0", "-1 0" }, Sample.Query("SELECT BillType || ' ' || ValidFlag AS s FROM BS_MedInsuSettlement WHERE SettlementID = '202512010000000901' ORDER BY ID").Select(r => (string)r["s"]));
+            Assert.Equal("N", (string)Sample.Query("SELECT PayStatus FROM HIS_Bill WHERE BillID = 5901").Single()["PayStatus"]);
         }
 
         [Fact]
@@ -209,7 +195,7 @@ namespace DordaVik.Tests
             Assert.Equal(-1, (int)reply["errorCode"]);
             Assert.StartsWith("【3101】", (string)reply["errorMessage"]);
             Assert.Contains("操作员取消", (string)reply["errorMessage"]);
-            Assert.Empty(Query("SELECT ID FROM CT_FeeDetail WHERE mdtrt_id = '" + Global.pat.mdtrtID + "'"));
+            Assert.Empty(Sample.Query("SELECT ID FROM CT_FeeDetail WHERE mdtrt_id = '" + Global.pat.mdtrtID + "'"));
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -88,7 +87,7 @@ namespace DordaVik.Tests
 
         public Control Control(string name, Form on = null)
         {
-            return (on ?? form).Controls.Find(name, true).Single();
+            return Dialogs.Get<Control>(on ?? form, name);
         }
 
         public void Set(string name, string text, Form on = null)
@@ -121,8 +120,7 @@ namespace DordaVik.Tests
             Form box = Wait(f => f.GetType().Name.Contains("MessageBox"));
             string text = (string)box.Invoke((Func<string>)(() =>
             {
-                FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                string t = field == null ? box.Text : (string)field.GetValue(box);
+                string t = Dialogs.Text(box);
                 box.Close();
                 return t;
             }));
@@ -244,16 +242,7 @@ namespace DordaVik.Tests
         /// <summary>A row the HIS stand-in holds for that patient's prescription (09030048).</summary>
         private static JObject HisPrescription(string certNo)
         {
-            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                JObject req = new JObject
-                {
-                    ["code"] = "09030048",
-                    ["params"] = new JArray(new JObject { ["patInfo"] = certNo, ["stDate"] = "2000-01-01", ["endDate"] = "2999-12-31" })
-                };
-                web.Headers[HttpRequestHeader.ContentType] = "application/json";
-                return (JObject)JObject.Parse(web.UploadString("http://127.0.0.1:18080/his", req.ToString()))["result"]["rows"][0];
-            }
+            return (JObject)Sample.Post("his", "09030048", new JObject { ["patInfo"] = certNo, ["stDate"] = "2000-01-01", ["endDate"] = "2999-12-31" })["result"]["rows"][0];
         }
 
         [Fact]

@@ -88,12 +88,12 @@ namespace DordaVik.Tests
             User.AgentFun(Sample.Input(jo => jo["businessType"] = "Print"),
                 open => User.On<SettlementChecklist>(open, f =>
                 {
-                    User.Find<Control>(f, "dpST").Text = "2025-12-01 00:00:00";
-                    User.Find<Control>(f, "tbPatSettlID").Text = "PS2025120300001";
-                    User.Click(f, "btnQuery");
+                    Dialogs.Get<Control>(f, "dpST").Text = "2025-12-01 00:00:00";
+                    Dialogs.Get<Control>(f, "tbPatSettlID").Text = "PS2025120300001";
+                    Dialogs.Click(f, "btnQuery");
                     rows = f.dgvSettlRecord.Rows.Count;
-                    User.Click(f, "btnPrint");
-                    User.Click(f, "btnClose");
+                    Dialogs.Click(f, "btnPrint");
+                    Dialogs.Click(f, "btnClose");
                 }));
 
             Assert.Equal(1, rows);

@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -94,6 +97,35 @@ namespace DordaVik.Tests
             };
             timer.Start();
         }
+
+        /// <summary>A service of the stand-ins (POST /his or /insu), for what they stored.</summary>
+        public static JObject Post(string path, string code, JObject param)
+        {
+            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                web.Headers[HttpRequestHeader.ContentType] = "application/json";
+                return JObject.Parse(web.UploadString("http://127.0.0.1:18080/" + path, new JObject { ["code"] = code, ["params"] = new JArray(param) }.ToString()));
+            }
+        }
+
+        /// <summary>A transaction of the center stand-in (POST /center), asked directly.</summary>
+        public static JObject Center(string infno, JObject input)
+        {
+            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
+                return JObject.Parse(web.UploadString("http://127.0.0.1:18080/center", new JObject { ["infno"] = infno, ["input"] = input }.ToString()));
+        }
+
+        /// <summary>Rows of the stand-in's tables through the platform's sqlStr query (09010059).</summary>
+        public static JArray Query(string sql)
+        {
+            return (JArray)Post("insu", "09010059", new JObject { ["sqlStr"] = sql })["result"]["data"];
+        }
+
+        /// <summary>The first value of a SELECT on the stand-ins' database, through the platform's query service.</summary>
+        public static string Scalar(string sql)
+        {
+            return ((JObject)Query(sql)[0]).Properties().First().Value.ToString();
+        }
     }
 }
 
@@ -143,6 +175,19 @@ namespace DordaVik.Tests
         public static void Click(Form form, string name)
         {
             Get<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>The form's field of that name (controls, menu items, ...).</summary>
+        public static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>The text of a message box (under Mono in its msgbox_text field).</summary>
+        public static string Text(Form box)
+        {
+            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? box.Text : (string)text.GetValue(box);
         }
 
         /// <summary>ChooseCard: read the card the way the radio button names (rbEC voucher, rbID
