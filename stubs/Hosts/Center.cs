@@ -28,6 +28,31 @@ namespace Hosts
         }
 
         /// <summary>
+        /// Keeps a fee line of the visit (CT_FeeDetail) with the amount given, all of it within the
+        /// policy range, and returns the center's answer for the line; a serial number already
+        /// held is refused.
+        /// </summary>
+        private JsonObject AddFeeLine(string mdtrtId, JsonObject line, decimal sum, string medChrgitmType)
+        {
+            string sn = Iris.Str(line["feedetl_sn"]);
+            if ((long)db.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = @p0 AND feedetl_sn = @p1 AND vali_flag = 1", mdtrtId, sn) > 0)
+                throw new Refusal("费用明细流水号[" + sn + "]已上传");
+            decimal cnt = Iris.Dec(line["cnt"]), pric = Iris.Dec(line["pric"]);
+            db.Exec(
+                "INSERT INTO CT_FeeDetail (mdtrt_id, psn_no, feedetl_sn, chrg_bchno, med_list_codg, medins_list_codg, med_type, cnt, pric, det_item_fee_sumamt, fee_ocur_time, input)" +
+                " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
+                mdtrtId, Iris.Str(line["psn_no"]), sn, Iris.Str(line["chrg_bchno"]), Iris.Str(line["med_list_codg"]), Iris.Str(line["medins_list_codg"]),
+                Iris.Str(line["med_type"]), cnt, pric, sum, Iris.Str(line["fee_ocur_time"]), line.ToJsonString(Iris.Json));
+            return new JsonObject
+            {
+                ["feedetl_sn"] = sn, ["det_item_fee_sumamt"] = sum, ["cnt"] = cnt, ["pric"] = pric, ["pric_uplmt_amt"] = pric,
+                ["selfpay_prop"] = 0m, ["fulamt_ownpay_amt"] = 0m, ["overlmt_amt"] = 0m, ["preselfpay_amt"] = 0m, ["inscp_scp_amt"] = sum,
+                ["chrgitm_lv"] = "01", ["med_chrgitm_type"] = medChrgitmType, ["bas_medn_flag"] = "0", ["hi_nego_drug_flag"] = "0",
+                ["chld_medc_flag"] = "0", ["list_sp_item_flag"] = "0", ["lmt_used_flag"] = "0", ["drt_reim_flag"] = "0", ["memo"] = ""
+            };
+        }
+
+        /// <summary>
         /// infno → handler returning the output object.
         /// </summary>
         private readonly Dictionary<string, Func<JsonObject, JsonObject>> services = new Dictionary<string, Func<JsonObject, JsonObject>>();

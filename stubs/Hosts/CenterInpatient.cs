@@ -116,26 +116,12 @@ namespace Hosts
             JsonArray result = new JsonArray();
             foreach (JsonObject f in lines.OfType<JsonObject>())
             {
-                string mdtrtId = Iris.Str(f["mdtrt_id"]), sn = Iris.Str(f["feedetl_sn"]);
+                string mdtrtId = Iris.Str(f["mdtrt_id"]);
                 InpatientVisit(mdtrtId, Iris.Str(f["psn_no"]));
                 if (Settled(mdtrtId))
                     throw new Refusal("就诊[" + mdtrtId + "]已结算，不能上传费用");
-                if ((long)db.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = @p0 AND feedetl_sn = @p1 AND vali_flag = 1", mdtrtId, sn) > 0)
-                    throw new Refusal("费用明细流水号[" + sn + "]已上传");
-                decimal cnt = Iris.Dec(f["cnt"]), pric = Iris.Dec(f["pric"]);
-                decimal amount = Math.Round(cnt * pric, 2, MidpointRounding.AwayFromZero);
-                db.Exec(
-                    "INSERT INTO CT_FeeDetail (mdtrt_id, psn_no, feedetl_sn, chrg_bchno, med_list_codg, medins_list_codg, med_type, cnt, pric, det_item_fee_sumamt, fee_ocur_time, input)" +
-                    " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
-                    mdtrtId, Iris.Str(f["psn_no"]), sn, Iris.Str(f["chrg_bchno"]), Iris.Str(f["med_list_codg"]), Iris.Str(f["medins_list_codg"]),
-                    Iris.Str(f["med_type"]), cnt, pric, amount, Iris.Str(f["fee_ocur_time"]), f.ToJsonString(Iris.Json));
-                result.Add(new JsonObject
-                {
-                    ["feedetl_sn"] = sn, ["det_item_fee_sumamt"] = amount, ["cnt"] = cnt, ["pric"] = pric, ["pric_uplmt_amt"] = pric,
-                    ["selfpay_prop"] = 0m, ["fulamt_ownpay_amt"] = 0m, ["overlmt_amt"] = 0m, ["preselfpay_amt"] = 0m, ["inscp_scp_amt"] = amount,
-                    ["chrgitm_lv"] = "01", ["med_chrgitm_type"] = "", ["bas_medn_flag"] = "0", ["hi_nego_drug_flag"] = "0",
-                    ["chld_medc_flag"] = "0", ["list_sp_item_flag"] = "0", ["lmt_used_flag"] = "0", ["drt_reim_flag"] = "0", ["memo"] = ""
-                });
+                decimal amount = Math.Round(Iris.Dec(f["cnt"]) * Iris.Dec(f["pric"]), 2, MidpointRounding.AwayFromZero);
+                result.Add(AddFeeLine(mdtrtId, f, amount, ""));
             }
             return new JsonObject { ["result"] = result };
         }

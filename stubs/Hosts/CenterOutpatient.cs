@@ -115,39 +115,9 @@ namespace Hosts
             foreach (JsonObject line in lines.OfType<JsonObject>())
             {
                 string mdtrtId = UnsettledVisit(line, "不能再上传费用");
-                string sn = Iris.Str(line["feedetl_sn"]);
-                if ((long)db.Scalar("SELECT count(*) FROM CT_FeeDetail WHERE mdtrt_id = @p0 AND feedetl_sn = @p1 AND vali_flag = 1", mdtrtId, sn) > 0)
-                    throw new Refusal("费用明细流水号[" + sn + "]已上传");
-                decimal cnt = Iris.Dec(line["cnt"]);
-                decimal pric = Iris.Dec(line["pric"]);
-                decimal sum = Iris.Str(line["det_item_fee_sumamt"]) == "" ? Math.Round(cnt * pric, 2, MidpointRounding.AwayFromZero) : Iris.Dec(line["det_item_fee_sumamt"]);
-                db.Exec(
-                    "INSERT INTO CT_FeeDetail (mdtrt_id, psn_no, feedetl_sn, chrg_bchno, med_list_codg, medins_list_codg, med_type, cnt, pric, det_item_fee_sumamt, fee_ocur_time, input)" +
-                    " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
-                    mdtrtId, Iris.Str(line["psn_no"]), sn, Iris.Str(line["chrg_bchno"]), Iris.Str(line["med_list_codg"]), Iris.Str(line["medins_list_codg"]),
-                    Iris.Str(line["med_type"]), cnt, pric, sum, Iris.Str(line["fee_ocur_time"]), line.ToJsonString(Iris.Json));
-                result.Add(new JsonObject
-                {
-                    ["feedetl_sn"] = sn,
-                    ["det_item_fee_sumamt"] = sum,
-                    ["cnt"] = cnt,
-                    ["pric"] = pric,
-                    ["pric_uplmt_amt"] = pric,
-                    ["selfpay_prop"] = 0m,
-                    ["fulamt_ownpay_amt"] = 0m,
-                    ["overlmt_amt"] = 0m,
-                    ["preselfpay_amt"] = 0m,
-                    ["inscp_scp_amt"] = sum,
-                    ["chrgitm_lv"] = "01",
-                    ["med_chrgitm_type"] = Iris.Str(line["med_chrgitm_type"]),
-                    ["bas_medn_flag"] = "0",
-                    ["hi_nego_drug_flag"] = "0",
-                    ["chld_medc_flag"] = "0",
-                    ["list_sp_item_flag"] = "0",
-                    ["lmt_used_flag"] = "0",
-                    ["drt_reim_flag"] = "0",
-                    ["memo"] = ""
-                });
+                decimal sum = Iris.Str(line["det_item_fee_sumamt"]) == ""
+                    ? Math.Round(Iris.Dec(line["cnt"]) * Iris.Dec(line["pric"]), 2, MidpointRounding.AwayFromZero) : Iris.Dec(line["det_item_fee_sumamt"]);
+                result.Add(AddFeeLine(mdtrtId, line, sum, Iris.Str(line["med_chrgitm_type"])));
             }
             return new JsonObject { ["result"] = result };
         }
