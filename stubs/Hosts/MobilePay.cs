@@ -1,7 +1,8 @@
 // Stand-in for the mobile-pay service DordaVik calls on POST /mobilepay/<trade code>, in the signed envelope of
 // Envelope.cs with the keys of its app in SV_App. 6201 takes the fee lines of a visit at the center
 // (a new CT_Mdtrt unless the request names a valid one) and opens an order (MP_Order) with its amounts;
-// 6202 pays the order, settling the visit at the center; 6301 answers the paid order's settlement.
+// 6202 pays the order, settling the visit at the center; 6203 refunds the paid order, cancelling
+// that settlement (the account part goes back to the balance); 6301 answers the paid order's settlement.
 // Amounts follow Settlement.cs, the personal account paying what the fund leaves. A refusal is
 // {code:-1, success:false, message}; an answer is the sealed envelope with code 0 and success true.
 using System.Text.Json.Nodes;
@@ -144,6 +145,20 @@ namespace Hosts
         }
 
         /// <summary>
+        /// 6203 refund: cancels the paid order's settlement at the center and marks the order refunded.
+        /// </summary>
+        [Service("6203")]
+        private JsonObject RefundOrder(JsonObject data)
+        {
+            JsonObject order = Order(data, false);
+            if (Iris.Str(order["ordStas"]) == "7")
+                throw new InvalidOperationException("订单[" + Iris.Str(order["payOrdId"]) + "]已退款");
+            Settlement.Cancel(db, Iris.Str(order["mdtrt_id"]), Iris.Str(order["setl_id"]));
+            db.Exec("UPDATE MP_Order SET ordStas = '7' WHERE payOrdId = @p0", Iris.Str(order["payOrdId"]));
+            return new JsonObject { ["payOrdId"] = Iris.Str(order["payOrdId"]), ["ordStas"] = "7" };
+        }
+
+        /// <summary>
         /// 6301 order query: the paid order's settlement as the center holds it.
         /// </summary>
         [Service("6301")]
@@ -162,15 +177,15 @@ namespace Hosts
         }
 
         /// <summary>
-        /// The order the request names by payOrdId and payToken; throws when there is none.
+        /// The order the request names by payOrdId and (when byToken) payToken; throws when there is none.
         /// </summary>
-        private JsonObject Order(JsonObject data)
+        private JsonObject Order(JsonObject data, bool byToken = true)
         {
             string payOrdId = Iris.Str(data["payOrdId"]);
             JsonArray orders = db.Query("SELECT * FROM MP_Order WHERE payOrdId = @p0", payOrdId);
             if (orders.Count == 0)
                 throw new InvalidOperationException("订单[" + payOrdId + "]不存在");
-            if (Iris.Str(orders[0]["payToken"]) != Iris.Str(data["payToken"]))
+            if (byToken && Iris.Str(orders[0]["payToken"]) != Iris.Str(data["payToken"]))
                 throw new InvalidOperationException("订单[" + payOrdId + "]的payToken不符");
             return (JsonObject)orders[0];
         }

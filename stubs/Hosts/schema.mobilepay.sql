@@ -1,6 +1,7 @@
 -- Stand-in for the mobile-pay service's orders (MobilePay.cs): one per 6201 fee upload, on a
 -- center visit (CT_Mdtrt) that holds the uploaded fee lines. ordStas 1 once the fees are uploaded
--- and the amounts computed, 6 once 6202 has paid it (setl_id: the center's settlement, CT_Setl).
+-- and the amounts computed, 6 once 6202 has paid it (setl_id: the center's settlement, CT_Setl),
+-- 7 once 6203 has refunded it.
 CREATE TABLE MP_Order (
     payOrdId TEXT PRIMARY KEY,
     payToken TEXT,
