@@ -245,6 +245,23 @@ namespace DordaVik.Business
             try
             {
                 string outParam;
+                EncryptHelper eHelper = new EncryptHelper();
+
+                // 1 银海6203退款, 成功后再取消平台结算
+                if (Get6203Inpar(out outParam) != 0)
+                {
+                    outPar = outParam;
+                    return -1;
+                }
+
+                JObject joRtn = invoker.invokeMPService("6203", eHelper.encrypt(outParam));
+
+                if (JsonHelper.parseMPRtnValue(joRtn, out outParam) != 0)
+                {
+                    outPar = outParam;
+                    return -1;
+                }
+
                 // The same MPat.settlID is passed as the new id, and cancleSettlement also sends
                 // it as setl_id, so setl_id and new_setl_id carry equal values.
                 if (cancleSettlement(MPat.settlID, out outParam) != 0)
@@ -677,11 +694,11 @@ namespace DordaVik.Business
                 }
 
                 JObject joRtn = JObject.Parse(outParam);
-                JObject joData = JObject.Parse(JsonHelper.getDestValue(joRtn, "data"));
+                JObject joData = JObject.Parse(JsonHelper.getDestValue(joRtn, "result.data[0]"));
 
                 joParam.Add("payOrdId", JsonHelper.getDestValue(joData, "SettlementID"));
-                joParam.Add("appRefdSn", JsonHelper.getDestValue(joData, ""));
-                joParam.Add("appRefdTime", JsonHelper.getDestValue(joData, ""));
+                joParam.Add("appRefdSn", DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+                joParam.Add("appRefdTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 joParam.Add("totlRefdAmt", JsonHelper.getDestValue(joData, "Sumamt"));
                 joParam.Add("psnAcctRefdAmt", JsonHelper.getDestValue(joData, "AccountPaySumamt"));
                 joParam.Add("fundRefdAmt", JsonHelper.getDestValue(joData, "FundPaySumamt"));

@@ -10,7 +10,7 @@ using Xunit;
 namespace DordaVik.Tests
 {
     /// <summary>
-    /// Settlement M6 (6201 fee upload, 6202 pay), M6Confirm (6301) and M6C (platform cancel)
+    /// Settlement M6 (6201 fee upload, 6202 pay), M6Confirm (6301) and M6C (6203 refund, platform cancel)
     /// against the mobile-pay stand-in, for admission 1001 (35.00 of fees, an employee: the fund
     /// pays 70%, the account the rest).
     /// </summary>
@@ -100,18 +100,24 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public void M6C_CancelsTheSettlementOnThePlatform_Once()
+        public void M6C_RefundsTheOrder_AndCancelsTheSettlementOnTheCenterAndThePlatform_Once()
         {
+            string balance = "SELECT balc FROM CT_InsuInfo WHERE psn_no = '65000000000000000001' AND insutype = '310'";
+            decimal before = (decimal)Sample.Query(balance)[0]["balc"];
             JObject paid = Paid();
+            Assert.Equal(before - 10.5m, (decimal)Sample.Query(balance)[0]["balc"]);
 
             JObject reply = Settle("M6C", (string)paid["payOrdId"], (string)paid["mdtrtId"]);
             JObject again = Settle("M6C", (string)paid["payOrdId"], (string)paid["mdtrtId"]);
 
             Assert.Equal(0, (int)reply["errorCode"]);
+            Assert.Equal("7|0", Sample.Scalar("SELECT o.ordStas || '|' || s.vali_flag FROM MP_Order o JOIN CT_Setl s ON s.setl_id = o.setl_id" +
+                " WHERE o.payOrdId = '" + paid["payOrdId"] + "'"));
+            Assert.Equal(before, (decimal)Sample.Query(balance)[0]["balc"]);
             JArray rows = Query("SELECT BillType, ValidFlag FROM BS_MedInsuSettlement WHERE SettlementID = '" + paid["payOrdId"] + "' ORDER BY ID");
             Assert.Equal("1/0,-1/0", string.Join(",", rows.Select(r => r["BillType"] + "/" + r["ValidFlag"])));
             Assert.Equal(-1, (int)again["errorCode"]);
-            Assert.Contains("未找到有效的结算信息", (string)again["errorMessage"]);
+            Assert.Contains("订单[" + paid["payOrdId"] + "]已退款", (string)again["errorMessage"]);
         }
 
         [Fact]
