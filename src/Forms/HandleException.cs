@@ -241,8 +241,7 @@ namespace DordaVik.Forms
             hisservice.PersonalNO = psn_no;
             hisservice.mdtrt_id = mdtrt_id;
             hisservice.setl_id = setl_id;
-            JObject hisRtn = new JObject();
-            if (JsonHelper.parseIrisRtnValue(hisRtn, out errMsg) != 0)
+            if (hIS.cancleSettlementInfo(hisservice, out errMsg) != 0)
             {
                 errMsg = "中心取消结算成功但云HIS平台取消失败，请联系管理员！" + errMsg;
                 MessageBox.Show(errMsg);

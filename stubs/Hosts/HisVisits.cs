@@ -174,21 +174,21 @@ namespace Hosts
         }
 
         /// <summary>
-        /// 05110008: cancels the valid settlements of the bill (and admission, when given) and
-        /// marks the bill unpaid; refused when there is none.
+        /// 05110008: cancels the valid settlements of the bill, or with no bill the one setl_id names,
+        /// (and admission, when given) and marks its bill unpaid; refused when there is none.
         /// </summary>
         [Service("05110008")]
         private JsonObject CancelSettlement(JsonObject req)
         {
             JsonObject p = Param0(req);
-            string admID = Str(p["admID"]), billID = Str(p["billID"]);
+            string admID = Str(p["admID"]), billID = Str(p["billID"]), setlID = Str(p["setl_id"]);
             int n = db.Exec(
-                "UPDATE HIS_InsuSettle SET ValidFlag = 0, UpdateUserID = @p0, UpdateTime = @p1 WHERE Bill_Dr = @p2" +
+                "UPDATE HIS_InsuSettle SET ValidFlag = 0, UpdateUserID = @p0, UpdateTime = @p1 WHERE (Bill_Dr = @p2 OR @p2 = '' AND SetlID = @p4)" +
                 " AND (@p3 IN ('', '0') OR Adm_Dr = @p3) AND Kind IN ('2304', '2207') AND ValidFlag = 1",
-                Str(p["updateUserID"]), Now(), billID, admID);
+                Str(p["updateUserID"]), Now(), billID, admID, setlID);
             if (n == 0)
                 return Reply(-1, "HIS中账单" + billID + "没有有效的医保结算", null);
-            db.Exec("UPDATE HIS_Bill SET PayStatus = 'N' WHERE BillID = @p0", billID);
+            db.Exec("UPDATE HIS_Bill SET PayStatus = 'N' WHERE BillID = @p0 OR @p0 = '' AND BillID IN (SELECT Bill_Dr FROM HIS_InsuSettle WHERE SetlID = @p1)", billID, setlID);
             return Reply(0, "取消成功", null);
         }
     }

@@ -54,7 +54,7 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public void SettlementReversal_SendsTheSettlementsMessageTo2601()
+        public void SettlementReversal_SendsTheSettlementsMessageTo2601_ThenCancelsItAtTheHIS()
         {
             List<string> boxes = Run(
                 QuerySettlements("王五"),
@@ -62,8 +62,10 @@ namespace DordaVik.Tests
                 f => Dialog.Click(f, "btnReverseBySettl"));
 
             Assert.Equal("C1002", boxes[0]);
-            Assert.DoesNotContain(boxes, b => b.StartsWith("冲正失败"));
+            Assert.DoesNotContain(boxes, b => b.Contains("失败"));
             Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1002'"));
+            Assert.Equal("0", Sample.Scalar("SELECT ValidFlag FROM HIS_InsuSettle WHERE SetlID = 'C1002'"));
+            Assert.Equal("N", Sample.Scalar("SELECT PayStatus FROM HIS_Bill WHERE BillID = 9102"));
         }
 
         [Fact]
