@@ -383,6 +383,7 @@ namespace DordaVik.Forms
                 return;
             }
 
+            rtbOutparam.Text = Outpar.ToString();
             MessageBox.Show("调用成功！：");
         }
 

@@ -98,6 +98,25 @@ namespace DordaVik.Tests
         }
 
         [Fact]
+        public void ManualTransaction_ShowsTheCentersReplyInOutparam()
+        {
+            string outparam = null;
+            List<string> boxes = Run(
+                f =>
+                {
+                    Dialog.Tab(f, "tcReverse", "tpHandReverse");
+                    Dialogs.Field<CheckBox>(f, "Chk_DealNo").Checked = true;
+                    Dialogs.Field<Control>(f, "tb_DealNo").Text = "1101";
+                    Dialogs.Field<Control>(f, "rtbInparam").Text = "{\"data\":{\"psn_cert_type\":\"01\",\"certno\":\"650104196203120011\",\"psn_name\":\"王五\"}}";
+                    Dialog.Click(f, "btnPatInfoShow");
+                },
+                f => outparam = Dialogs.Field<Control>(f, "rtbOutparam").Text);
+
+            Assert.Equal(new[] { "调用成功！：" }, boxes);
+            Assert.Equal("65000000000000000003", (string)JObject.Parse(outparam)["output"]["baseinfo"]["psn_no"]);
+        }
+
+        [Fact]
         public void CancelOutpatientRegistration_WithdrawsTheFeesThenTheVisit()
         {
             List<string> boxes = Run(
