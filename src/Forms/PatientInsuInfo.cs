@@ -76,10 +76,11 @@ namespace DordaVik.Forms
 
         private void dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            // 列在绑定完成后才生成，此时换成中文列名
+            // 列在绑定完成后才生成，此时换成中文列名；不许排序，行号即中心列表的下标
             foreach (DataGridViewColumn col in ((DataGridView)sender).Columns)
             {
                 if (headers.ContainsKey(col.Name)) col.HeaderText = headers[col.Name];
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             ((DataGridView)sender).AutoResizeColumns();
         }

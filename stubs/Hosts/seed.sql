@@ -52,6 +52,7 @@ INSERT INTO CT_Person (psn_no, psn_name, psn_cert_type, certno, gend, naty, brdy
 INSERT INTO CT_Person (psn_no, psn_name, psn_cert_type, certno, gend, naty, brdy) VALUES ('65000000000000000003', '王五', '01', '650104196203120011', '1', '01', '1962-03-12');
 
 INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_name, cvlserv_flag, psn_insu_stas, psn_insu_date, paus_insu_date) VALUES ('65000000000000000001', '310', '11', '650100', 1250.50, '示例科技有限公司', '0', '1', '2012-07-01', '');
+INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_name, cvlserv_flag, psn_insu_stas, psn_insu_date, paus_insu_date) VALUES ('65000000000000000001', '390', '14', '530100', 0, '', '0', '2', '2008-09-01', '2012-06-30');
 INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_name, cvlserv_flag, psn_insu_stas, psn_insu_date, paus_insu_date) VALUES ('65000000000000000002', '390', '14', '650100', 0, '', '0', '1', '2015-01-01', '');
 INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_name, cvlserv_flag, psn_insu_stas, psn_insu_date, paus_insu_date) VALUES ('65000000000000000003', '310', '21', '650100', 3200.00, '示例机械厂', '1', '1', '1998-01-01', '');
 

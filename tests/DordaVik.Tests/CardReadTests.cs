@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DordaVik.Demo;
 using DordaVik.Variables;
 using Newtonsoft.Json.Linq;
@@ -58,6 +61,27 @@ namespace DordaVik.Tests
             Assert.Equal("02", (string)reply["result"]["selectedInsuInfo"]["mdtrt_cert_type"]);
             // the SM3 hash of the typed password, not the password
             Assert.Equal("207cf410532f92a47dee245ce9b11ff71f578ebd763eb3bbea44ebd043d018fb", Global.pat.card.password);
+        }
+
+        [Fact]
+        public void GetPatientInfoM1_ReturnsTheChosenInsuranceRow_AfterAClickOnAColumnHeader()
+        {
+            JObject reply = GetPatientInfo(Input("0107", "M1"), Dialogs.ReadCard("rbID", "650102199001010000", "张三", "123456")[0],
+                ("PatientInsuInfo", f =>
+                {
+                    DataGridView grid = Dialogs.Get<DataGridView>(f, "dgvInsuInfo");
+                    // a click on 参保地医保区划, which would put 张三's second row first
+                    typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[]
+                    {
+                        new DataGridViewCellMouseEventArgs(grid.Columns["insuplc_admdvs"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0))
+                    });
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["insuplc_admdvs"].Value == "530100").Cells["insuplc_admdvs"];
+                    Dialogs.Click(f, "btnOK");
+                }));
+
+            Assert.Equal(0, (int)reply["errorCode"]);
+            Assert.Equal("530100", (string)reply["result"]["selectedInsuInfo"]["insuplc_admdvs"]);
+            Assert.Equal("390", (string)reply["result"]["selectedInsuInfo"]["insutype"]);
         }
 
         [Fact]
