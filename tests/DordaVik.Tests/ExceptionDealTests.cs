@@ -54,7 +54,7 @@ namespace DordaVik.Tests
         }
 
         [Fact]
-        public void SettlementReversal_SendsTheSettlementsMessageTo2601()
+        public void SettlementReversal_SendsTheSettlementsMessageTo2601_ThenCancelsItAtTheHIS()
         {
             List<string> boxes = Run(
                 QuerySettlements("王五"),
@@ -62,8 +62,10 @@ namespace DordaVik.Tests
                 f => Dialog.Click(f, "btnReverseBySettl"));
 
             Assert.Equal("C1002", boxes[0]);
-            Assert.DoesNotContain(boxes, b => b.StartsWith("冲正失败"));
+            Assert.DoesNotContain(boxes, b => b.Contains("失败"));
             Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1002'"));
+            Assert.Equal("0", Sample.Scalar("SELECT ValidFlag FROM HIS_InsuSettle WHERE SetlID = 'C1002'"));
+            Assert.Equal("N", Sample.Scalar("SELECT PayStatus FROM HIS_Bill WHERE BillID = 9102"));
         }
 
         [Fact]
@@ -93,6 +95,25 @@ namespace DordaVik.Tests
             Assert.Equal("调用成功！：", boxes[0]);
             Assert.StartsWith("调用失败：冲正失败：原交易[H65010200000202611201000000000]已冲正", boxes[1]);
             Assert.Equal("0", Sample.Scalar("SELECT vali_flag FROM CT_Setl WHERE setl_id = 'C1005'"));
+        }
+
+        [Fact]
+        public void ManualTransaction_ShowsTheCentersReplyInOutparam()
+        {
+            string outparam = null;
+            List<string> boxes = Run(
+                f =>
+                {
+                    Dialog.Tab(f, "tcReverse", "tpHandReverse");
+                    Dialogs.Field<CheckBox>(f, "Chk_DealNo").Checked = true;
+                    Dialogs.Field<Control>(f, "tb_DealNo").Text = "1101";
+                    Dialogs.Field<Control>(f, "rtbInparam").Text = "{\"data\":{\"psn_cert_type\":\"01\",\"certno\":\"650104196203120011\",\"psn_name\":\"王五\"}}";
+                    Dialog.Click(f, "btnPatInfoShow");
+                },
+                f => outparam = Dialogs.Field<Control>(f, "rtbOutparam").Text);
+
+            Assert.Equal(new[] { "调用成功！：" }, boxes);
+            Assert.Equal("65000000000000000003", (string)JObject.Parse(outparam)["output"]["baseinfo"]["psn_no"]);
         }
 
         [Fact]
