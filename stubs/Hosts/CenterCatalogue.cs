@@ -32,7 +32,7 @@ namespace Hosts
         /// <summary>
         /// 1301-1311 (not 1304): data{ver} → the entries of that catalogue newer than ver (all of
         /// them for an empty ver) as a zip holding one text file, one entry a line, kept for 9102.
-        /// A row ends at its last non-empty field. Nothing newer is refused.
+        /// Every row has all the fields of its layout. Nothing newer is refused.
         /// </summary>
         [Service("1301", "1302", "1303", "1305", "1306", "1307", "1308", "1309", "1310", "1311")]
         private JsonObject DownloadCatalogue(JsonObject env)
@@ -48,7 +48,7 @@ namespace Hosts
                 string[] fields = new string[Layouts[infno].Max(f => f.Index) + 1];
                 foreach ((string column, int index) in Layouts[infno])
                     fields[index] = Iris.Str(entry[column]).Replace('\t', ' ');
-                text.Append(string.Join("\t", fields).TrimEnd('\t')).Append("\r\n");
+                text.Append(string.Join("\t", fields)).Append("\r\n");
             }
             string lastVer = Iris.Str(entries[entries.Count - 1]["ver"]);
             string name = infno + "_" + lastVer + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".txt";

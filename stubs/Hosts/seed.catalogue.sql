@@ -42,8 +42,7 @@ VALUES ('1311', 'K35.800', '急性阑尾炎（日间）', '腹腔镜阑尾切除
 INSERT INTO CT_Catalogue (infno, code, name, connotation, memo, vali_flag, rid, list_type, ver, ver_name, updt_time)
 VALUES ('1302', 'T000100001', '黄芪', '补气升阳', '', '1', '130220240101000001', '102', '20240101', '2024年1月版', '2024-01-01 00:00:00');
 
--- The second preparation ends before its last field (instructions): its row is too short for
--- the 1303 layout.
+-- The second preparation has no instructions.
 INSERT INTO CT_Catalogue (infno, code, name, connotation, memo, nat_code, nat_name, vali_flag, rid, list_type, ver, ver_name, manl, updt_time)
 VALUES ('1303', 'ZJ65010200001', '复方甘草口服溶液', '止咳', '', 'ZJ00001', '复方甘草口服溶液', '1', '130320240101000001', '103', '20240101', '2024年1月版', '口服，一次10ml，一日3次', '2024-01-01 00:00:00');
 INSERT INTO CT_Catalogue (infno, code, name, connotation, memo, nat_code, nat_name, vali_flag, rid, list_type, ver, ver_name, manl, updt_time)

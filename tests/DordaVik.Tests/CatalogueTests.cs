@@ -109,16 +109,33 @@ namespace DordaVik.Tests
         [Fact]
         public void BasicData_RefusesTheImport_WhenARowIsTooShortForItsCatalogue()
         {
+            List<string> imported = null, listed = null;
             List<string> messages = OnBasicData(
                 f =>
                 {
-                    // 医疗机构制剂 (1303): the center's second row ends before the instructions field.
+                    // 医疗机构制剂 (1303): both seeded preparations are imported.
                     Dialogs.Field<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = 10;
+                    Dialogs.Field<TextBox>(f, "tbVer").Text = "";
                     Dialogs.Field<Button>(f, "btnDownload").PerformClick();
                 },
-                f => Dialogs.Field<Button>(f, "btnQuery").PerformClick());
+                f =>
+                {
+                    imported = Column(f, "dgvDirectoy", "Code");
+                    // A newer preparation whose instructions break the line: the file's last row
+                    // holds only what follows the break.
+                    Sample.Query("INSERT INTO CT_Catalogue (infno, code, name, vali_flag, ver, manl)" +
+                        " VALUES ('1303', 'ZJ65010200003', '止咳糖浆', '1', '20250101', '口服，' || char(10) || '一次10ml')");
+                    Dialogs.Field<Button>(f, "btnDownload").PerformClick();
+                },
+                f =>
+                {
+                    Dialogs.Field<Button>(f, "btnQuery").PerformClick();
+                    listed = Column(f, "dgvDirectoy", "Code");
+                });
 
-            Assert.Equal(new[] { "医保目录下载失败：导入数据出现错误，请查看日志！", "未查询到数据" }, messages);
+            Assert.Equal(new[] { "医保目录下载失败：导入数据出现错误，请查看日志！" }, messages);
+            Assert.Equal(new[] { "ZJ65010200001", "ZJ65010200002" }, imported);
+            Assert.Equal(imported, listed);
         }
 
         [Fact]
