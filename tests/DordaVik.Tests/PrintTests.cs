@@ -85,10 +85,15 @@ namespace DordaVik.Tests
         {
             Func<bool> viewerClosed = CloseViewerSoon();
             int rows = 0;
+            string[] amounts = null;
             User.AgentFun(Sample.Input(jo => jo["businessType"] = "Print"),
                 open => User.On<SettlementChecklist>(open, f =>
                 {
+                    // 张三's whole 35.00 comes first, 王五's 90.40 after it.
                     Dialogs.Get<Control>(f, "dpST").Text = "2025-12-01 00:00:00";
+                    Dialogs.Get<Control>(f, "dpED").Text = "2025-12-04 23:59:59";
+                    Dialogs.Click(f, "btnQuery");
+                    amounts = f.dgvSettlRecord.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Sumamt"].FormattedValue.ToString()).ToArray();
                     Dialogs.Get<Control>(f, "tbPatSettlID").Text = "PS2025120300001";
                     Dialogs.Click(f, "btnQuery");
                     rows = f.dgvSettlRecord.Rows.Count;
@@ -96,6 +101,7 @@ namespace DordaVik.Tests
                     Dialogs.Click(f, "btnClose");
                 }));
 
+            Assert.Equal(new[] { "35.00", "90.40" }, amounts);
             Assert.Equal(1, rows);
             AssertShownPdf(viewerClosed);
         }
