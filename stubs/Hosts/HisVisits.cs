@@ -116,7 +116,7 @@ namespace Hosts
                 return Reply(-1, "HIS中不存在就诊记录" + admID, null);
             if (Str(p["mdtrt_id"]) == "")
                 return Reply(-1, "医保就诊ID(mdtrt_id)不能为空", null);
-            JsonObject info = p["mdtrtinfo"] as JsonObject ?? p["data"] as JsonObject ?? p;
+            JsonObject info = (p["input"] as JsonObject)?["mdtrtinfo"] as JsonObject ?? p["data"] as JsonObject ?? p;
             long id = db.Insert(
                 "INSERT INTO HIS_InsuReg (Adm_Dr, Bill_Dr, Interface_Dr, MdtrtID, InsuType, MedType, PsnNo, Content, UpdateTime)" +
                 " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
