@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -27,10 +28,21 @@ namespace HisHost
             {
                 if (args[0] == "AgentFun")
                     KeepAutoSizedFormsWhole();
+                // 如同 Windows 上的 .NET 宿主：窗口事件处理中未捕获的异常弹框显示，窗口继续可用
+                Application.ThreadException += (s, e) =>
+                {
+                    Console.Error.WriteLine(e.Exception);
+                    MessageBox.Show(e.Exception.GetType().FullName + ": " + e.Exception.Message, "未处理的异常");
+                };
+                // 调用打开过的窗体：退出前释放，免得其终结器在退出时出错（Mono 的 GDI+ 异常，退出码 255）
+                HashSet<Form> shown = new HashSet<Form>();
+                Application.Idle += (s, e) => shown.UnionWith(Application.OpenForms.Cast<Form>());
                 reply = Call(new InsuBusiness(), args[0], input);
                 // 如同 HIS 自己的消息循环：调用返回后仍开着的非模态窗口（如备案、备案撤销）继续可用，直到关闭
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
                     Application.Run(form);
+                foreach (Form form in shown)
+                    form.Dispose();
             });
             sta.SetApartmentState(ApartmentState.STA);
             sta.Start();
