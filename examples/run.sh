@@ -2,7 +2,9 @@
 # Starts the stand-in servers (stubs/Hosts) on 127.0.0.1:18080 with a fresh database, calls
 # DordaVik.InsuBusiness.<Method> through the example host under Mono and Xvfb, prints the
 # reply and stops the stand-ins. Several method/input pairs run in order against the same
-# stand-ins.  Usage: examples/run.sh [--analysis] Init examples/init.json [Method input.json ...]
+# stand-ins. The host runs in a new folder under /tmp, which keeps the stand-ins' database and
+# log (hosts.db, hosts.log) and whose paths it prints at the end.
+# Usage: examples/run.sh [--analysis] Init examples/init.json [Method input.json ...]
 # --analysis runs the host from a copy whose INSUConfigure.ini has [PreAndInProcessAnalysis]
 # isOpenAnalysis=1.
 set -euo pipefail
@@ -14,12 +16,12 @@ export DORDAVIK_VOUCHER=${DORDAVIK_VOUCHER-$PWD/examples/devices/voucher.txt}
 export DORDAVIK_CARD=${DORDAVIK_CARD-$PWD/examples/devices/card.txt}
 export DORDAVIK_CENTER_URL=${DORDAVIK_CENTER_URL-http://127.0.0.1:18080/center}
 dotnet build DordaVik.sln -v q -nologo >/dev/null
-db=$(mktemp -u /tmp/hosts-XXXXXX.db)
-# M6, M6C and M6Confirm change the working directory to D:\HttpServerAPI\bin\libs, a relative
-# folder on this machine: the host runs in a temporary folder that has it.
-work=$(mktemp -d)
-mkdir -p "$work/D:\HttpServerAPI\bin\libs"
-coproc HOSTS { exec dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --print-port 18081 --db "$db"; }
+work=$(mktemp -d /tmp/dordavik-run-XXXXXX) db=$work/hosts.db log=$work/hosts.log
+# M6, M6C and M6Confirm change the working directory to D:\HttpServerAPI\bin\libs, and BasicData's
+# 导出 writes to D:\, relative folders on this machine: the host runs in a folder that has them.
+mkdir -p "$work/D:\HttpServerAPI\bin\libs" "$work/D:"
+dotnet stubs/Hosts/bin/Debug/net10.0/Hosts.dll --port 18080 --print-port 18081 --db "$db" >"$log" 2>&1 &
+hosts=$!
 host=$root/examples/HisHost/bin/Debug/net48 copy=
 if [[ ${1:-} == --analysis ]]; then
   shift
@@ -28,8 +30,8 @@ if [[ ${1:-} == --analysis ]]; then
   sed -i 's/^isOpenAnalysis=.*/isOpenAnalysis=1/' "$copy/INSUConfigure.ini"
   host=$copy
 fi
-trap 'kill $HOSTS_PID 2>/dev/null; rm -rf "$db" "$work" $copy' EXIT
-while read -r line <&"${HOSTS[0]}"; do [[ $line == listening* ]] && break; done
+trap 'kill $hosts 2>/dev/null; rm -rf $copy; echo "stand-ins: log $log, database $db" >&2' EXIT
+while kill -0 $hosts 2>/dev/null && ! grep -q '^listening' "$log"; do sleep 0.2; done
 # The dialogs open on the desktop when there is one (DISPLAY), otherwise on a virtual screen.
 # A window manager (openbox, when installed) lets forms that maximize themselves do so there.
 x=(xvfb-run -a -s "-screen 0 1600x900x24"); wm='command -v openbox >/dev/null && { openbox >/dev/null 2>&1 & };'
