@@ -470,7 +470,7 @@ namespace DordaVik
             this.lbNationalName.Name = "lbNationalName";
             this.lbNationalName.Size = new System.Drawing.Size(97, 15);
             this.lbNationalName.TabIndex = 44;
-            this.lbNationalName.Text = "国家项目编码";
+            this.lbNationalName.Text = "国家项目名称";
             // 
             // tbNationalName
             // 
@@ -488,7 +488,7 @@ namespace DordaVik
             this.lbNationalCode.Name = "lbNationalCode";
             this.lbNationalCode.Size = new System.Drawing.Size(97, 15);
             this.lbNationalCode.TabIndex = 46;
-            this.lbNationalCode.Text = "国家项目名称";
+            this.lbNationalCode.Text = "国家项目编码";
             // 
             // tbNationalCode
             // 
