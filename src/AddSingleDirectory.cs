@@ -181,8 +181,8 @@ namespace DordaVik
             joPamam.Add("DrugSafetyStandardCode", this.tbSafetyCode.Text);
             joPamam.Add("DosageFormCode", this.tbDosageCode.Text);
             joPamam.Add("DosageFormName", this.tbDosageName.Text);
-            joPamam.Add("CategoryCode", this.tbCategory.Text);
-            joPamam.Add("CategoryName", "");
+            joPamam.Add("CategoryCode", "");
+            joPamam.Add("CategoryName", this.tbCategory.Text);
             joPamam.Add("Specification", this.tbSpecification.Text);
             joPamam.Add("SpecificationCode", "");
             joPamam.Add("UnitOfPackag", this.tbUnitOfPackag.Text);
