@@ -269,7 +269,7 @@ namespace DordaVik.Business
                 joYH6203Inpar.Add("totlRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "Sumamt"));
                 joYH6203Inpar.Add("psnAcctRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "AccountPaySumamt"));
                 joYH6203Inpar.Add("fundRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "FundPaySumamt"));
-                joYH6203Inpar.Add("cashRefdAmt", JsonHelper.getDestValue(this.joInsuAdmObj, "PersonCashPay"));
+                joYH6203Inpar.Add("cashRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "PersonCashPay"));
                 joYH6203Inpar.Add("ecToken", MPat.token);
                 // Every refund built here is a full refund.
                 joYH6203Inpar.Add("refdType", "ALL");
@@ -356,7 +356,7 @@ namespace DordaVik.Business
                 joYH6203Inpar.Add("totlRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "Sumamt"));
                 joYH6203Inpar.Add("psnAcctRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "AccountPaySumamt"));
                 joYH6203Inpar.Add("fundRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "FundPaySumamt"));
-                joYH6203Inpar.Add("cashRefdAmt", JsonHelper.getDestValue(this.joInsuAdmObj, "PersonCashPay"));
+                joYH6203Inpar.Add("cashRefdAmt", JsonHelper.getDestValue(joSettlementInfo, "PersonCashPay"));
                 joYH6203Inpar.Add("ecToken", MPat.token);
                 joYH6203Inpar.Add("refdType", "ALL");
                 joYH6203Inpar.Add("expContent", "");
@@ -1243,7 +1243,7 @@ namespace DordaVik.Business
 
                 //是封装的Jobject类型的对/feeInfo
                 joSett.Add("medfee_sumamt", MSettl.sumamt);
-                joSett.Add("fulamt_ownpay_amt", MSettl.fundPaySumamt);
+                joSett.Add("fulamt_ownpay_amt", MSettl.ownPayAmount);
                 joSett.Add("overlmt_selfpay", MSettl.overLimitAmountmt);
                 joSett.Add("preselfpay_amt", MSettl.preSelfPayAmount);
                 joSett.Add("inscp_scp_amt", MSettl.inPolicyRangeAmount);
@@ -1259,7 +1259,7 @@ namespace DordaVik.Business
                 joSett.Add("oth_pay", MSettl.otherPay);
                 joSett.Add("fund_pay_sumamt", MSettl.fundPaySumamt);
                 joSett.Add("psn_part_amt", MSettl.personPaySumamt);
-                joSett.Add("acct_pay", MSettl.accountMutualAidAmount);
+                joSett.Add("acct_pay", MSettl.accountPaySumamt);
                 joSett.Add("psn_cash_pay", MSettl.personCashPay);
                 joSett.Add("balc", MSettl.balance);
                 joSett.Add("acct_mulaid_pay", "");
@@ -1342,7 +1342,7 @@ namespace DordaVik.Business
 
                 //是封装的Jobject类型的对/feeInfo
                 joSett.Add("Sumamt", MSettl.sumamt);
-                joSett.Add("OwnPayAmount", MSettl.fundPaySumamt);
+                joSett.Add("OwnPayAmount", MSettl.ownPayAmount);
                 joSett.Add("OverLimitAmount", MSettl.overLimitAmountmt);
                 joSett.Add("PreSelfPayAmount", MSettl.preSelfPayAmount);
                 joSett.Add("InPolicyRangeAmount", MSettl.inPolicyRangeAmount);
@@ -1358,7 +1358,7 @@ namespace DordaVik.Business
                 joSett.Add("OtherPay", MSettl.otherPay);
                 joSett.Add("FundPaySumamt", MSettl.fundPaySumamt);
                 joSett.Add("PersonPaySumamt", MSettl.personPaySumamt);
-                joSett.Add("AccountPaySumamt", MSettl.accountMutualAidAmount);
+                joSett.Add("AccountPaySumamt", MSettl.accountPaySumamt);
                 joSett.Add("PersonCashPay", MSettl.personCashPay);
                 joSett.Add("Balance", MSettl.balance);
                 joSett.Add("AccountMutualAidAmount", "");
