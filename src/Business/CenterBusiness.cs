@@ -86,7 +86,7 @@ namespace DordaVik.Business
                 dynamic output2 = new JObject();
                 output2.filename = filename;//文件名称
                 output2.file_qury_no = file_qury_no;//文件后缀下标
-                output2.fixmedins_code = filename;
+                output2.fixmedins_code = Global.inf.hospitalNO;
                 jo1.fsDownloadIn = output2;
 
                 // The 9102 body goes through DownloadCenterFile instead of invokeCenterService,
