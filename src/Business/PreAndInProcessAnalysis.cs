@@ -90,7 +90,9 @@ namespace DordaVik.Business
             {
                 JObject data = new JObject();
                 data.Add("syscode", "YBJK");
-                data.Add("patient_dtos", GetPatient_dtos(trig_scen, p));
+                JArray patients = GetPatient_dtos(trig_scen, p);
+                if (patients == null) return null;
+                data.Add("patient_dtos", patients);
                 // rule_ids is sent as an explicit JSON null rather than left out.
                 data.Add("rule_ids", null);
                 data.Add("task_id", GetMsgID());
@@ -147,7 +149,9 @@ namespace DordaVik.Business
                 if (p.insuplc_admdvs == "") p.insuplc_admdvs = Global.pat.insuplc_admdvs;
                 patient.Add("poolarea", p.insuplc_admdvs);
                 patient.Add("curr_mdtrt_id", mdtrtID);
-                patient.Add("fsi_encounter_dtos", GetFsi_encounter_dtos(trig_scen, p));
+                JArray encounters = GetFsi_encounter_dtos(trig_scen, p);
+                if (encounters == null) return null;
+                patient.Add("fsi_encounter_dtos", encounters);
                 patient.Add("fsi_his_data_dto", new JArray());
 
                 JArray patient_dtos = new JArray();
@@ -202,7 +206,9 @@ namespace DordaVik.Business
                     med_type = Global.pat.medType;
                 }
                 encounter.Add("med_type", med_type);
-                encounter.Add("fsi_order_dtos", GetFsi__order_dtos(trig_scen, p));
+                JArray orders = GetFsi__order_dtos(trig_scen, p);
+                if (orders == null) return null;
+                encounter.Add("fsi_order_dtos", orders);
                 // Missing maternity status, reimbursement flag and off-site settlement flag
                 // default to "0", "1" and a value derived from isOtherCityPatient.
                 string matn_stas = JsonHelper.getDestValue(tmp, "matn_stas");
@@ -301,6 +307,7 @@ namespace DordaVik.Business
                 }
                 if (mis.convertFsiOrderDtos(fsi_order_dtos, out result) != 0)
                 {
+                    MessageBox.Show("GetFsi__order_dtos:" + result);
                     return null;
                 }
                 JObject inJSON = JObject.Parse(result);
