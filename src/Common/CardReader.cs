@@ -220,9 +220,13 @@ namespace DordaVik.Common
                 StringBuilder pData = new StringBuilder(InData);
                 // Capacity is 1024 characters, so any response data has to fit within that buffer.
                 StringBuilder pOutData = new StringBuilder(OutData, 1024);
-                // The native result is a pointer to ANSI text, not a numeric code.
+                // The native result is a pointer to ANSI text, or a negative failure code.
                 IntPtr result = NationEcTrans(pURL, pData, pOutData);
                 OutData = pOutData.ToString();
+                if (result.ToInt64() < 0)
+                {
+                    return result.ToInt64().ToString();
+                }
                 // The text is copied out of the pointer, and a null pointer yields null rather
                 // than throwing.
                 string strResult = Marshal.PtrToStringAnsi(result);
