@@ -48,9 +48,9 @@ namespace DordaVik.Common
                 Global.writeLog(String.Format("当前对象[{0}]的类型为:{1}", key, joObject.GetValue(key).Type.GetType()));
             }
             
-            // String values are left untouched. Any other token must parse as a whole long, or
+            // String and null values are left untouched. Any other token must parse as a whole long, or
             // long.Parse throws, e.g. on a fractional number.
-            if (joObject.ContainsKey(key) && joObject.GetValue(key).Type != JTokenType.String)
+            if (joObject.ContainsKey(key) && joObject.GetValue(key).Type != JTokenType.String && joObject.GetValue(key).Type != JTokenType.Null)
             {
                 //时间戳数据包含13为的数字
                 long timestamp = long.Parse(joObject.GetValue(key).ToString());
