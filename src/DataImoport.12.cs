@@ -74,7 +74,7 @@ namespace DordaVik
                     // Sends a full batch whenever the row count reaches a multiple of size. With
                     // 25 rows and size 10, batches go after rows 10 and 20. A size of 0 throws
                     // DivideByZeroException, which the catch turns into -1.
-                    if ((i + 1) % size == 0 && i != 0)
+                    if ((i + 1) % size == 0)
                     {
                         JObject result = applyDataToIris(actionCode, dicArr);
                         if (result["errorCode"].ToString() != "0")
