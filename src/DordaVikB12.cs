@@ -724,7 +724,7 @@ namespace DordaVik
 		/// <summary>
 		/// 2207
 		/// </summary>
-		[Trade("2207A", "门诊结算")] OutpatientSettlement,
+		[Trade("2207", "门诊结算")] OutpatientSettlement,
 		/// <summary>
 		/// 2208
 		/// </summary>
