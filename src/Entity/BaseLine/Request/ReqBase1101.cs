@@ -15,9 +15,10 @@ namespace DordaVik.Entity.BaseLine.Request
         public string CardSN { get; set; }
 
         /// <summary>
-        /// Begntime has no JsonProperty, so it is sent under the key "Begntime", while every other
-        /// field uses a snake_case key.
+        /// Begntime is sent under the key "begntime", matching the snake_case keys of every other
+        /// field.
         /// </summary>
+        [JsonProperty("begntime")]
         public string Begntime { get; set; }
 
         [JsonProperty("psn_cert_type")]
