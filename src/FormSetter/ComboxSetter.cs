@@ -68,6 +68,9 @@ namespace DordaVik.FormSetter
             {
                 DataTableSetter dts = new DataTableSetter();
                 tmpTable = dts.setDgvInterfaceDataTable();
+                cbx.DisplayMember = "";
+                cbx.ValueMember = "";
+                cbx.DataSource = tmpTable;
             }
             else
             {
