@@ -23,8 +23,12 @@ namespace DordaVik.Forms
         {
             JArray info = new JArray();
             dynamic param = new JObject();
-            // Throws if no hospital row is selected, since CurrentRow is dereferenced before any
-            // check.
+            // Shows a message and stops if no hospital row is selected.
+            if (dgvHISDirectory.CurrentRow == null)
+            {
+                MessageBox.Show("请查询医院目录");
+                return;
+            }
             int num = dgvHISDirectory.CurrentRow.Index;
             if (dgvCenterDirectory.CurrentRow == null)
             {
@@ -42,16 +46,16 @@ namespace DordaVik.Forms
                 // HisType is one-based: the first radio option sends 1, the second sends 2.
                 int num3 = rbgDirecType_C.SelectedIndex + 1;
                 string value = rbgDirecType_C.Items[num3 - 1].ToString();
-                // Row indexes from the grids are used directly on the bound tables, so this
-                // assumes the grid is neither sorted nor filtered away from the table's row order.
-                param.ID = dataTable.Rows[num]["MapID"];
+                // Table values are read through each grid row's bound item, so the grid's sort
+                // order does not change which record is used.
+                param.ID = ((DataRowView)dgvHISDirectory.Rows[num].DataBoundItem)["MapID"];
                 param.HospitalDr = Variables.Global.inf.hospitalDr;
                 param.updateUserID = Variables.Global.user.ID;
                 param.InterfaceDr = Variables.Global.inf.mainInterfaceDr;
                 param.HISCode = dgvHISDirectory.Rows[num].Cells["itemCode"].Value;
                 param.HISName = dgvHISDirectory.Rows[num].Cells["itemDesc"].Value;
-                param.ChargeItemDr = dataTable.Rows[num]["ID"];
-                param.DiretoryDr = dataTable2.Rows[num2]["medInsuDirectoryID"];
+                param.ChargeItemDr = ((DataRowView)dgvHISDirectory.Rows[num].DataBoundItem)["ID"];
+                param.DiretoryDr = ((DataRowView)dgvCenterDirectory.Rows[num2].DataBoundItem)["medInsuDirectoryID"];
                 param.State = 1;
                 param.HisType = num3;
                 param.HisTypeName = value;
@@ -91,9 +95,14 @@ namespace DordaVik.Forms
         {
             JArray info = new JArray();
             dynamic param = new JObject();
+            if (dgvHISDirectory.CurrentRow == null)
+            {
+                MessageBox.Show("请查询医院目录");
+                return;
+            }
             int num = dgvHISDirectory.CurrentRow.Index;
             DataTable dataTable = dgvHISDirectory.DataSource as DataTable;
-            param.ID = dataTable.Rows[num]["MapID"];
+            param.ID = ((DataRowView)dgvHISDirectory.Rows[num].DataBoundItem)["MapID"];
             param.HospitalDr = Variables.Global.inf.hospitalDr;
             param.updateUserID = Variables.Global.user.ID;
             param.InterfaceDr = Variables.Global.inf.mainInterfaceDr;
