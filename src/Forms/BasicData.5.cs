@@ -76,7 +76,7 @@ namespace DordaVik.Forms
                 errMsg = "请查询HIS目录对照关系";
                 return -1;
             }
-            int index = dgvHISDirectory.CurrentRow.Index;
+            int index = ((DataTable)dgvHISDirectory.DataSource).Rows.IndexOf(((DataRowView)dgvHISDirectory.CurrentRow.DataBoundItem).Row);
             DataTable dataTable = (DataTable)dgvHISDirectory.DataSource;
             JObject jObject = new JObject();
             jObject.Add("fixmedins_hilist_id", dataTable.Rows[index]["itemCode"].ToString());
@@ -121,7 +121,7 @@ namespace DordaVik.Forms
                 return -1;
             }
             DataTable dataTable = (DataTable)dgvHISDirectory.DataSource;
-            int index = dgvHISDirectory.CurrentRow.Index;
+            int index = dataTable.Rows.IndexOf(((DataRowView)dgvHISDirectory.CurrentRow.DataBoundItem).Row);
             JObject jObject = new JObject();
             jObject.Add("fixmedins_code", Global.inf.hospitalNO);
             jObject.Add("fixmedins_hilist_id", dataTable.Rows[index]["HisCode"].ToString());
@@ -154,9 +154,8 @@ namespace DordaVik.Forms
             DataTable dataTable = (DataTable)dgvHISDirectory.DataSource;
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
-                // Setting CurrentCell moves CurrentRow to row i, which SingleUpload reads. This
-                // assumes grid row order matches the DataTable row order, i.e. the grid is not
-                // sorted.
+                // Setting CurrentCell moves CurrentRow to row i, which SingleUpload reads and maps
+                // back to its DataTable row, so each row is uploaded once in any sort order.
                 dgvHISDirectory.CurrentCell = dgvHISDirectory.Rows[i].Cells[0];
                 if (SingleUpload(out err) != 0)
                 {
