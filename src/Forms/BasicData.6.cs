@@ -148,9 +148,9 @@ namespace DordaVik.Forms
                 return;
             }
 
-            // Maps the grid's current row to the table by index. This assumes the grid is not
-            // sorted or filtered differently from the DataTable.
-            DataRow dr = dt.Rows[dgvDirectoy.CurrentRow.Index];
+            // Maps the grid's current row to the table through its bound DataRowView, so sorting
+            // or filtering the grid does not change which record is taken.
+            DataRow dr = ((DataRowView)dgvDirectoy.CurrentRow.DataBoundItem).Row;
 
 
 
@@ -204,8 +204,8 @@ namespace DordaVik.Forms
 
         private void btnQueryCenterDirectory_Click(object sender, EventArgs e)
         {
-            // The query type comes from rbgInsuDirecType_C, but paging in
-            // pgCenterDirect_PageChanged reads rbgDirecType_C.
+            // The query type comes from rbgInsuDirecType_C, and paging in
+            // pgCenterDirect_PageChanged reads the same group.
             queryHISInsuDirectory(rbgInsuDirecType_C.SelectedIndex, 1, 50, dgvCenterDirectory, Global.inf.interfaceDr);
         }
 
@@ -223,7 +223,7 @@ namespace DordaVik.Forms
 
         private void pgCenterDirect_PageChanged(object sender, object pagingSource, int pageIndex, int count)
         {
-            queryHISInsuDirectory(rbgDirecType_C.SelectedIndex, pageIndex, count, dgvCenterDirectory, Global.inf.interfaceDr);
+            queryHISInsuDirectory(rbgInsuDirecType_C.SelectedIndex, pageIndex, count, dgvCenterDirectory, Global.inf.interfaceDr);
         }
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
@@ -324,9 +324,10 @@ namespace DordaVik.Forms
         }
         private void dgvHISDirectory_SelectionChanged(object sender, EventArgs e)
         {
-            // Throws if CurrentRow is null, for example when the grid is empty. A row that already
+            // Does nothing if CurrentRow is null, for example when the grid is empty. A row that already
             // has an insurance code shows that code and clears both filters. Otherwise the radio
             // buttons decide which filter gets a % wrapped value.
+            if (dgvHISDirectory.CurrentRow == null) return;
             int index = dgvHISDirectory.CurrentRow.Index;
             if (dgvHISDirectory.Rows[index].Cells["insuCode"].Value.ToString() != "")
             {
