@@ -117,14 +117,13 @@ namespace DordaVik.Forms
             rbSingleDown.Checked = true;
             rbOnlyName.Checked = true;
             rbSelf.Checked = true;
-            rbgDirecType.ValueChanged += rbgDirecType_ValueChanged;
             pgDownload.PageChanged += pgDownload_PageChanged;
             pgCenterDirect.PageChanged += pgCenterDirect_PageChanged;
             pgHISDirect.PageChanged += pgHISDirect_PageChanged;
             Font smallFont = new Font("UTF-8", 8f);
             Font largeFont = new Font("UTF-8", 9f);
-            // This runs before the handler on the next lines is attached but after the selector
-            // one, so it fires rbgDirecType_ValueChanged once during construction.
+            // This runs before the handler on the next lines is attached but after the designer
+            // attached the selector's, so it fires rbgDirecType_ValueChanged once during construction.
             rbgDirecType.SelectedIndex = 8;
             rbAll.Checked = true;
             rbAll.ValueChanged += rbAll_ValueChanged;
@@ -146,9 +145,6 @@ namespace DordaVik.Forms
         private void Form1_Load(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Maximized;
-            // This adds the same handler a second time on top of the one added in the constructor,
-            // so after the form loads each selector change runs it twice.
-            rbgDirecType.ValueChanged += rbgDirecType_ValueChanged;
             LabExplain.Visible = false;
         }
 
