@@ -62,7 +62,7 @@ namespace DordaVik.Forms
                 g3.Add("ClrType", dt.Rows[i]["clr_type"].ToString());
                 g3.Add("ClearYearMonth", dpST_2.Value.ToString("yyyyMM"));
                 g3.Add("PersonTime", dt.Rows[i]["psntime"].ToString());
-                g3.Add("Sumamt", dt.Rows[i]["med_sumfee"].ToString());
+                g3.Add("Sumamt", dt.Rows[i]["medfee_sumamt"].ToString());
                 g3.Add("MedAcceptSumamt", dt.Rows[i]["med_sumfee"].ToString());
                 g3.Add("FundPay", dt.Rows[i]["fund_appy_sum"].ToString());
                 g3.Add("CashPay", dt.Rows[i]["cash_payamt"].ToString());
