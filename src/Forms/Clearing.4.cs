@@ -26,9 +26,9 @@ namespace DordaVik.Forms
             if (tbInsuPlc.Text != "")
                 Global.inf.areaCode = tbInsuPlc.Text;
             DataTable dtClearingSum = (DataTable)dgvClearingSum.DataSource;
-            // CurrentRow is null when no row is selected, which throws. The grid index is also
-            // used to index the DataTable, so it assumes the grid shows rows in DataTable order.
-            int rowIndex = dgvClearingSum.CurrentRow.Index;
+            // CurrentRow is null when no row is selected, which throws. The selected grid row is
+            // mapped back to its DataTable row, so sorting the grid does not change the row used.
+            int rowIndex = dtClearingSum.Rows.IndexOf(((DataRowView)dgvClearingSum.CurrentRow.DataBoundItem).Row);
             dynamic dt1 = new JObject();
             dt1.clr_type = dtClearingSum.Rows[rowIndex]["clr_type"].ToString();
             dt1.mon_setl_cnt = dtClearingSum.Rows[rowIndex]["psntime"].ToString();
@@ -105,7 +105,7 @@ namespace DordaVik.Forms
             error = "";
 
             DataTable dtClearingData = (DataTable)dgvClearingData.DataSource;
-            int rowIndex = dgvClearingData.CurrentRow.Index;
+            int rowIndex = dtClearingData.Rows.IndexOf(((DataRowView)dgvClearingData.CurrentRow.DataBoundItem).Row);
             dynamic dt1 = new JObject();
             dt1.clr_appy_evt_id = dtClearingData.Rows[rowIndex]["ApplyID"].ToString();
             JObject json = new JObject();
