@@ -321,7 +321,7 @@ namespace DordaVik.Forms
                 string dataInf = "[" + byteArrayToDecString(dataArray) + "]";
                 JObject jo1 = new JObject();
                 jo1.Add("in", JArray.Parse(dataInf));
-                jo1.Add("filename", txtName + ".zip");
+                jo1.Add("filename", Path.GetFileName(zipPath));
                 jo1.Add("fixmedins_code", Global.inf.hospitalNO);
                 JObject jo2 = new JObject();
                 jo2.Add("fsUploadIn", jo1);
