@@ -34,10 +34,10 @@ namespace DordaVik.Forms
             
             {
                 DataTable dtDataSource = (DataTable)dgvSettlSummary.DataSource;
-                // The grid's row index is used directly as the DataTable row index, so the grid's
-                // order must match the table's. With no current row this throws, and the catch
+                // The current grid row is mapped back to its DataTable row, so the grid's order
+                // need not match the table's. With no current row this throws, and the catch
                 // returns -1.
-                int SelectedIndex = dgvSettlSummary.CurrentRow.Index;
+                int SelectedIndex = dtDataSource.Rows.IndexOf(((DataRowView)dgvSettlSummary.CurrentRow.DataBoundItem).Row);
                 //入参
                 dynamic jsonRoot = new JObject();
                 // This collapses each pair of backslash characters into one, for example `a\\b`
@@ -138,6 +138,10 @@ namespace DordaVik.Forms
                 if (File.Exists(unZipDir))
                 {
                     File.Delete(unZipDir);
+                }
+                if (Directory.Exists(directoryPath))
+                {
+                    Directory.Delete(directoryPath, true);
                 }
                 if (!Directory.Exists(directoryPath))
                 {
@@ -526,9 +530,12 @@ namespace DordaVik.Forms
             InvokeHelper invoke = new InvokeHelper();
             //结果
             JObject obj = invoke.invokeInsuService(jsonRoot.ToString(), "查询清算信息");
-            DataTable dataTable = (DataTable)obj["result"]["data"].ToObject(typeof(DataTable));
+            DataTable rawTable = (DataTable)obj["result"]["data"].ToObject(typeof(DataTable));
+            DataTable dataTable = rawTable.Clone();
             //SeriousIllnessPay 列由int类型转换为string类型
             dataTable.Columns["SeriousIllnessPay"].DataType = typeof(string);
+            foreach (DataRow row in rawTable.Rows)
+                dataTable.ImportRow(row);
             dgvClearingData.DataSource = dataTable;
         }
 
