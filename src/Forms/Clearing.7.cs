@@ -100,10 +100,11 @@ namespace DordaVik.Forms
             for (int i = 0; i < dt.Rows.Count; i++)//逐条对账
             {
                 this.dgvOthCheck.CurrentCell = dgvOthCheck.Rows[i].Cells[0];
+                DataRow dr = ((DataRowView)dgvOthCheck.Rows[i].DataBoundItem).Row;
                 if (OthPlcCheck_Single(out Err) != 0)
                 {
                     string tmp = "【当前人员】：";
-                    string s = tmp + dt.Rows[i]["PatientName"].ToString() + "，结算编号：" + dt.Rows[i]["SettlementID"].ToString() +"，清算类别：" +dt.Rows[i]["ClearingType"].ToString() + "，就诊类别(1门诊2住院)：" +dt.Rows[i]["admType"].ToString();
+                    string s = tmp + dr["PatientName"].ToString() + "，结算编号：" + dr["SettlementID"].ToString() +"，清算类别：" +dr["ClearingType"].ToString() + "，就诊类别(1门诊2住院)：" +dr["admType"].ToString();
                     rtbOthCheckResultRecord.AppendText(s+";对账失败："+ Err+"\r\n");
                     no_success++;
                 } 
