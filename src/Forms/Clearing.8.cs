@@ -1038,6 +1038,7 @@ namespace DordaVik.Forms
       this.uiButton5.Text = "批量对总账";
       this.uiButton5.TipsFont = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
       this.uiButton5.ZoomScaleRect = new Rectangle(0, 0, 0, 0);
+      this.uiButton5.Click += new EventHandler(this.btnBatchCheck_Click);
       this.Btn_Query.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
       this.Btn_Query.Cursor = Cursors.Hand;
       this.Btn_Query.Font = new Font("微软雅黑", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
