@@ -145,7 +145,7 @@ namespace DordaVik.Forms
                 int allCount = ja.Count();
                 // Replaces any maximum set by the constructor; the last ReportProgress(i + 1)
                 // lands exactly on this count.
-                pbFee.Maximum = ja.Count;
+                this.Invoke((MethodInvoker)(() => pbFee.Maximum = ja.Count));
 
                 JArray qm = new JArray();
 
@@ -174,10 +174,10 @@ namespace DordaVik.Forms
                     if (ja[i]["validFlag"].ToString() == "N")//可以忽略的费用，直接更新到医保表，不用上传
                     {
                         worker.ReportProgress(i, null);
-                        continue;
+                        if (i + 1 < ja.Count || qm.Count == 0) continue;
                     }
 
-                    qm.Add(ja[i]);
+                    if (ja[i]["validFlag"].ToString() != "N") qm.Add(ja[i]);
 
                     //批量上传
                     if ((i + 1) % singleCount == 0 || i+1 == ja.Count)//费用上传
@@ -239,7 +239,7 @@ namespace DordaVik.Forms
                     // Setting DialogResult closes a modal form, so the final progress stays on
                     // screen for a second first.
                     Thread.Sleep(1000);
-                    this.DialogResult = DialogResult.OK;
+                    this.Invoke((MethodInvoker)(() => this.DialogResult = DialogResult.OK));
                 }
                 else
                 {
