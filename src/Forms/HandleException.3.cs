@@ -28,10 +28,11 @@ namespace DordaVik.Forms
             }
             //签退报文
             JObject signInJson = new JObject();
-            // The grid row index is used directly as the DataTable row index, which holds only
-            // while the grid shows the table rows unsorted and unfiltered.
-            signInJson.Add("sign_no", dt.Rows[selectIndex]["SignNo"].ToString());
-            signInJson.Add("opter_no", dt.Rows[selectIndex]["OperatorNO"].ToString());
+            // The table row is taken from the item bound to the current grid row, so sorting or
+            // filtering the grid does not change which record is read.
+            DataRow selectRow = ((DataRowView)dgvSignQuery.CurrentRow.DataBoundItem).Row;
+            signInJson.Add("sign_no", selectRow["SignNo"].ToString());
+            signInJson.Add("opter_no", selectRow["OperatorNO"].ToString());
 
             JObject jsonSignOut = new JObject();
             jsonSignOut.Add("signOut", signInJson);
