@@ -207,7 +207,6 @@ namespace DordaVik.Forms
             sqlStr += " and Interface_Dr= " + Global.inf.interfaceDr.ToString();
             sqlStr += " and OccurTime>'" + dt_ST_Process.Text.Replace("'", "''") + "'";
             sqlStr += " and OccurTime<'" + dt_ET_Process.Text.Replace("'", "''") + "'";
-            sqlStr += " and Upload= 'Y'";
             if (tb_CertnoQuery.Text != "")
             {
                 sqlStr += " and Certno='" + tb_CertnoQuery.Text.Replace("'", "''") + "'";
