@@ -31,7 +31,7 @@ namespace DordaVik.Forms
             dgv_Otpinfo_tb.DataSource = null;
             dgv_DiseList_tb.DataSource = null;
 
-            if (dgv_PresPreChekInfo.DataSource == null)
+            if (dgv_PresPreChekInfo.DataSource == null || dgv_PresPreChekInfo.CurrentRow == null)
             {
                 MessageBox.Show("请先查询电子处方预核验信息！");
                 return;
