@@ -168,14 +168,14 @@ namespace DordaVik.Forms
                     #region 处方检索
                     if (dtOut.Rows.Count == 0)
                         return;
-                    if (this.dgv_HISRegInfo.Rows[this.dgv_HISRegInfo.CurrentRow.Index].Cells["ID"].Value.ToString() == "")
+                    if (this.dgv_HISRegInfo.Rows[0].Cells["ID"].Value.ToString() == "")
                         return;
                     DataTable dt = null;
                     //处方相关参数赋值
-                    presAdmDoc = this.dgv_HISRegInfo.Rows[this.dgv_HISRegInfo.CurrentRow.Index].Cells["doc"].Value.ToString();
-                    presAdmLoc = this.dgv_HISRegInfo.Rows[this.dgv_HISRegInfo.CurrentRow.Index].Cells["loc"].Value.ToString();
-                    presNo = this.dgv_HISRegInfo.Rows[this.dgv_HISRegInfo.CurrentRow.Index].Cells["prescNo"].Value.ToString();
-                    presAdmID = this.dgv_HISRegInfo.Rows[this.dgv_HISRegInfo.CurrentRow.Index].Cells["admID"].Value.ToString();
+                    presAdmDoc = this.dgv_HISRegInfo.Rows[0].Cells["doc"].Value.ToString();
+                    presAdmLoc = this.dgv_HISRegInfo.Rows[0].Cells["loc"].Value.ToString();
+                    presNo = this.dgv_HISRegInfo.Rows[0].Cells["prescNo"].Value.ToString();
+                    presAdmID = this.dgv_HISRegInfo.Rows[0].Cells["admID"].Value.ToString();
 
                     Global.pat.adm_Dr = int.Parse(presAdmID);
 
@@ -618,8 +618,8 @@ namespace DordaVik.Forms
                 MessageBox.Show("请选择撤销医师！");
                 return;
             }
-            int rowindex = this.dgv_Master.CurrentRow.Index;
             DataTable dttmp = (DataTable)this.dgv_Master.DataSource;
+            int rowindex = dttmp.Rows.IndexOf(((DataRowView)this.dgv_Master.CurrentRow.DataBoundItem).Row);
             string hiRxno = dttmp.Rows[rowindex]["HiRxno"].ToString();
             string fixmedinsCode = dttmp.Rows[rowindex]["FixmedinsCode"].ToString();
             string dr = dttmp.Rows[rowindex]["ID"].ToString();
