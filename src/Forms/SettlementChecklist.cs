@@ -118,11 +118,11 @@ namespace DordaVik.Forms
 
                 sqlStr = sqlStr + " and Adm_Dr='" + EscapeSql(tbHisNO.Text) + "'";
             }
-            // Any non-empty interface text adds Global.inf.interfaceDr to the filter, not the
-            // interfaceDr field that the combo selection sets.
+            // Any non-empty interface text adds the interfaceDr field, which the combo selection
+            // sets, to the filter.
             if (cbxInterface.Text != "")
             {
-                sqlStr = sqlStr + " and Interface_Dr=" + Global.inf.interfaceDr.ToString();
+                sqlStr = sqlStr + " and Interface_Dr=" + interfaceDr.ToString();
             }
             // Index 1 is "住院" and maps to AdmType=2; index 2 is "门诊" and maps to AdmType=1. Index
             // 0 ("全部") adds no filter.
@@ -211,7 +211,7 @@ namespace DordaVik.Forms
             {
                 // CurrentRow is null when the grid has no rows or no selection; the resulting
                 // exception is caught below and shown as a message.
-                int index = dgvSettlRecord.CurrentRow.Index;
+                int index = ((DataTable)dgvSettlRecord.DataSource).Rows.IndexOf(((DataRowView)dgvSettlRecord.CurrentRow.DataBoundItem).Row);
                 DataTable selectdt = (DataTable)dgvSettlRecord.DataSource;
                 JObject obj = new JObject();
                 obj.Add("fixmedinsCode", Global.inf.hospitalNO);
