@@ -148,15 +148,15 @@ namespace DordaVik.Helper
             {
                 int ch = -1;
                 int chLast = -1;
+                bool isEscaped = false;//上一个字符是否为未被转义的反斜杠
 
                 bool isInQuote = false;//是否包含在引号之内,在引号之内的空格不应该移除
 
                 while ((ch = reader.Read()) > -1)
                 {
                     // A quote preceded by a backslash is escaped and does not toggle the state.
-                    // Only the one previous character is checked, so a quote following an escaped
-                    // backslash ("\\\\\"") is read as escaped too.
-                    if (chLast != '\\' && ch == '\"')
+                    // A backslash that is itself escaped does not escape the following quote.
+                    if (!isEscaped && ch == '\"')
                     {
                         if (!isInQuote)
                         {
@@ -174,6 +174,7 @@ namespace DordaVik.Helper
                         sb.Append((char)ch);
                     }
 
+                    isEscaped = !isEscaped && ch == '\\';
                     chLast = ch;
                 }
             }
