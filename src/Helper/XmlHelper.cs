@@ -47,7 +47,7 @@ namespace DordaVik.Helper
             {
                 // Adds Json.NET's Array attribute to every element whose name starts with "row",
                 // in any case, so one row still becomes a JSON array.
-                source = System.Text.RegularExpressions.Regex.Replace(source, "<row", "<row xmlns:json=\"http://james.newtonking.com/projects/json\" json:Array=\"true\" ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                source = System.Text.RegularExpressions.Regex.Replace(source, "(<row[^\\s/>]*)", "$1 xmlns:json=\"http://james.newtonking.com/projects/json\" json:Array=\"true\" ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 XDocument doc = XDocument.Parse(source);
                 jsonStr = JsonConvert.SerializeXmlNode(doc.ToXmlDocument());
                 return jsonStr;
