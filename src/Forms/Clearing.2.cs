@@ -21,7 +21,7 @@ namespace DordaVik.Forms
             string rateType = "";
             DataTable dt = (DataTable)dgvSettlSummary.DataSource;
             // A row must be selected: with no current row this throws instead of returning -1.
-            int dgvCurrentIndex = dgvSettlSummary.CurrentRow.Index;
+            int dgvCurrentIndex = dt.Rows.IndexOf(((DataRowView)dgvSettlSummary.CurrentRow.DataBoundItem).Row);
             //dynamic输入参数
             dynamic inData = new JObject();
             inData.insutype = dt.Rows[dgvCurrentIndex]["insutype"].ToString();
@@ -83,7 +83,7 @@ namespace DordaVik.Forms
         {
             error = "";
             DataTable dt = (DataTable)dgvOthCheck.DataSource;
-            int dgvCurrentIndex = dgvOthCheck.CurrentRow.Index;
+            int dgvCurrentIndex = dt.Rows.IndexOf(((DataRowView)dgvOthCheck.CurrentRow.DataBoundItem).Row);
             //赋值经办机构医保区划
             Global.inf.areaCode = dt.Rows[dgvCurrentIndex]["insuplc_admdvs"].ToString();
             // BillType must parse as an integer or this throws. It multiplies both amounts, so

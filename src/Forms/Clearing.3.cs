@@ -19,7 +19,7 @@ namespace DordaVik.Forms
         {
             error = "";
             DataTable dt = dgvClearingSum.DataSource as DataTable;
-            int i = dgvClearingSum.CurrentRow.Index;
+            int i = dt.Rows.IndexOf(((DataRowView)dgvClearingSum.CurrentRow.DataBoundItem).Row);
             dynamic post = new JObject();
             Global.pat.insuplc_admdvs = dt.Rows[i]["clr_optins"].ToString();
             // For clr_optins "410000" the centre is always sent type "9909". The local record

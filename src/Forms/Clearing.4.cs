@@ -155,7 +155,7 @@ namespace DordaVik.Forms
         {
             error = "";
             DataTable dtClearingData = (DataTable)dgvClearingData.DataSource;
-            int rowIndex = dgvClearingData.CurrentRow.Index;
+            int rowIndex = dtClearingData.Rows.IndexOf(((DataRowView)dgvClearingData.CurrentRow.DataBoundItem).Row);
             dynamic dt1 = new JObject();
             dt1.clr_appy_evt_id = dtClearingData.Rows[rowIndex]["ApplyID"].ToString();
             // data_ym is taken from the ClearYearMonth that the S3203 reply stored when the
@@ -229,7 +229,7 @@ namespace DordaVik.Forms
                 select_1 += " SUM(BillType*AccountPaySumamt) AS acct_pay,SUM(BillType*HealthInsurancePay) AS fund_pay_sumamt ";
                 string groupField = " ";
                 DataTable dtSettlmentSummary = (DataTable)dgvSettlSummary.DataSource;
-                int rowIndex = dgvSettlSummary.CurrentRow.Index;
+                int rowIndex = dtSettlmentSummary.Rows.IndexOf(((DataRowView)dgvSettlSummary.CurrentRow.DataBoundItem).Row);
 
                 if (cbgGroupSet.GetItemCheckState(0))
                 {

@@ -166,7 +166,7 @@ namespace DordaVik.Forms
             string strError = "";
             DataTable dt = (DataTable)dgvSettlSummary.DataSource;
             // This throws if no summary row is selected.
-            int index = dgvSettlSummary.CurrentRow.Index;
+            int index = dt.Rows.IndexOf(((DataRowView)dgvSettlSummary.CurrentRow.DataBoundItem).Row);
             //获取3201表格设置参数
             dynamic json = new JObject();
             // tbTmp must contain JSON object text here, or JObject.Parse throws.

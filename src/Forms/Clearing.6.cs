@@ -356,7 +356,7 @@ namespace DordaVik.Forms
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            int SelectedIndex = dgvHisSettlRec.CurrentRow.Index;
+            int SelectedIndex = ((DataTable)dgvHisSettlRec.DataSource).Rows.IndexOf(((DataRowView)dgvHisSettlRec.CurrentRow.DataBoundItem).Row);
             DataTable dtDataSource = (DataTable)dgvHisSettlRec.DataSource;
             MessageBox.Show(dtDataSource.Rows[SelectedIndex]["AccountPaySumamt"].ToString());
         }
@@ -544,7 +544,7 @@ namespace DordaVik.Forms
         {
             string outParam = "";
             DataTable dt = (DataTable)dgvClearingData.DataSource;
-            if (dt.Rows[dgvClearingData.CurrentRow.Index]["OthPlcFlag"].ToString() == "1")
+            if (((DataRowView)dgvClearingData.CurrentRow.DataBoundItem).Row["OthPlcFlag"].ToString() == "1")
             {
                 if (CancleOthPlcClearing_Single(out outParam) != 0)
                 {

@@ -18,7 +18,7 @@ namespace DordaVik.Forms
             DataTable regDt = (DataTable)dgvOutPatReg.DataSource;
             string msg = "";
             // 撤销挂号
-            int currRow = dgvOutPatReg.CurrentRow.Index;
+            int currRow = regDt.Rows.IndexOf(((DataRowView)dgvOutPatReg.CurrentRow.DataBoundItem).Row);
             // 业务参数
             JObject inParams = new JObject();
             Global.pat.insuplc_admdvs = regDt.Rows[currRow]["insuplc_admdvs"].ToString();
@@ -59,7 +59,7 @@ namespace DordaVik.Forms
             InvokeHelper invokeInterface = new InvokeHelper();
             DataTable regDt = (DataTable)dgvOutPatReg.DataSource;
             string msg = "";
-            int currRow = dgvOutPatReg.CurrentRow.Index;
+            int currRow = regDt.Rows.IndexOf(((DataRowView)dgvOutPatReg.CurrentRow.DataBoundItem).Row);
             Global.pat.insuplc_admdvs = regDt.Rows[currRow]["insuplc_admdvs"].ToString();
             // 撤销门诊费用
             string InsuRegID = regDt.Rows[currRow]["InsuRegID"].ToString();

@@ -209,7 +209,7 @@ namespace DordaVik.Forms
         {
             DataTable dt = (DataTable)dgvSettlRecord.DataSource;
             string errMsg = "";
-            int rowCnt = dgvSettlRecord.CurrentRow.Index;
+            int rowCnt = dt.Rows.IndexOf(((DataRowView)dgvSettlRecord.CurrentRow.DataBoundItem).Row);
             Global.pat.insuplc_admdvs = dt.Rows[rowCnt]["insuplc_admdvs"].ToString();
             string mdtrt_id = dt.Rows[rowCnt]["MdtrtID"].ToString();
             string psn_no = dt.Rows[rowCnt]["PersonnelNO"].ToString();
@@ -258,7 +258,7 @@ namespace DordaVik.Forms
             DataTable dt = (DataTable)dgvSettlRecord.DataSource;
             string errMsg;
 
-            int rowCnt = dgvSettlRecord.CurrentRow.Index;
+            int rowCnt = dt.Rows.IndexOf(((DataRowView)dgvSettlRecord.CurrentRow.DataBoundItem).Row);
             MessageBox.Show("111");
             Global.pat.insuplc_admdvs = dt.Rows[rowCnt]["insuplc_admdvs"].ToString();
             MessageBox.Show(dt.Rows[rowCnt]["insuplc_admdvs"].ToString());
@@ -331,7 +331,7 @@ namespace DordaVik.Forms
             DataTable dt = (DataTable)dgvLog.DataSource;
             JObject csmq = new JObject();
             JObject data = new JObject();
-            int rowCnt = dgvLog.CurrentRow.Index;
+            int rowCnt = dt.Rows.IndexOf(((DataRowView)dgvLog.CurrentRow.DataBoundItem).Row);
             if (tbCBD_Log.Text != "")
             {
                 Global.pat.insuplc_admdvs = tbCBD_Log.Text;

@@ -69,7 +69,7 @@ namespace DordaVik.Forms
         /// </summary>
         private void showDetail()
         {
-            int index = dgvResult.CurrentRow == null ? 0 : dgvResult.CurrentRow.Index;
+            int index = dgvResult.CurrentRow == null ? 0 : ((DataTable)dgvResult.DataSource).Rows.IndexOf(((DataRowView)dgvResult.CurrentRow.DataBoundItem).Row);
             JArray jaDetail = null;
             if (index < jaResult.Count && jaResult[index] is JObject)
                 jaDetail = jaResult[index]["judge_result_detail_dtos"] as JArray;

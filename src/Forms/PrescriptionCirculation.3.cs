@@ -243,7 +243,7 @@ namespace DordaVik.Forms
                 
 
 
-                                        int index = dgv_PresUploadInfo.CurrentRow.Index;
+                                        int index = ((DataTable)dgv_PresUploadInfo.DataSource).Rows.IndexOf(((DataRowView)dgv_PresUploadInfo.CurrentRow.DataBoundItem).Row);
                                         DataTable dt = (DataTable)dgv_PresUploadInfo.DataSource;
                                         string hiRxno = dt.Rows[index]["HiRxno"].ToString();
                                         string fixmedinsCode = dt.Rows[index]["FixmedinsCode"].ToString();

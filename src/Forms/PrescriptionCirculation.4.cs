@@ -37,7 +37,7 @@ namespace DordaVik.Forms
                 return;
             }
             string outep;
-            int i = dgv_PresPreChekInfo.CurrentRow.Index;
+            int i = ((DataTable)dgv_PresPreChekInfo.DataSource).Rows.IndexOf(((DataRowView)dgv_PresPreChekInfo.CurrentRow.DataBoundItem).Row);
             DataTable dt = (DataTable)(dgv_PresPreChekInfo.DataSource);
             JObject input7105 = new JObject();
             input7105.Add("fixmedinsCode", Global.inf.hospitalNO);
