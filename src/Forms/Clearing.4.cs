@@ -65,7 +65,7 @@ namespace DordaVik.Forms
             dt.Add("ClrType", dtClearingSum.Rows[rowIndex]["clr_type"].ToString());
             dt.Add("ClearYearMonth", JsonHelper.getDestValue(result, "output.result.data_ym"));
             dt.Add("PersonTime", dtClearingSum.Rows[rowIndex]["psntime"].ToString());
-            dt.Add("Sumamt", dtClearingSum.Rows[rowIndex]["med_sumfee"].ToString());
+            dt.Add("Sumamt", dtClearingSum.Rows[rowIndex]["medfee_sumamt"].ToString());
             dt.Add("MedAcceptSumamt", dtClearingSum.Rows[rowIndex]["med_sumfee"].ToString());
             dt.Add("FundPay", dtClearingSum.Rows[rowIndex]["fund_appy_sum"].ToString());
             dt.Add("CashPay", dtClearingSum.Rows[rowIndex]["cash_payamt"].ToString());
