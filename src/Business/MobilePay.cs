@@ -702,9 +702,7 @@ namespace DordaVik.Business
                 joParam.Add("totlRefdAmt", JsonHelper.getDestValue(joData, "Sumamt"));
                 joParam.Add("psnAcctRefdAmt", JsonHelper.getDestValue(joData, "AccountPaySumamt"));
                 joParam.Add("fundRefdAmt", JsonHelper.getDestValue(joData, "FundPaySumamt"));
-                // The cash amount comes from the mobile-pay input object, not from the stored
-                // settlement.
-                joParam.Add("cashRefdAmt", JsonHelper.getDestValue(joInsuAdmObj, "PersonCashPay"));
+                joParam.Add("cashRefdAmt", JsonHelper.getDestValue(joData, "PersonCashPay"));
                 joParam.Add("ecToken", MPat.token);
                 joParam.Add("refdType", "ALL");
                 joParam.Add("expContent", "");
@@ -800,7 +798,7 @@ namespace DordaVik.Business
                 joParam.Add("totlRefdAmt", JsonHelper.getDestValue(joData, "Sumamt"));
                 joParam.Add("psnAcctRefdAmt", JsonHelper.getDestValue(joData, "AccountPaySumamt"));
                 joParam.Add("fundRefdAmt", JsonHelper.getDestValue(joData, "FundPaySumamt"));
-                joParam.Add("cashRefdAmt", JsonHelper.getDestValue(joInsuAdmObj, "PersonCashPay"));
+                joParam.Add("cashRefdAmt", JsonHelper.getDestValue(joData, "PersonCashPay"));
                 joParam.Add("ecToken", MPat.token);
                 joParam.Add("refdType", "ALL");
                 joParam.Add("expContent", "");
