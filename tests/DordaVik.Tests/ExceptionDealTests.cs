@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,6 +59,8 @@ namespace DordaVik.Tests
         {
             List<string> boxes = Run(
                 QuerySettlements("王五"),
+                // a click on the header that puts 王五's later settlement C1007 first
+                f => Dialogs.Field<DataGridView>(f, "dgvSettlRecord").Sort(Dialogs.Field<DataGridView>(f, "dgvSettlRecord").Columns["SettlementID"], ListSortDirection.Descending),
                 f => Dialog.Select(f, "dgvSettlRecord", "SettlementID", "C1002"),
                 f => Dialog.Click(f, "btnReverseBySettl"));
 
@@ -249,7 +252,7 @@ namespace DordaVik.Tests
         public static void Select(Form form, string grid, Func<DataRow, bool> match)
         {
             DataGridView dgv = Dialogs.Field<DataGridView>(form, grid);
-            int row = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => match(r));
+            int row = dgv.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => match(((DataRowView)r.DataBoundItem).Row));
             dgv.CurrentCell = dgv.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
     }

@@ -165,6 +165,9 @@ namespace DordaVik.Tests
         public void FeeUploadZ3_UploadsTheHisFeeLinesThroughTheDialog()
         {
             string mdtrtId = Admit(6);
+            // a last line of no quantity, which is not sent, after the two that are
+            Sample.Query("INSERT INTO HIS_FeeDetail (Adm_Dr, Bill_Dr, ItemCode, ItemName, ItemType, Spec, Unit, Price, Qty, DeptCode, DocCode, FeeTime)" +
+                " VALUES (1006, 5006, 'F0101', '床位费', '1', '', '日', 40.00, 0, 'D11', 'DR11', '2025-12-04 09:00:00')");
 
             Upload(6, mdtrtId);
 

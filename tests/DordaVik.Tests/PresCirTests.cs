@@ -345,6 +345,9 @@ namespace DordaVik.Tests
                 Assert.Equal("N", record["Upload"]);
                 Assert.Equal("患者要求", record["UndoRea"]);
                 Assert.Equal("【7104】电子处方撤销！医保处方" + record["HiRxno"] + "状态为已撤销，不能办理此业务", user.ClickForMessage("btnCancel"));
+                Control filter = user.Control("rg_type");
+                filter.Invoke((MethodInvoker)(() => ((Sunny.UI.UIRadioButtonGroup)filter).SelectedIndex = 2));
+                Assert.Equal("N", user.Uploads().Rows.Cast<DataRow>().Single()["Upload"]);
             });
         }
 
