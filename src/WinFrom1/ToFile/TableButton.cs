@@ -97,17 +97,17 @@ namespace WinFrom1.ToFile
                         dynamic data = new JObject();
                         // The IRIS transaction code is chosen from fromType. It stays empty for an
                         // unknown label.
-                        dynamic obj4 = this.SetBackDataJson(this.fromType, out code);
-                        obj4.trtDclaDetlSn = outData.trt_dcla_detl_sn;
-                        data.@params = obj4;
+                        dynamic backParams = this.SetBackDataJson(this.fromType, out code);
+                        backParams.trtDclaDetlSn = outData.trt_dcla_detl_sn;
+                        data.@params = backParams;
                         data.code = code;
                         data.session = this.userMsg;
                         // Line breaks are stripped from the indented JSON before it is sent.
                         dynamic returnData = this.invoker.invokeIrisService(data.ToString().Replace("\r\n", ""), this.fromType);
-                        string str8 = returnData.errorCode.ToString().Trim();
+                        string irisErrorCode = returnData.errorCode.ToString().Trim();
                         // If this write fails, the centre has already cancelled the filing, so the
                         // two systems disagree until it is recorded by other means.
-                        if (str8 == "0")
+                        if (irisErrorCode == "0")
                         {
                             // The button cell is swapped for a text cell so the row no longer
                             // looks clickable and no longer matches "撤销".
@@ -127,42 +127,35 @@ namespace WinFrom1.ToFile
         {
             try
             {
-                dynamic obj2 = new JObject();
-                dynamic obj3 = new JObject();
-                string str4 = "";
-                string str5 = "";
-                string str6 = "";
+                dynamic request = new JObject();
+                dynamic queryParams = new JObject();
                 string code = "";
-                string str9 = this.fromType;
-                switch (str9)
+                switch (this.fromType)
                 {
                     case "转院备案撤销":
-                        obj3 = this.SetGetDataJson("查询转院备案列表", "2502", out str5);
-                        code = str5;
+                        queryParams = this.SetGetDataJson("查询转院备案列表", "2502", out code);
                         break;
 
                     case "慢特病备案撤销":
-                        obj3 = this.SetGetDataJson("查询慢特病备案列表", "2504", out str6);
-                        code = str6;
+                        queryParams = this.SetGetDataJson("查询慢特病备案列表", "2504", out code);
                         break;
 
                     case "定点备案撤销":
-                        obj3 = this.SetGetDataJson("查询定点备案列表", "2506", out str4);
-                        code = str4;
+                        queryParams = this.SetGetDataJson("查询定点备案列表", "2506", out code);
                         break;
                 }
-                obj2.@params = obj3;
-                obj2.code = code;
-                obj2.session = this.userMsg;
+                request.@params = queryParams;
+                request.code = code;
+                request.session = this.userMsg;
                 // ToString on a JObject produces indented text, and the line breaks are removed
                 // before sending.
-                string str10 = obj2.ToString().Replace("\r\n", "");
-                string str11 = this.invoker.invokeIrisService(str10, this.fromType).ToString();
-                dynamic data = (JObject) JsonConvert.DeserializeObject(str11);
+                string requestText = request.ToString().Replace("\r\n", "");
+                string responseText = this.invoker.invokeIrisService(requestText, this.fromType).ToString();
+                dynamic data = (JObject) JsonConvert.DeserializeObject(responseText);
                 if (data.ToString().IndexOf("errorCode") != -1)
                 {
-                    string str12 = data.errorCode.ToString();
-                    if (str12 == "-1")
+                    string errorCode = data.errorCode.ToString();
+                    if (errorCode == "-1")
                     {
                         MessageBox.Show(data.errorMessage.ToString());
                         return;
@@ -172,21 +165,20 @@ namespace WinFrom1.ToFile
                 // stops loading.
                 if (data.errorCode.ToString() != "0")
                 {
-                    string str15 = data.errorMessage.ToString();
-                    MessageBox.Show(str15);
+                    MessageBox.Show(data.errorMessage.ToString());
                     return;
                 }
                 JArray array = new JArray();
-                foreach (dynamic obj5 in (JArray) JsonConvert.DeserializeObject(data.result.data.ToString()))
+                foreach (dynamic filing in (JArray) JsonConvert.DeserializeObject(data.result.data.ToString()))
                 {
-                    JObject obj6 = new JObject();
-                    obj6["人员编号"] = obj5.PsnNo.ToString().Trim();
-                    obj6["姓名"] = obj5.Name.ToString().Trim();
-                    obj6["身份证号"] = obj5.CardID.ToString().Trim();
-                    obj6["申报流水号"] = obj5.InsuSerNo.ToString().Trim();
-                    obj6["申报时间"] = obj5.CreateDate.ToString().Trim();
-                    obj6["定点医疗机构"] = obj5.FixmedinsName.ToString().Trim();
-                    array.Add(obj6);
+                    JObject row = new JObject();
+                    row["人员编号"] = filing.PsnNo.ToString().Trim();
+                    row["姓名"] = filing.Name.ToString().Trim();
+                    row["身份证号"] = filing.CardID.ToString().Trim();
+                    row["申报流水号"] = filing.InsuSerNo.ToString().Trim();
+                    row["申报时间"] = filing.CreateDate.ToString().Trim();
+                    row["定点医疗机构"] = filing.FixmedinsName.ToString().Trim();
+                    array.Add(row);
                 }
                 this.dataGridView1.DataSource = JsonConvert.DeserializeObject(array.ToString());
                 // The count is taken before the button column is added, so it equals the new
@@ -195,8 +187,8 @@ namespace WinFrom1.ToFile
                 DataGridViewButtonColumn column = new DataGridViewButtonColumn();
                 column.HeaderText = "撤销备案";
                 this.dataGridView1.Columns.Add(column);
-                int num2 = this.dataGridView1.Rows.Count;
-                for (int i = 0; i < num2; i++)
+                int rowCount = this.dataGridView1.Rows.Count;
+                for (int i = 0; i < rowCount; i++)
                 {
                     DataGridViewButtonCell cell = new DataGridViewButtonCell();
                     cell.Value = "撤销";
@@ -229,8 +221,7 @@ namespace WinFrom1.ToFile
         {
             parNum = "";
             dynamic data = new JObject();
-            string str = types;
-            switch (str)
+            switch (types)
             {
                 case "查询转院备案列表":
                     parNum = "02030003";
@@ -258,8 +249,7 @@ namespace WinFrom1.ToFile
         private JObject SetBackDataJson(string types, out string parNum)
         {
             dynamic data = new JObject();
-            string str = types;
-            switch (str)
+            switch (types)
             {
                 case "转院备案撤销":
                     parNum = "02030002";
