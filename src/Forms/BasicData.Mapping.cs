@@ -29,36 +29,34 @@ namespace DordaVik.Forms
                 MessageBox.Show("请查询医院目录");
                 return;
             }
-            int num = dgvHISDirectory.CurrentRow.Index;
+            int hisRowIndex = dgvHISDirectory.CurrentRow.Index;
             if (dgvCenterDirectory.CurrentRow == null)
             {
                 MessageBox.Show("请查询中心目录");
             }
             else
             {
-                int num2 = dgvCenterDirectory.CurrentRow.Index;
-                DataTable dataTable = dgvHISDirectory.DataSource as DataTable;
-                DataTable dataTable2 = dgvCenterDirectory.DataSource as DataTable;
+                int centerRowIndex = dgvCenterDirectory.CurrentRow.Index;
                 // The insurance code and name are written into the grid before the service call
                 // and stay there even if the save fails; only the flag shows the failure.
-                dgvHISDirectory.Rows[num].Cells["insuCode"].Value = dgvCenterDirectory.Rows[num2].Cells["Code"].Value.ToString();
-                dgvHISDirectory.Rows[num].Cells["insuName"].Value = dgvCenterDirectory.Rows[num2].Cells["Name"].Value.ToString();
+                dgvHISDirectory.Rows[hisRowIndex].Cells["insuCode"].Value = dgvCenterDirectory.Rows[centerRowIndex].Cells["Code"].Value.ToString();
+                dgvHISDirectory.Rows[hisRowIndex].Cells["insuName"].Value = dgvCenterDirectory.Rows[centerRowIndex].Cells["Name"].Value.ToString();
                 // HisType is one-based: the first radio option sends 1, the second sends 2.
-                int num3 = rbgDirecType_C.SelectedIndex + 1;
-                string value = rbgDirecType_C.Items[num3 - 1].ToString();
+                int hisType = rbgDirecType_C.SelectedIndex + 1;
+                string hisTypeName = rbgDirecType_C.Items[hisType - 1].ToString();
                 // Table values are read through each grid row's bound item, so the grid's sort
                 // order does not change which record is used.
-                param.ID = ((DataRowView)dgvHISDirectory.Rows[num].DataBoundItem)["MapID"];
+                param.ID = ((DataRowView)dgvHISDirectory.Rows[hisRowIndex].DataBoundItem)["MapID"];
                 param.HospitalDr = Variables.Global.inf.hospitalDr;
                 param.updateUserID = Variables.Global.user.ID;
                 param.InterfaceDr = Variables.Global.inf.mainInterfaceDr;
-                param.HISCode = dgvHISDirectory.Rows[num].Cells["itemCode"].Value;
-                param.HISName = dgvHISDirectory.Rows[num].Cells["itemDesc"].Value;
-                param.ChargeItemDr = ((DataRowView)dgvHISDirectory.Rows[num].DataBoundItem)["ID"];
-                param.DiretoryDr = ((DataRowView)dgvCenterDirectory.Rows[num2].DataBoundItem)["medInsuDirectoryID"];
+                param.HISCode = dgvHISDirectory.Rows[hisRowIndex].Cells["itemCode"].Value;
+                param.HISName = dgvHISDirectory.Rows[hisRowIndex].Cells["itemDesc"].Value;
+                param.ChargeItemDr = ((DataRowView)dgvHISDirectory.Rows[hisRowIndex].DataBoundItem)["ID"];
+                param.DiretoryDr = ((DataRowView)dgvCenterDirectory.Rows[centerRowIndex].DataBoundItem)["medInsuDirectoryID"];
                 param.State = 1;
-                param.HisType = num3;
-                param.HisTypeName = value;
+                param.HisType = hisType;
+                param.HisTypeName = hisTypeName;
                 param.InsuCode = dgvCenterDirectory.Rows[dgvCenterDirectory.CurrentRow.Index].Cells["Code"].Value;
                 param.InsuName = dgvCenterDirectory.Rows[dgvCenterDirectory.CurrentRow.Index].Cells["Name"].Value;
                 param.UpdateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -78,11 +76,11 @@ namespace DordaVik.Forms
                 // failure.
                 if ((int)result["errorCode"] == 0)
                 {
-                    dgvHISDirectory.Rows[num].Cells["flag"].Value = "已对照";
+                    dgvHISDirectory.Rows[hisRowIndex].Cells["flag"].Value = "已对照";
                 }
                 else
                 {
-                    dgvHISDirectory.Rows[num].Cells["flag"].Value = "对照失败";
+                    dgvHISDirectory.Rows[hisRowIndex].Cells["flag"].Value = "对照失败";
                 }
             }
         }
@@ -100,13 +98,12 @@ namespace DordaVik.Forms
                 MessageBox.Show("请查询医院目录");
                 return;
             }
-            int num = dgvHISDirectory.CurrentRow.Index;
-            DataTable dataTable = dgvHISDirectory.DataSource as DataTable;
-            param.ID = ((DataRowView)dgvHISDirectory.Rows[num].DataBoundItem)["MapID"];
+            int hisRowIndex = dgvHISDirectory.CurrentRow.Index;
+            param.ID = ((DataRowView)dgvHISDirectory.Rows[hisRowIndex].DataBoundItem)["MapID"];
             param.HospitalDr = Variables.Global.inf.hospitalDr;
             param.updateUserID = Variables.Global.user.ID;
             param.InterfaceDr = Variables.Global.inf.mainInterfaceDr;
-            param.HISCode = dgvHISDirectory.Rows[num].Cells["itemCode"].Value;
+            param.HISCode = dgvHISDirectory.Rows[hisRowIndex].Cells["itemCode"].Value;
             param.UpdateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             info.Add(param);
             dynamic methodInfo = new JObject();
@@ -121,13 +118,13 @@ namespace DordaVik.Forms
             JObject result = invoker.invokeInsuService(methodInfo.ToString(), "取消对照");
             if ((int)result["errorCode"] == 0)
             {
-                dgvHISDirectory.Rows[num].Cells["insuCode"].Value = "";
-                dgvHISDirectory.Rows[num].Cells["insuName"].Value = "";
-                dgvHISDirectory.Rows[num].Cells["flag"].Value = "";
+                dgvHISDirectory.Rows[hisRowIndex].Cells["insuCode"].Value = "";
+                dgvHISDirectory.Rows[hisRowIndex].Cells["insuName"].Value = "";
+                dgvHISDirectory.Rows[hisRowIndex].Cells["flag"].Value = "";
             }
             else
             {
-                dgvHISDirectory.Rows[num].Cells["flag"].Value = "取消失败";
+                dgvHISDirectory.Rows[hisRowIndex].Cells["flag"].Value = "取消失败";
             }
         }
     }
