@@ -55,10 +55,10 @@ namespace DordaVik.Forms
             jObject.InterfaceDr = Global.inf.interfaceDr;
             jObject.ID = ids;
             jObject.state = state;
-            JObject jObject2 = invoker.invokeInsuService(JsonHelper.setIrisInpar("09010103", jObject).ToString(), "更新上传状态");
-            if (jObject2["errorCode"].Text() != "0")
+            JObject reply = invoker.invokeInsuService(JsonHelper.setIrisInpar("09010103", jObject).ToString(), "更新上传状态");
+            if (reply["errorCode"].Text() != "0")
             {
-                errMsg = "更新状态失败!" + jObject2["errorMessage"].ToString();
+                errMsg = "更新状态失败!" + reply["errorMessage"].ToString();
                 return -1;
             }
             errMsg = "";
@@ -93,20 +93,19 @@ namespace DordaVik.Forms
             jObject.Add("spec", "");
             jObject.Add("pacspec", "");
             jObject.Add("memo", "");
-            JObject jObject2 = new JObject();
+            JObject input = new JObject();
             JArray jArray = new JArray();
             // The upload request wraps the item in an array under "data", while the withdrawal
             // request puts a single object there.
             jArray.Add(jObject);
-            jObject2.Add("data", jArray);
-            JObject jObject3 = invoker.invokeCenterService("3301", JsonHelper.setCenterInpar("3301", jObject2));
+            input.Add("data", jArray);
+            JObject reply = invoker.invokeCenterService("3301", JsonHelper.setCenterInpar("3301", input));
             // If the centre rejects the upload, the local status is left untouched.
-            if (JsonHelper.parseCenterRtnValue(jObject3, out errMsg) != 0)
+            if (JsonHelper.parseCenterRtnValue(reply, out errMsg) != 0)
             {
                 return -1;
             }
-            string index2 = dataTable.Rows[index]["MapID"].ToString();
-            return UpdateUploadStatus(index2, 3, out errMsg);
+            return UpdateUploadStatus(dataTable.Rows[index]["MapID"].ToString(), 3, out errMsg);
         }
 
         /// <summary>
@@ -127,15 +126,14 @@ namespace DordaVik.Forms
             jObject.Add("fixmedins_hilist_id", dataTable.Rows[index]["HisCode"].ToString());
             jObject.Add("list_type", GetListType(rbgDirecType_C.SelectedIndex + 1, dataTable.Rows[index]["listType"].ToString()));
             jObject.Add("med_list_codg", dataTable.Rows[index]["InsuCode"].ToString());
-            JObject jObject2 = new JObject();
-            jObject2.Add("data", jObject);
-            JObject jObject3 = invoker.invokeCenterService("3302", JsonHelper.setCenterInpar("3302", jObject2));
-            if (JsonHelper.parseCenterRtnValue(jObject3, out errMsg) != 0)
+            JObject input = new JObject();
+            input.Add("data", jObject);
+            JObject reply = invoker.invokeCenterService("3302", JsonHelper.setCenterInpar("3302", input));
+            if (JsonHelper.parseCenterRtnValue(reply, out errMsg) != 0)
             {
                 return -1;
             }
-            string index2 = dataTable.Rows[index]["MapID"].ToString();
-            return UpdateUploadStatus(index2, 2, out errMsg);
+            return UpdateUploadStatus(dataTable.Rows[index]["MapID"].ToString(), 2, out errMsg);
         }
 
         /// <summary>
@@ -264,8 +262,8 @@ namespace DordaVik.Forms
                     DataImoport dataImoport = new DataImoport();
 					// The import takes a 1-based type, so radio index 0 is passed as 1. The 50 is
 					// passed through to the importer unchanged.
-					JObject jObject2 = dataImoport.importDataToIrisByTxt(fileName, 50, directoryType + 1, uiProcessBar);
-					if (JsonHelper.parseIrisRtnValue(jObject2, out errorMessage) == 0)
+					JObject importReply = dataImoport.importDataToIrisByTxt(fileName, 50, directoryType + 1, uiProcessBar);
+					if (JsonHelper.parseIrisRtnValue(importReply, out errorMessage) == 0)
 					{
 						result = 0;
 					}
@@ -273,7 +271,7 @@ namespace DordaVik.Forms
                     {
                         // The full import reply goes only to the log, and the user sees a generic
                         // message.
-                        Global.writeLog(jObject2.ToString());
+                        Global.writeLog(importReply.ToString());
                         errorMessage = "导入数据出现错误，请查看日志！";
                     }
 				}
