@@ -94,10 +94,10 @@ namespace DordaVik.Common
             uint lParam = (uint)Process.GetCurrentProcess().Id;
             // Cached handles are keyed by a boxed uint, so lookups must also use a uint key. An
             // int key would miss.
-            object obj2 = processWnd[lParam];
-            if (obj2 != null)
+            object cached = processWnd[lParam];
+            if (cached != null)
             {
-                ptr = (IntPtr)obj2;
+                ptr = (IntPtr)cached;
                 // A cached handle may belong to a window that has since closed, so IsWindow is
                 // checked before it is reused.
                 if ((ptr != IntPtr.Zero) && IsWindow(ptr))
@@ -111,10 +111,10 @@ namespace DordaVik.Common
             // found.
             if (!EnumWindows(new WNDENUMPROC(EnumWindowsProc), lParam) && (Marshal.GetLastWin32Error() == 0))
             {
-                obj2 = processWnd[lParam];
-                if (obj2 != null)
+                cached = processWnd[lParam];
+                if (cached != null)
                 {
-                    ptr = (IntPtr)obj2;
+                    ptr = (IntPtr)cached;
                 }
             }
             return ptr;
@@ -143,10 +143,10 @@ namespace DordaVik.Common
             IntPtr ptr = IntPtr.Zero;
             uint lParam = proid;
             // Same cache-then-enumerate lookup as above, but for any process id.
-            object obj2 = processWnd[lParam];
-            if (obj2 != null)
+            object cached = processWnd[lParam];
+            if (cached != null)
             {
-                ptr = (IntPtr)obj2;
+                ptr = (IntPtr)cached;
                 if ((ptr != IntPtr.Zero) && IsWindow(ptr))
                 {
                     return ptr;
@@ -155,10 +155,10 @@ namespace DordaVik.Common
             }
             if (!EnumWindows(new WNDENUMPROC(EnumWindowsProc), lParam) && (Marshal.GetLastWin32Error() == 0))
             {
-                obj2 = processWnd[lParam];
-                if (obj2 != null)
+                cached = processWnd[lParam];
+                if (cached != null)
                 {
-                    ptr = (IntPtr)obj2;
+                    ptr = (IntPtr)cached;
                 }
             }
             return ptr;
