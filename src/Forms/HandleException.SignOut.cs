@@ -15,7 +15,6 @@ namespace DordaVik.Forms
         private void btnCancelSign_Click(object sender, EventArgs e)
         {
             InvokeHelper invoke = new InvokeHelper();//服务类
-            DataTable dt = (DataTable)dgvSignQuery.DataSource;
             String error = "";
             // CurrentRow is null when the grid has no current row, so -1 stands for "nothing
             // picked" and stops the sign-out before any row is read.
