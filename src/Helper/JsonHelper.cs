@@ -147,7 +147,6 @@ namespace DordaVik.Helper
             using (StringReader reader = new StringReader(json))
             {
                 int ch = -1;
-                int chLast = -1;
                 bool isEscaped = false;//上一个字符是否为未被转义的反斜杠
 
                 bool isInQuote = false;//是否包含在引号之内,在引号之内的空格不应该移除
@@ -175,7 +174,6 @@ namespace DordaVik.Helper
                     }
 
                     isEscaped = !isEscaped && ch == '\\';
-                    chLast = ch;
                 }
             }
             return sb.ToString();
