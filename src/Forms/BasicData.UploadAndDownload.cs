@@ -147,8 +147,8 @@ namespace DordaVik.Forms
                 MessageBox.Show("请查询HIS目录对照关系");
                 return;
             }
-            string text = "";
-            bool flag = true;
+            string errors = "";
+            bool allSucceeded = true;
             DataTable dataTable = (DataTable)dgvHISDirectory.DataSource;
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
@@ -157,13 +157,13 @@ namespace DordaVik.Forms
                 dgvHISDirectory.CurrentCell = dgvHISDirectory.Rows[i].Cells[0];
                 if (SingleUpload(out err) != 0)
                 {
-                    flag = false;
-                    text = text + "<" + err + ">";
+                    allSucceeded = false;
+                    errors = errors + "<" + err + ">";
                 }
             }
-            if (!flag)
+            if (!allSucceeded)
             {
-                MessageBox.Show("全部目录对照关系上传成功，部分上传异常：" + text);
+                MessageBox.Show("全部目录对照关系上传成功，部分上传异常：" + errors);
             }
             else
             {
@@ -181,21 +181,21 @@ namespace DordaVik.Forms
                 MessageBox.Show("请查询HIS目录对照关系");
                 return;
             }
-            string text = "";
-            bool flag = true;
+            string errors = "";
+            bool allSucceeded = true;
             DataTable dataTable = (DataTable)dgvHISDirectory.DataSource;
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 dgvHISDirectory.CurrentCell = dgvHISDirectory.Rows[i].Cells[0];
                 if (SingleCancelUpload(out err) != 0)
                 {
-                    flag = false;
-                    text = text + "<" + err + ">";
+                    allSucceeded = false;
+                    errors = errors + "<" + err + ">";
                 }
             }
-            if (!flag)
+            if (!allSucceeded)
             {
-                MessageBox.Show("全部撤销目录对照关系上传成功，部分撤销异常：" + text);
+                MessageBox.Show("全部撤销目录对照关系上传成功，部分撤销异常：" + errors);
             }
             else
             {
@@ -213,47 +213,47 @@ namespace DordaVik.Forms
 			string fileName = string.Empty;
 			errorMessage = "";
             int result = -1;
-            string empty = "";
+            string downloadCode = "";
 
 			switch (directoryType)
 			{
                 case 0:
-					empty = "1301";
+					downloadCode = "1301";
 					break;
                 case 1:
-					empty = "1305";
+					downloadCode = "1305";
 					break;
                 case 2:
-					empty = "1306";
+					downloadCode = "1306";
 					break;
                 case 3:
-					empty = "1307";
+					downloadCode = "1307";
 					break;
                 case 4:
-					empty = "1308";
+					downloadCode = "1308";
 					break;
                 case 5:
-					empty = "1309";
+					downloadCode = "1309";
 					break;
                 case 6:
-					empty = "1310";
+					downloadCode = "1310";
 					break;
                 case 7:
-					empty = "1311";
+					downloadCode = "1311";
 					break;
                 case 8:
                     break;
                 case 9:
-					empty = "1302";
+					downloadCode = "1302";
 					break;
                 case 10:
-					empty = "1303";
+					downloadCode = "1303";
 					break;
             }
 
             try
 			{
-				JObject jObject = hBus.DownloadDirectory(empty, ver);
+				JObject jObject = hBus.DownloadDirectory(downloadCode, ver);
 				// If the download reply reports an error, result stays -1 and errorMessage carries
 				// the reply's message.
 				if (JsonHelper.parseIrisRtnValue(jObject, out errorMessage) == 0)
@@ -340,11 +340,11 @@ namespace DordaVik.Forms
             int result = -1;
             try
             {
-                JObject obj = cBus.DownDictionay(joData);
-                if (JsonHelper.parseCenterRtnValue(obj, out errorMessage) == 0)
+                JObject reply = cBus.DownDictionay(joData);
+                if (JsonHelper.parseCenterRtnValue(reply, out errorMessage) == 0)
                 {
                     DataImoport dataImoport = new DataImoport();
-                    JArray input = JArray.Parse(JsonHelper.getDestValue(obj, "output.list"));
+                    JArray input = JArray.Parse(JsonHelper.getDestValue(reply, "output.list"));
                     JObject jObject = dataImoport.importDictionary(uiProcessBar, input, dictCode);
                     if (JsonHelper.parseIrisRtnValue(jObject, out errorMessage) == 0)
                     {
@@ -380,12 +380,12 @@ namespace DordaVik.Forms
                     JObject directoryMaxVersionNO = mIS.getDirectoryMaxVersionNO(directoryType);
                     // Throws if the reply has no result object; the catch below turns that into a
                     // -1 return with the exception message.
-                    string text = directoryMaxVersionNO["result"]["MaxVersionNO"].ToString();
-                    tbVer.Text = text;
+                    string maxVersionNo = directoryMaxVersionNO["result"]["MaxVersionNO"].ToString();
+                    tbVer.Text = maxVersionNo;
                     // This result is overwritten by the next line, so a failed version lookup does
                     // not stop the download attempt by itself.
                     result = JsonHelper.parseIrisRtnValue(directoryMaxVersionNO, out errorMessage);
-                    result = SingleDownload(text, directoryType, uiProcessBar, out errorMessage);
+                    result = SingleDownload(maxVersionNo, directoryType, uiProcessBar, out errorMessage);
                 }
                 return result;
             }
@@ -433,7 +433,7 @@ namespace DordaVik.Forms
 
         private void btnDownload_Click(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string errorMessage = string.Empty;
             // Index 8 is the dictionary option. Each comma-separated code in tbDicType is
             // downloaded on its own.
             if (rbgDirecType.SelectedIndex == 8)
@@ -463,18 +463,18 @@ namespace DordaVik.Forms
                     {
                         ver = tbVer.Text;
                     }
-                    if (SingleDownload(ver, rbgDirecType.SelectedIndex, uiProcessBar1, out text) != 0)
+                    if (SingleDownload(ver, rbgDirecType.SelectedIndex, uiProcessBar1, out errorMessage) != 0)
                     {
-                        MessageBox.Show("医保目录下载失败：" + text);
+                        MessageBox.Show("医保目录下载失败：" + errorMessage);
                         return;
                     }
                 }
                 // When auto mode is chosen this runs after any single download. It reports a
                 // failure whenever AutoDownload returns non-zero, which its loop always does on
                 // exit.
-                if (rbAutoDown.Checked && AutoDownload(rbgDirecType.SelectedIndex, uiProcessBar1, out text) != 0)
+                if (rbAutoDown.Checked && AutoDownload(rbgDirecType.SelectedIndex, uiProcessBar1, out errorMessage) != 0)
                 {
-                    MessageBox.Show("医保目录下载失败：" + text);
+                    MessageBox.Show("医保目录下载失败：" + errorMessage);
                     return;
                 }
             }
