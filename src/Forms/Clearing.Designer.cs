@@ -507,7 +507,7 @@ namespace DordaVik.Forms
       gridViewCellStyle2.WrapMode = DataGridViewTriState.True;
       this.dgvHisSettlRec.ColumnHeadersDefaultCellStyle = gridViewCellStyle2;
       this.dgvHisSettlRec.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-      this.dgvHisSettlRec.ContextMenuStrip = (ContextMenuStrip) this.contextTable;
+      this.dgvHisSettlRec.ContextMenuStrip = this.contextTable;
       gridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
       gridViewCellStyle3.BackColor = SystemColors.Window;
       gridViewCellStyle3.Font = new Font("微软雅黑", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
@@ -652,7 +652,7 @@ namespace DordaVik.Forms
       gridViewCellStyle12.WrapMode = DataGridViewTriState.True;
       this.dgvSettlSummary.ColumnHeadersDefaultCellStyle = gridViewCellStyle12;
       this.dgvSettlSummary.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-      this.dgvSettlSummary.ContextMenuStrip = (ContextMenuStrip) this.cmsCheck;
+      this.dgvSettlSummary.ContextMenuStrip = this.cmsCheck;
       gridViewCellStyle13.Alignment = DataGridViewContentAlignment.MiddleLeft;
       gridViewCellStyle13.BackColor = SystemColors.Window;
       gridViewCellStyle13.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
@@ -693,14 +693,14 @@ namespace DordaVik.Forms
       this.cmsCheck.ImageScalingSize = new Size(20, 20);
       this.cmsCheck.Items.AddRange(new ToolStripItem[8]
       {
-        (ToolStripItem) this.tsmCheck_Single,
-        (ToolStripItem) this.tsmCheckDetail_Single,
-        (ToolStripItem) this.tsmCheck_Batch,
-        (ToolStripItem) this.tsmCheckDetail_Batch,
-        (ToolStripItem) this.tsmHisRecord,
-        (ToolStripItem) this.toolStripMenuItem1,
-        (ToolStripItem) this.tsmAICheck,
-        (ToolStripItem) this.导出TXTToolStripMenuItem
+        this.tsmCheck_Single,
+        this.tsmCheckDetail_Single,
+        this.tsmCheck_Batch,
+        this.tsmCheckDetail_Batch,
+        this.tsmHisRecord,
+        this.toolStripMenuItem1,
+        this.tsmAICheck,
+        this.导出TXTToolStripMenuItem
       });
       this.cmsCheck.Name = "cmsCheck";
       this.cmsCheck.Size = new Size(320, 308);
@@ -736,15 +736,15 @@ namespace DordaVik.Forms
       this.tsmAICheck.Click += new EventHandler(this.tsmAICheck_Click);
       this.导出TXTToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[9]
       {
-        (ToolStripItem) this.tsmExport,
-        (ToolStripItem) this.tsmCompress,
-        (ToolStripItem) this.tsmZIPToSDec,
-        (ToolStripItem) this.tsmUploadZIP,
-        (ToolStripItem) this.tsm3202,
-        (ToolStripItem) this.tsmDownload,
-        (ToolStripItem) this.tsmUnCompress,
-        (ToolStripItem) this.tsmImport,
-        (ToolStripItem) this.tsmHandCheck
+        this.tsmExport,
+        this.tsmCompress,
+        this.tsmZIPToSDec,
+        this.tsmUploadZIP,
+        this.tsm3202,
+        this.tsmDownload,
+        this.tsmUnCompress,
+        this.tsmImport,
+        this.tsmHandCheck
       });
       this.导出TXTToolStripMenuItem.Name = "导出TXTToolStripMenuItem";
       this.导出TXTToolStripMenuItem.Size = new Size(319, 38);
@@ -1248,7 +1248,7 @@ namespace DordaVik.Forms
       gridViewCellStyle17.WrapMode = DataGridViewTriState.True;
       this.dgvOthCheck.ColumnHeadersDefaultCellStyle = gridViewCellStyle17;
       this.dgvOthCheck.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-      this.dgvOthCheck.ContextMenuStrip = (ContextMenuStrip) this.cmdOthPlcCheck;
+      this.dgvOthCheck.ContextMenuStrip = this.cmdOthPlcCheck;
       gridViewCellStyle18.Alignment = DataGridViewContentAlignment.MiddleLeft;
       gridViewCellStyle18.BackColor = SystemColors.Window;
       gridViewCellStyle18.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
@@ -1289,7 +1289,7 @@ namespace DordaVik.Forms
       this.cmdOthPlcCheck.ImageScalingSize = new Size(20, 20);
       this.cmdOthPlcCheck.Items.AddRange(new ToolStripItem[1]
       {
-        (ToolStripItem) this.tsmOthPlcCheck
+        this.tsmOthPlcCheck
       });
       this.cmdOthPlcCheck.Name = "cmsCheck";
       this.cmdOthPlcCheck.Size = new Size(249, 42);
@@ -1666,7 +1666,7 @@ namespace DordaVik.Forms
       gridViewCellStyle27.WrapMode = DataGridViewTriState.True;
       this.dgvClearingSum.ColumnHeadersDefaultCellStyle = gridViewCellStyle27;
       this.dgvClearingSum.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-      this.dgvClearingSum.ContextMenuStrip = (ContextMenuStrip) this.cmsClearing;
+      this.dgvClearingSum.ContextMenuStrip = this.cmsClearing;
       gridViewCellStyle28.Alignment = DataGridViewContentAlignment.MiddleLeft;
       gridViewCellStyle28.BackColor = SystemColors.Window;
       gridViewCellStyle28.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
@@ -1706,8 +1706,8 @@ namespace DordaVik.Forms
       this.cmsClearing.ImageScalingSize = new Size(20, 20);
       this.cmsClearing.Items.AddRange(new ToolStripItem[2]
       {
-        (ToolStripItem) this.tmsClearing_2,
-        (ToolStripItem) this.tmsHisSettlRecord_2
+        this.tmsClearing_2,
+        this.tmsHisSettlRecord_2
       });
       this.cmsClearing.Name = "cmsClearing";
       this.cmsClearing.Size = new Size(273, 80);
@@ -2297,8 +2297,8 @@ namespace DordaVik.Forms
       this.uiContextMenuStrip1.ImageScalingSize = new Size(20, 20);
       this.uiContextMenuStrip1.Items.AddRange(new ToolStripItem[2]
       {
-        (ToolStripItem) this.toolStripMenuItem2,
-        (ToolStripItem) this.toolStripMenuItem3
+        this.toolStripMenuItem2,
+        this.toolStripMenuItem3
       });
       this.uiContextMenuStrip1.Name = "cmsClearing";
       this.uiContextMenuStrip1.Size = new Size(273, 80);
@@ -2312,7 +2312,7 @@ namespace DordaVik.Forms
       this.contextTable.ImageScalingSize = new Size(24, 24);
       this.contextTable.Items.AddRange(new ToolStripItem[1]
       {
-        (ToolStripItem) this.exportToExcel
+        this.exportToExcel
       });
       this.contextTable.Name = "contextTable";
       this.contextTable.Size = new Size(153, 34);
