@@ -99,11 +99,11 @@ namespace DordaVik.Helper
 				JObject jobject = JObject.Parse(inputData);
 				Utils.removeWrapper(jobject);
 				string fileName = (string)jobject["input"]["fsDownloadIn"]["filename"];
-				string text = Global.curEvt.path + "\\Download\\" + fileName;
+				string localPath = Global.curEvt.path + "\\Download\\" + fileName;
 				// The file name comes from the request, so ".." segments or a rooted path could
 				// leave the Download folder; GetFullPath resolves them before the prefix check,
 				// and the check runs before anything is created or deleted.
-				if (!IsInsideFolder(Global.curEvt.path + "\\Download", text))
+				if (!IsInsideFolder(Global.curEvt.path + "\\Download", localPath))
 				{
 					throw new ArgumentException("文件名无效: " + fileName);
 				}
@@ -111,13 +111,13 @@ namespace DordaVik.Helper
 				{
 					Directory.CreateDirectory(Global.curEvt.path + "\\Download");
 				}
-				if (File.Exists(text))
+				if (File.Exists(localPath))
 				{
-					File.Delete(text);
+					File.Delete(localPath);
 				}
 				// Append mode on a file just deleted starts at offset zero, so each download
 				// writes a fresh copy of the body.
-				FileStream fileStream = new FileStream(text, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+				FileStream fileStream = new FileStream(localPath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
 				HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(Global.curEvt.URL);
 				httpWebRequest.Method = "POST";
 				httpWebRequest.ContentType = "application/json";
@@ -145,23 +145,23 @@ namespace DordaVik.Helper
 				stream.Close();
 				HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
 				Stream responseStream = httpWebResponse.GetResponseStream();
-				byte[] array = new byte[1024];
+				byte[] buffer = new byte[1024];
 				int totalBytes = 0;
 				// Copies the response in 1024-byte chunks until Read returns zero; totalBytes is
 				// counted but not reported.
-				int readBytes = responseStream.Read(array, 0, array.Length);
+				int readBytes = responseStream.Read(buffer, 0, buffer.Length);
 				while (readBytes > 0)
 				{
 					totalBytes += readBytes;
-					fileStream.Write(array, 0, readBytes);
-					readBytes = responseStream.Read(array, 0, array.Length);
+					fileStream.Write(buffer, 0, readBytes);
+					readBytes = responseStream.Read(buffer, 0, buffer.Length);
 				}
 				fileStream.Close();
 				responseStream.Close();
 				dynamic resultObject = new JObject();
 				resultObject.errorCode = errorCode;
 				resultObject.errorMessage = errorMessage;
-				resultObject.filePath = text;
+				resultObject.filePath = localPath;
 				outputData = (string)resultObject.ToString();
 				result = 0;
 			}
@@ -185,7 +185,7 @@ namespace DordaVik.Helper
 		public int DownloadPDF(string inputData, string filePath, out string errMsg)
 		{
 			errMsg = "";
-			string text = "";
+			string responseText = "";
 			int result;
 			try
 			{
@@ -224,33 +224,33 @@ namespace DordaVik.Helper
 				requestStream.Close();
 				HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
 				Stream responseStream = httpWebResponse.GetResponseStream();
-				text = getResponseData(httpWebResponse);
-				JObject jobject2 = JObject.Parse(text);
+				responseText = getResponseData(httpWebResponse);
+				JObject reply = JObject.Parse(responseText);
 				// Only a "code" of exactly "0" counts as success; any other value, including a
 				// missing one, returns -1 with the service's message.
-				if (JsonHelper.getDestValue(jobject2, "code") != "0")
+				if (JsonHelper.getDestValue(reply, "code") != "0")
 				{
-					errMsg = JsonHelper.getDestValue(jobject2, "message");
+					errMsg = JsonHelper.getDestValue(reply, "message");
 					result = -1;
 				}
 				else
 				{
-					byte[] bytes2 = Convert.FromBase64String(JsonHelper.getDestValue(jobject2, "data"));
+					byte[] pdfBytes = Convert.FromBase64String(JsonHelper.getDestValue(reply, "data"));
 					// CreateNew throws if the file exists; the earlier delete makes that happen
 					// only when another writer recreates the file in between.
 					FileStream fileStream = new FileStream(filePath, FileMode.CreateNew);
 					BinaryWriter binaryWriter = new BinaryWriter(fileStream);
-					binaryWriter.Write(bytes2, 0, bytes2.Length);
+					binaryWriter.Write(pdfBytes, 0, pdfBytes.Length);
 					binaryWriter.Close();
 					// On success the message carries the whole reply, including the Base64 data,
 					// plus the saved path, and all of it is logged.
-					errMsg = text + "(" + filePath + ")";
+					errMsg = responseText + "(" + filePath + ")";
 					result = 0;
 				}
 			}
 			catch (Exception ex)
 			{
-				errMsg = text + ex.Message;
+				errMsg = responseText + ex.Message;
 				result = -1;
 			}
 			finally
