@@ -82,16 +82,16 @@ namespace DordaVik.Business
                 String filename = JsonHelper.getDestValue(jo, "output.filename");
                 String file_qury_no = JsonHelper.getDestValue(jo, "output.file_qury_no");
                 String data_cnt = JsonHelper.getDestValue(jo, "output.data_cnt");
-                dynamic jo1 = new JObject();
-                dynamic output2 = new JObject();
-                output2.filename = filename;//文件名称
-                output2.file_qury_no = file_qury_no;//文件后缀下标
-                output2.fixmedins_code = Global.inf.hospitalNO;
-                jo1.fsDownloadIn = output2;
+                dynamic input = new JObject();
+                dynamic downloadIn = new JObject();
+                downloadIn.filename = filename;//文件名称
+                downloadIn.file_qury_no = file_qury_no;//文件后缀下标
+                downloadIn.fixmedins_code = Global.inf.hospitalNO;
+                input.fsDownloadIn = downloadIn;
 
                 // The 9102 body goes through DownloadCenterFile instead of invokeCenterService,
                 // and the wrapper is keyed fsDownloadIn rather than data.
-                string fileTemp = JsonHelper.setCenterInpar("9102", jo1.ToString());
+                string fileTemp = JsonHelper.setCenterInpar("9102", input.ToString());
                 return invoker.DownloadCenterFile(fileTemp);
             }
             catch (Exception e)
