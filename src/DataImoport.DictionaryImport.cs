@@ -59,9 +59,9 @@ namespace DordaVik {
                     jo.Code = jaList[index]["value"].ToString();
                     jo.Descripts = jaList[index]["label"].ToString();
                     jaDetailList.Add(jo);
-                    int num = index + 1;
+                    int rowNumber = index + 1;
                     // 调接口，50条上传一次
-                    if (num % 50 == 0 && index != 0) {
+                    if (rowNumber % 50 == 0 && index != 0) {
                         JObject jsonResult = mis.insertDictionaryDataDetail(jaDetailList);
                         if (jsonResult["errorCode"].ToString() != "0") {
                             errCountTotal = errCountTotal + 1;
@@ -71,7 +71,7 @@ namespace DordaVik {
                     }
                     // Sends the last partial batch, e.g. 120 rows gives 50, 50, then 20 here; an
                     // exact multiple of 50 was already sent above.
-                    if (num == rowCount && num % 50 != 0) {
+                    if (rowNumber == rowCount && rowNumber % 50 != 0) {
                         JObject jsonResult = mis.insertDictionaryDataDetail(jaDetailList);
                         if (jsonResult["errorCode"].ToString() != "0") {
                             errCountTotal = errCountTotal + 1;
