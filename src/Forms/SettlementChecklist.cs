@@ -41,8 +41,8 @@ namespace DordaVik.Forms
             hospitalNO = Global.inf.hospitalNO;
             hospitalName = Global.inf.hospitalName;
             hospitalAreaCode = Global.inf.areaCode;
-            // With no parameters the form behaves like the default constructor, except that
-            // interfaceDr is not set from Global.inf.
+            interfaceDr = Global.inf.interfaceDr;
+            // With no parameters the form behaves like the default constructor.
             if (joParam == null) return;
             // This overwrites the shared patient area code for the rest of the program, even when
             // the settlement ID below turns out to be empty.
