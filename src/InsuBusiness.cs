@@ -645,6 +645,10 @@ namespace DordaVik
 
                             #region 先挂号
                             JObject joOut = OutpatientReg(pat, patInfo);
+                            if (joOut["errorCode"] != null)
+                            {
+                                return joOut.ToString();
+                            }
                             #endregion
                             #region 上传费用
                             JObject jaIs = new JObject();
@@ -808,6 +812,7 @@ namespace DordaVik
                             if (mIS.cancleSettlement(seID, out outParam) != 0)
                             {
                                     outParam = (JsonHelper.setExceptionJson(-1, "取消平台结算信息", outParam).ToString());
+                                    return outParam;
                             }
 
                             //-------------------------------------------（2 中心取消费用上传

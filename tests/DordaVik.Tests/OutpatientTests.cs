@@ -145,6 +145,28 @@ namespace DordaVik.Tests
         }
 
         [Fact]
+        public void SettlementM5_Stops_WhenTheCenterRefusesTheRegistration()
+        {
+            JObject reply = Sample.Call(insu =>
+            {
+                Dialogs.AnswerSoon(Dialogs.ReadCard("rbID", ZhangSan)[0],
+                    ("PatientInsuInfo", f =>
+                    {
+                        // 张三's paused insurance (390 in 530100)
+                        DataGridView grid = Dialogs.Get<DataGridView>(f, "dgvInsuInfo");
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["insuplc_admdvs"].Value == "530100").Cells["insuplc_admdvs"];
+                        Dialogs.Click(f, "btnOK");
+                    }),
+                    ("OutpatientRegistration", f => Dialogs.Click(f, "btnOK")));
+                return insu.Settlement(Input("settlement-m5.json", "0908"));
+            });
+
+            Assert.Equal(-1, (int)reply["errorCode"]);
+            Assert.StartsWith("医保挂号", (string)reply["errorMessage"]);
+            Assert.Contains("无有效的险种[390]参保信息", (string)reply["errorMessage"]);
+        }
+
+        [Fact]
         public void SettlementM5C_CancelsTheSettlementEverywhere()
         {
             JObject reply = Sample.Call(insu =>
@@ -177,6 +199,32 @@ namespace DordaVik.Tests
             Assert.True(asked);
             Assert.Equal(-1, (int)reply["errorCode"]);
             Assert.StartsWith("中心取消结算失败", (string)reply["errorMessage"]);
+        }
+
+        [Fact]
+        public void SettlementM5C_Stops_WhenThePlatformHoldsNoValidSettlement()
+        {
+            JObject setl = (JObject)Sample.Call(insu =>
+            {
+                Dialogs.AnswerSoon(Register(ZhangSan, FeeUpload, ("SettlementInfo", f => Dialogs.Click(f, "btnOK"))));
+                return insu.Settlement(Input("settlement-m5.json", "0909"));
+            })["result"]["output"]["setlinfo"];
+            Sample.Query("UPDATE BS_MedInsuSettlement SET ValidFlag = 0 WHERE SettlementID = '" + setl["setl_id"] + "'");
+
+            JObject reply = Sample.Call(insu =>
+            {
+                Dialogs.AnswerSoon();
+                return insu.Settlement(Input("settlement-m5c.json", "0909", jo =>
+                {
+                    jo["params"][0]["billID"] = "5001";
+                    jo["insuAdmObj"]["mdtrt_id"] = setl["mdtrt_id"];
+                    jo["insuAdmObj"]["setl_id"] = setl["setl_id"];
+                }));
+            });
+
+            Assert.Equal(-1, (int)reply["errorCode"]);
+            Assert.StartsWith("取消平台结算信息", (string)reply["errorMessage"]);
+            Assert.Equal("1", (string)Sample.Query("SELECT vali_flag FROM CT_Mdtrt WHERE mdtrt_id = '" + setl["mdtrt_id"] + "'").Single()["vali_flag"]);
         }
 
         [Fact]
