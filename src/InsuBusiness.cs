@@ -998,6 +998,7 @@ namespace DordaVik
                             if (Global.pat.settlID != Global.pat.SettID_YBJSB)
                             {
                                 outParam= JsonHelper.setExceptionJson(-1, "Settlement 交易", "通过09010059服务获取到的SettlementID<" + Global.pat.settlID + ">与DLL通过SQL语句" + jaqy + ",获取到的SettlementID<" + Global.pat.SettID_YBJSB + ">不同,可能存在HIS单边账,请联系医保开发人员处理该笔结算记录！").ToString();
+                                return outParam;
                             }
 
                             Global.pat.settlID = Global.pat.SettID_YBJSB;
@@ -1037,10 +1038,10 @@ namespace DordaVik
                                 return outParam;
                             }
 
+                            string dischargeCancelFailure = null;
                             if (cBus.cancleRegister("2405", out outParam) != 0)
                             {
-                                outParam = (JsonHelper.setExceptionJson(0, "中心，医保平台及HIS结算信息取消成功，取消出院登记失败！请手工取消出院登记！", outParam).ToString());
-                                return outParam;
+                                dischargeCancelFailure = (JsonHelper.setExceptionJson(0, "中心，医保平台及HIS结算信息取消成功，取消出院登记失败！请手工取消出院登记！", outParam).ToString());
                             }
 
                             //-------------------------------------------（2 中心取消费用上传
@@ -1062,7 +1063,7 @@ namespace DordaVik
                                 return outParam;
                             }
 
-                            outParam = (JsonHelper.setIrisReturnValue(0, "取消结算成功",
+                            outParam = dischargeCancelFailure ?? (JsonHelper.setIrisReturnValue(0, "取消结算成功",
                                             null).ToString());
                             return outParam;
                         }

@@ -32,33 +32,33 @@ INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisTyp
 INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'Y0102', '头孢呋辛钠注射液', '1', '药品', 'XJ01DCC030B002010100000', '注射用头孢呋辛钠', 1, '02', '09');
 INSERT INTO HB_MedInsuMapping (HospitalDr, InterfaceDr, HisCode, HisName, HisType, HisTypeName, InsuCode, InsuName, State, ChrgitmLv, MedChrgitmType) VALUES (1, 12, 'Y0201', '硝苯地平缓释片', '1', '药品', 'XC08CAN020A006010100000', '硝苯地平缓释片', 1, '01', '09');
 
--- ===== nine more inpatients (admissions 1004-1012), one for each inpatient test =====
--- Patient n (4-12): 住院病人n, admitted 2025-12-01, discharged 2025-12-04; bill 500n; bed 3 days
+-- ===== ten more inpatients (admissions 1004-1012 and 1014), one for each inpatient test =====
+-- Patient n (4-12, 14): 住院病人n, admitted 2025-12-01, discharged 2025-12-04; bill 500n; bed 3 days
 -- at 40.00 and cefuroxime 5 at 18.60; employee insurance (310) with 100.00 on the account.
 
-WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12), (14))
 INSERT INTO HIS_Patient (PatientID, Name, Gender, BirthDate, CertType, CertNO, Tel, Address)
 SELECT i, '住院病人' || i, '1', '1970-06-' || printf('%02d', i), '01', '650102197006' || printf('%02d', i) || '0011', '139000000' || printf('%02d', i), '乌鲁木齐市' FROM n;
-WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12), (14))
 INSERT INTO HIS_Adm (AdmID, Patient_Dr, Hosp_Dr, AdmType, AdmDate, DischargeDate, DepCode, DepName, DocCode, DocName, Bed, AdmStatus)
 SELECT 1000 + i, i, 2, 'I', '2025-12-01 09:00:00', '2025-12-04 10:00:00', 'D11', '普外科', 'DR11', '钱医生', i || '床', 'D' FROM n;
-WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12), (14))
 INSERT INTO HIS_Bill (BillID, Adm_Dr, BillDate, PayStatus) SELECT 5000 + i, 1000 + i, '2025-12-04 09:30:00', 'N' FROM n;
-WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12), (14))
 INSERT INTO HIS_Diagnosis (Adm_Dr, DiagType, MainFlag, Code, Name, DiagDate)
 SELECT 1000 + i, '1', 'Y', 'K35.800', '急性阑尾炎', '2025-12-01 09:20:00' FROM n
 UNION ALL SELECT 1000 + i, '1', 'Y', 'K35.800', '急性阑尾炎', '2025-12-04 09:00:00' FROM n;
-WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12), (14))
 INSERT INTO HIS_FeeDetail (Adm_Dr, Bill_Dr, ItemCode, ItemName, ItemType, Spec, Unit, Price, Qty, DeptCode, DocCode, FeeTime)
 SELECT 1000 + i, 5000 + i, 'F0101', '床位费', '1', '', '日', 40.00, 3, 'D11', 'DR11', '2025-12-04 08:00:00' FROM n
 UNION ALL SELECT 1000 + i, 5000 + i, 'Y0102', '头孢呋辛钠注射液', '2', '0.75g', '支', 18.60, 5, 'D11', 'DR11', '2025-12-02 08:00:00' FROM n;
 
--- ===== national insurance center: the same nine people =====
+-- ===== national insurance center: the same ten people =====
 
-WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12), (14))
 INSERT INTO CT_Person (psn_no, psn_name, psn_cert_type, certno, gend, naty, brdy)
 SELECT '650000000000000000' || printf('%02d', i), '住院病人' || i, '01', '650102197006' || printf('%02d', i) || '0011', '1', '01', '1970-06-' || printf('%02d', i) FROM n;
-WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12))
+WITH n(i) AS (VALUES (4), (5), (6), (7), (8), (9), (10), (11), (12), (14))
 INSERT INTO CT_InsuInfo (psn_no, insutype, psn_type, insuplc_admdvs, balc, emp_name, cvlserv_flag, psn_insu_stas, psn_insu_date, paus_insu_date)
 SELECT '650000000000000000' || printf('%02d', i), '310', '11', '650100', 100.00, '示例科技有限公司', '0', '1', '2010-01-01', '' FROM n;
 

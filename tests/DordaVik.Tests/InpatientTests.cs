@@ -232,12 +232,30 @@ namespace DordaVik.Tests
             string mdtrtId = Admit(10);
             Upload(10, mdtrtId);
             string setlId = (string)Settle(10, mdtrtId, false)["result"]["output"]["setlinfo"]["setl_id"];
+            // a settlement ID the platform does not hold for the visit is refused, and nothing is cancelled
+            Assert.Contains("可能存在HIS单边账", (string)Sample.Call(insu => insu.Settlement(Input("Z5C", 10, mdtrtId, jo => jo["insuAdmObj"]["setl_id"] = setlId + "9")))["errorMessage"]);
 
             JObject reply = Sample.Call(insu => insu.Settlement(Input("Z5C", 10, mdtrtId, jo => jo["insuAdmObj"]["setl_id"] = setlId)));
 
             Assert.Equal("取消结算成功", (string)reply["errorMessage"]);
             Assert.Equal("0", SqlFirst("SELECT ValidFlag FROM BS_MedInsuSettlement WHERE BillType = -1 AND SettlementID = '" + setlId + "'", "ValidFlag"));
             Assert.Equal(0m, SumFee(10, mdtrtId));
+        }
+
+        [Fact]
+        public void SettlementZ5C_CancelsInTheHis_AndAsksForAManualDischargeCancel_WhenTheCenterRefusesIt()
+        {
+            string mdtrtId = Admit(14);
+            Upload(14, mdtrtId);
+            string setlId = (string)Settle(14, mdtrtId, false)["result"]["output"]["setlinfo"]["setl_id"];
+            // meanwhile the discharge is gone at the center
+            Sample.Query("UPDATE CT_Mdtrt SET dscg_flag = 0 WHERE mdtrt_id = '" + mdtrtId + "'");
+
+            JObject reply = Sample.Call(insu => insu.Settlement(Input("Z5C", 14, mdtrtId, jo => jo["insuAdmObj"]["setl_id"] = setlId)));
+
+            Assert.Equal(0, (int)reply["errorCode"]);
+            Assert.Contains("取消出院登记失败", (string)reply["errorMessage"]);
+            Assert.Equal("N", SqlFirst("SELECT PayStatus FROM HIS_Bill WHERE BillID = 5014", "PayStatus"));
         }
 
         [Fact]
@@ -260,7 +278,7 @@ namespace DordaVik.Tests
         [InlineData("Register", "Z6C")]
         public void Cancels_ReturnTheCentersRefusal_ForAVisitItDoesNotHold(string method, string type)
         {
-            string input = Input(type, 4, "650000999999999999", jo => jo["insuAdmObj"]["setl_id"] = "202501010000009999");
+            string input = Input(type, 4, "650000999999999999");
 
             JObject reply = Sample.Call(insu => (string)typeof(InsuBusiness).GetMethod(method).Invoke(insu, new object[] { input }));
 
