@@ -365,13 +365,14 @@ namespace DordaVik.Forms
         }
 
         /// <summary>
-        /// Keeps downloading successive versions for one catalogue type until a step fails. The
-        /// loop exits only on a non-zero result, so even a normal finish returns non-zero to the
-        /// caller.
+        /// Keeps downloading successive versions for one catalogue type until a step fails, as
+        /// the center refuses once no newer version is left. A stop after at least one version was
+        /// downloaded is the normal finish and returns 0.
         /// </summary>
         public int AutoDownload(int directoryType, UIProcessBar uiProcessBar, out string errorMessage)
         {
             int result = 0;
+            bool downloaded = false;
             errorMessage = "";
             try
             {
@@ -386,8 +387,9 @@ namespace DordaVik.Forms
                     // not stop the download attempt by itself.
                     result = JsonHelper.parseIrisRtnValue(directoryMaxVersionNO, out errorMessage);
                     result = SingleDownload(maxVersionNo, directoryType, uiProcessBar, out errorMessage);
+                    downloaded |= result == 0;
                 }
-                return result;
+                return downloaded ? 0 : result;
             }
             catch (Exception ex)
             {
@@ -470,8 +472,7 @@ namespace DordaVik.Forms
                     }
                 }
                 // When auto mode is chosen this runs after any single download. It reports a
-                // failure whenever AutoDownload returns non-zero, which its loop always does on
-                // exit.
+                // failure when AutoDownload could download no version.
                 if (rbAutoDown.Checked && AutoDownload(rbgDirecType.SelectedIndex, uiProcessBar1, out errorMessage) != 0)
                 {
                     MessageBox.Show("医保目录下载失败：" + errorMessage);

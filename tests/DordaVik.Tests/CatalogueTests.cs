@@ -71,12 +71,13 @@ namespace DordaVik.Tests
         /// Downloads catalogue type (rbgDirecType index) on the 数据下载 tab, dictionary dicType
         /// for type 8, and lists the given column of the grid the download refreshes.
         /// </summary>
-        private static List<string> Download(int type, string dicType, string column, out List<string> messages)
+        private static List<string> Download(int type, string dicType, string column, out List<string> messages, bool auto = false)
         {
             List<string> listed = null;
             messages = OnBasicData(
                 f =>
                 {
+                    Dialogs.Field<RadioButton>(f, "rbAutoDown").Checked = auto;
                     Dialogs.Field<Sunny.UI.UIRadioButtonGroup>(f, "rbgDirecType").SelectedIndex = type;
                     Dialogs.Field<TextBox>(f, "tbVer").Text = "";
                     Dialogs.Field<TextBox>(f, "tbDicType").Text = dicType;
@@ -93,6 +94,15 @@ namespace DordaVik.Tests
 
             Assert.Empty(messages);
             Assert.Equal(new[] { "001101000010000", "001102000010000", "331003010000000" }, codes);
+        }
+
+        [Fact]
+        public void BasicData_DownloadsEveryNewerVersion_InAutomaticMode()
+        {
+            List<string> codes = Download(3, "", "Code", out List<string> messages, auto: true);
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "I10.x00", "J06.900", "K35.800" }, codes.OrderBy(c => c));
         }
 
         [Fact]
