@@ -136,7 +136,16 @@ namespace DordaVik.Forms
         {
             JObject jObject = JObject.Parse(rtbCheckDetailLog.Text);
             InvokeHelper ih = new InvokeHelper();
-            JObject json = ih.invokeCenterService("3201", JsonHelper.setCenterInpar("3202", jObject.ToString()));
+            JObject json = ih.invokeCenterService("3202", JsonHelper.setCenterInpar("3202", jObject.ToString()));
+            string strError;
+            if (JsonHelper.parseCenterRtnValue(json, out strError) != 0)
+            {
+                MessageBox.Show(JsonHelper.setExceptionJson(-1, "【3202】医保明细对账失败", strError).ToString());
+            }
+            else
+            {
+                MessageBox.Show("【3202】医保明细对账成功");
+            }
         }
 
         

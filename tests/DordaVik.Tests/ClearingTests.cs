@@ -127,6 +127,21 @@ namespace DordaVik.Tests
         }
 
         [Fact]
+        public void ManualCheck_SendsTheTypedDetailCheckTo3202_AndShowsTheCentersAnswer()
+        {
+            List<string> boxes = Run(f =>
+            {
+                Dialogs.Field<Control>(f, "rtbCheckDetailLog").Text = "{\"data\": {\"file_qury_no\": \"F-NONE\", \"clr_type\": \"11\", \"setl_optins\": \"650100\"," +
+                    " \"stmt_begndate\": \"2026-11-01 00:00:00\", \"stmt_enddate\": \"2026-11-30 23:59:59\"}}";
+                Dialog.Click(f, "tsmHandCheck");
+            });
+
+            Assert.Single(boxes);
+            Assert.Contains("【3202】医保明细对账失败", boxes[0]);
+            Assert.Contains("文件[F-NONE]不存在", boxes[0]);
+        }
+
+        [Fact]
         public void OtherRegionCheck_OneAndAll()
         {
             Form form = null;
