@@ -13,12 +13,12 @@ namespace DordaVik.Entity.BaseLine.Response
         public string psn_insu_stas { get; set; }  // 参保状态
 
         /// <summary>
-        /// Both dates are non-nullable, so a null or empty value fails deserialization of the whole
-        /// response.
+        /// The insurance date is non-nullable, so a null or empty value fails deserialization of
+        /// the whole response; the pause date is null for coverage never paused.
         /// </summary>
         public DateTime psn_insu_date { get; set; } // 本参保地参保日期
 
-        public DateTime paus_insu_date { get; set; } // 暂停参保日期
+        public DateTime? paus_insu_date { get; set; } // 暂停参保日期
 
         public string cvlserv_flag { get; set; } // 享受公务员标志  1是
 
